@@ -1,0 +1,1214 @@
+using System;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using ContentCore;
+using ContentCore.Models;
+using ContentCore.Util;
+using CAN115;
+using System.Net;
+using Localization;
+using System.Diagnostics.Eventing.Reader;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace CAN115
+{
+    public partial class CAN115Panel : BaseContent
+    {
+        #region 查询联机设备返回
+
+        /// <summary>
+        /// Reads every setting from the selected device in a fixed order, one request at a time,
+        /// and fills the form from each answer. Every successful answer is also appended to
+        /// publicFun.lisqueryParams as a command/answer pair. The first timeout shows TimeoutHint
+        /// and stops the sequence; any other non-success status, or any exception, sets queryFlag
+        /// to false and stops. On the timeout path this method does not change queryFlag. Because
+        /// the method is async void, callers cannot await it; they see it finish only through
+        /// queryFlag and the form.
+        /// </summary>
+        private async void NetQuery()
+        {
+            // With no device selected, nothing is sent and queryFlag is left as it was.
+            if (!CheckDevNotNull()) 
+            { 
+                return; 
+            }
+            try
+            {
+                // The connector has to point at the current device before the first request.
+                // IPAddress.Parse throws on a malformed address, and that exception lands in the
+                // catch below.
+                udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), this.LocalPort,IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
+                // Every step in this sequence uses the same 6-second span and the value 3. If they
+                // are changed here, change them in every later step too.
+                byte[] cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.NV), TimeSpan.FromSeconds(6), 3);
+                NetRcv netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.NV);
+                QueryParam qu1 = new QueryParam();
+                qu1.cmd = Cmd.NV;
+                // Both interface choices are disabled first, and only a recognised product string
+                // re-enables them. An unrecognised product leaves both disabled and the product
+                // type text unchanged, but its version is still recorded.
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    rbNet.Enabled = false;
+                    rbSerial.Enabled = false;
+                    txtProductVer.Text = netCmdPlus1.paramData;
+                    // These are substring tests checked in order, so a version string that
+                    // contains more than one of these names takes the first branch. Only the
+                    // CAN518 branch enables the serial choice. It does not select either option.
+                    if (netCmdPlus1.paramData.Contains("CAN115"))
+                    {
+                        txtProductType.Text = "CAN转以太网";
+                        rbNet.Enabled = true;
+                        rbNet.Checked = true;
+                        
+                    }
+                    else if (netCmdPlus1.paramData.Contains("CAN315"))
+                    {
+                        txtProductType.Text = "CANFD转以太网";
+                        rbNet.Enabled = true;
+                        rbNet.Checked = true;
+                       
+                    }
+                    else if (netCmdPlus1.paramData.Contains("CAN518"))
+                    {
+                        txtProductType.Text = "CANFD转RS232/RS485/以太网";
+                        rbSerial.Enabled = true;
+                        rbNet.Enabled = true;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    
+                    return;
+                }
+                
+                // Each later step repeats the same pattern: send, parse, record on success, stop
+                // on timeout or failure. Whatever was filled before a stop stays on the form.
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.EP), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.EP);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.EP;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    txtFwVer.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MA), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MA);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.MA;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                   
+                    txtMacAddr.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SN), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SN);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.SN;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    txtSN.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CB), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CB);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.CB;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // The answer is comma-separated with at least three fields: baud rate, ID,
+                    // frame type. Fewer fields make the indexing throw, which ends in the catch.
+                    string[] s1211 = netCmdPlus1.paramData.Split(',');
+                    // A custom rate comes as text containing "custom" with the value in
+                    // parentheses. The lazy match takes the text inside the first pair, so
+                    // "custom(123)" puts "123" in the box.
+                    if (s1211[0].Contains("custom"))
+                    {
+                        rbCANBaudcustomize.Checked = true;
+                        Match match = Regex.Match(s1211[0], @"\((.*?)\)");
+                        // If there are no parentheses, the custom option is still checked but the
+                        // text box keeps its old value.
+                        if (match.Success)
+                        {
+                            txtCANBaudcustomize.Text = match.Groups[1].Value;
+                        }
+                    }
+                    else
+                    {
+                        rbCANBaud.Checked = true;
+                        // A fixed rate comes as a bare number, and the "K" suffix is added to
+                        // match the combo items. For example, "500" becomes "500K".
+                        cmbCANBaud.Text = s1211[0] + "K";
+                    }
+                    txtCANID.Text = s1211[1];
+                    // This is an exact match. Any frame type other than NDTF, including an
+                    // unexpected value, selects index 1.
+                    if (s1211[2] == "NDTF")
+                    {
+                        cmbFrameType.SelectedIndex = 0;
+                    }
+                    else 
+                    { 
+                        cmbFrameType.SelectedIndex = 1; 
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CP), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CP);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.CP;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+
+                    // Three fields are expected, in the order BS1, BS2, BRP.
+                    string[] s121 = netCmdPlus1.paramData.Split(',');
+                  
+                    txtBS1.Text = s121[0];
+                    txtBS2.Text = s121[1];
+                    txtBRP.Text = s121[2];
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ND), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.ND);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.ND;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+
+                    // Four fields are expected: address mode, IP, mask, gateway. Any mode other
+                    // than exactly "DHCP" selects the static option.
+                    string[] s131 = netCmdPlus1.paramData.Split(',');
+                    if (s131[0] == "DHCP")
+                    {
+                        cmbIPAddrType.SelectedIndex = 0;
+                    }
+                    else
+                    {
+                        cmbIPAddrType.SelectedIndex = 1;
+                    }
+                    txtStaticIP.Text = s131[1];
+                    txtSubnetMask.Text = s131[2];
+                    txtGateWayAddr.Text = s131[3];
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+               
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.DN), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.DN);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.DN;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    txtDNS.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.TM), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.TM);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.TM;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string mode = netCmdPlus1.paramData;
+                    // A mode that matches none of these leaves the combo selection unchanged.
+                    if(mode.Contains("TRANS"))
+                    {
+                        cmbTMODE.SelectedIndex = 0;
+                    }
+                    else if(mode.Contains("TPRTL"))
+                    {
+                        cmbTMODE.SelectedIndex = 1;
+                    }
+                    else if (mode.Contains("PROTOL"))
+                    {
+                        cmbTMODE.SelectedIndex = 2;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.TR), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.TR);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.TR;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string Dir = netCmdPlus1.paramData;
+                    // The combo order is BOTHWAY, CAN-NET, NET-CAN, so NET-CAN maps to 2 and
+                    // CAN-NET maps to 1 even though they are tested the other way round.
+                    if (Dir.Contains("BOTHWAY"))
+                    {
+                        cmbTRDIR.SelectedIndex = 0;
+                    }
+                    else if (Dir.Contains("NET-CAN"))
+                    {
+                        cmbTRDIR.SelectedIndex = 2;
+                    }
+                    else if (Dir.Contains("CAN-NET"))
+                    {
+                        cmbTRDIR.SelectedIndex = 1;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MR), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MR);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.MR;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string[] s1911 = netCmdPlus1.paramData.Split(',');
+                    // Only the exact text "1" counts as checked. Anything else unchecks the box.
+                    cbMSGID.Checked = s1911[0] == "1";
+                    cbMSG.Checked = s1911[1] == "1";
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.FP), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.FP);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.FP;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string[] s201 = netCmdPlus1.paramData.Split(',');
+                    // The first field is used directly as the combo index. The second field is
+                    // 1-based, so "3" selects index 2. A non-numeric field or an index out of
+                    // range throws into the catch.
+                    cmbMARKlocation.SelectedIndex = int.Parse(s201[0]);
+                    cmbMARKLength.SelectedIndex = int.Parse(s201[1]) - 1;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CDT), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CDT);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.CDT;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    String cdts = netCmdPlus1.paramData;
+                    // cOFF is tested first, so an answer containing it selects index 0 even if it
+                    // also contains a frame type name.
+                    if (cdts.Contains(cOFF))
+                    {
+                        cmbCANLT.SelectedIndex = 0;
+                    }
+                    else if (cdts.Contains("NDTF"))
+                    {
+                        cmbCANLT.SelectedIndex = 1;
+                    }
+                    else if(cdts.Contains("EDTF"))
+                    {
+                        cmbCANLT.SelectedIndex = 2;
+                    }
+                    else if (cdts.Contains("USER"))
+                    {
+                        // Only the USER mode needs the user frame list, so CDTS is requested only
+                        // in this branch. It uses the same timeout and failure handling as the
+                        // outer steps.
+                        cmbCANLT.SelectedIndex = 3;
+
+                        cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CDTS), TimeSpan.FromSeconds(6), 3);
+                        netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CDTS);
+                        qu1 = new QueryParam();
+                        qu1.cmd = Cmd.CDTS;
+                        // From here on, netCmdPlus1 and qu1 refer to the CDTS request and answer,
+                        // not CDT.
+                        if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                        {
+                            // The table is cleared before the answer is checked, so an empty list
+                            // still wipes any rows from a previous query.
+                            dtFrameListInfo.Rows.Clear();
+                            cdts = netCmdPlus1.paramData;
+                            // A "NULL" list returns from the whole method. Every query after this
+                            // point is skipped, nothing more is recorded, and queryFlag is left
+                            // unchanged.
+                            if (cdts.Contains("NULL"))
+                                return;
+                            // Entries are separated by CR or CRLF. Removing LF and then splitting
+                            // on CR handles both. For example, "NDTF,123\r\nEDTF,456" gives two
+                            // rows, and the empty piece after a trailing separator is skipped
+                            // below.
+                            string[] s2211 = cdts.Replace("\n", "").Split('\r');
+
+                            int count = s2211.Count();
+                            for (int i = 0; i < count; i++)
+                            {
+                                if (!String.IsNullOrEmpty(s2211[i]))
+                                {
+                                    // Each entry is "type,value". Any type other than NDTF is
+                                    // shown as an extended frame. An entry without a comma throws
+                                    // on the second index.
+                                    string[] s2212 = s2211[i].Split(',');
+                                    string value = "";
+                                    if (s2212[0] == "NDTF")
+                                    {
+                                        value = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_STANDARD_FRAMES");
+                                    }
+                                    else
+                                    {
+                                        value = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_EXTENDED_FRAMES");
+                                    }
+                                    dtFrameListInfo.Rows.Add(value, s2212[1]);
+
+                                }
+                            }
+                            // The grid is refreshed only after all rows have been added.
+                            RefreshDataTable();
+                            qu1.param = netCmdPlus1.paramData;
+                            publicFun.lisqueryParams.Add(qu1);
+                        }
+                        else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                        {
+                            TimeoutHint();
+                            return;
+                        }
+                        else
+                        {
+                            queryFlag = false;
+                            return;
+                        }
+                    }
+                    // This records whichever request ran last. On the USER path that is CDTS
+                    // again, not CDT.
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SC), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SC);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.SC;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // UDP mode is reset to index 0 first, and only MULT switches it to 1. Without
+                    // this reset, a multicast setting from an earlier query would stay selected.
+                    cmbUDP.SelectedIndex = 0;
+                    string[] s2411 = netCmdPlus1.paramData.Split(',');
+                    // An unknown mode matches no case. The radio buttons and address fields then
+                    // keep their earlier values, but the answer is still recorded.
+                    switch (s2411[0])
+                    {
+                        // Client modes put the second field in the remote port box, and server
+                        // modes put it in the local port box. MULT is shown as a UDP client with
+                        // multicast selected.
+                        case "TCPC":
+                            rdbtnTcpclient.Checked = true;
+                            txtServerIp.Text = s2411[1];
+                            txtRemotPort.Text = s2411[2];
+                            break;
+                        case "TCPS":
+                            rdbtnTcpServer.Checked = true;
+                            txtServerIp.Text = s2411[1];
+                            txtSockALocalPort.Text = s2411[2];
+                            break;
+                        case "UDPC":
+                            rdbtnUdpClient.Checked = true;
+                            txtServerIp.Text = s2411[1];
+                            txtRemotPort.Text = s2411[2];
+                            break;
+                        case "UDPS":
+                            rdbtnUdpServer.Checked = true;
+                            txtServerIp.Text = s2411[1];
+                            txtSockALocalPort.Text = s2411[2];
+                            break;
+                        case "MULT":
+                            rdbtnUdpClient.Checked = true;
+                            cmbUDP.SelectedIndex = 1;
+                            txtServerIp.Text = s2411[1];
+                            txtRemotPort.Text = s2411[2];
+                            break;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                // This step writes both port boxes again, so it must run after SC. Its values
+                // override the port that SC wrote.
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RPP), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RPP);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RPP;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // The field order is remote port, then local port.
+                    string[] s251 = netCmdPlus1.paramData.Split(',');
+                    txtRemotPort.Text = s251[0];
+                    txtSockALocalPort.Text = s251[1];
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SL), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SL);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.SL;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // This is an exact comparison with cOFF. Any other answer selects index 1.
+                    if (netCmdPlus1.paramData == cOFF)
+                    {
+                        cmbShortLink.SelectedIndex = 0;
+                    }
+                    else
+                    {
+                        cmbShortLink.SelectedIndex = 1;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.AXS), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.AXS);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.AXS;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    txtTCshtime.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.FSBS), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.FSBS);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.FSBS;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // This is an exact comparison, as above. Anything other than cOFF selects
+                    // index 1.
+                    if (netCmdPlus1.paramData == cOFF)
+                    {
+                        cmbUdpdatafrom.SelectedIndex = 0;
+                    }
+                    else
+                    {
+                        cmbUdpdatafrom.SelectedIndex = 1;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MAX), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MAX);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.MAX;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    txtTCnumber.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.KK), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.KK);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.KK;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string keep = netCmdPlus1.paramData;
+                    // This is an exact match. An answer that is neither KEEP nor KICK leaves the
+                    // selection unchanged.
+                    if(keep =="KEEP")
+                    {
+                        cmbKickKeep.SelectedIndex = 0;
+                    }
+                    else if(keep =="KICK")
+                    {
+                        cmbKickKeep.SelectedIndex = 1;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RCTIM), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RCTIM);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RCTIM;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    txtRCTIM.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RG), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RG);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RG;
+
+
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string conf = netCmdPlus1.paramData;
+                    // This is an exact match against three values. Any other answer leaves the
+                    // heartbeat selection unchanged.
+                    if (conf == cOFF)
+                    {
+                        cmbHeartbeatEn.SelectedIndex = 0;
+                    }
+                    else if (conf == "NET")
+                    {
+                        cmbHeartbeatEn.SelectedIndex = 1;
+                    }
+                    else if (conf == "CAN")
+                    {
+                        cmbHeartbeatEn.SelectedIndex = 2;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGT), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGT);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RGT;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // The same interval is written to the network heartbeat box and the CAN
+                    // heartbeat box.
+                    txtHeartbeatTime.Text = netCmdPlus1.paramData;
+                    txtHeartbeatCAN.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD0), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD0);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RGD0;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string Noent = netCmdPlus1.paramData;
+                    // This updates the entry or adds it, so querying again does not throw on a
+                    // duplicate key. Slot 0 comes from RGD0 and slot 1 from RGD1.
+                    if (DicHeartDt.ContainsKey(0))
+                    {
+                        DicHeartDt[0] = Noent;
+                    }
+                    else
+                    {
+                        DicHeartDt.Add(0, Noent);
+                    }
+                    txtHeartbeatData.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD1), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD1);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RGD1;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // Slot 1 is stored in the dictionary only. No form field shows it.
+                    string Noent = netCmdPlus1.paramData;
+                    if (DicHeartDt.ContainsKey(1))
+                    {
+                        DicHeartDt[1] = Noent;
+                    }
+                    else
+                    {
+                        DicHeartDt.Add(1, Noent);
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD2), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD2);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RGD2;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+
+                    string Noent = netCmdPlus1.paramData;
+                    // The answer is a hex string. Its first two characters form a flag byte. Bit 7
+                    // picks the heartbeat frame option and bit 6 picks the frame type. For
+                    // example, "C0" has both bits set, so both combos select index 1, while "00"
+                    // selects index 0 for both.
+                    Byte b = Convert.ToByte(Noent.Substring(0, 2),16);
+                    if (publicFun.GetBitValue(b ,7) == 1)
+                    {
+                        cmbHeartFrame.SelectedIndex = 1;
+                    }
+                    else
+                    {
+                        cmbHeartFrame.SelectedIndex =0;
+                    }
+                    if (publicFun.GetBitValue(b, 6) == 1)
+                    {
+                        cmbHeartFrameType.SelectedIndex = 1;
+                    }
+                    else
+                    {
+                        cmbHeartFrameType.SelectedIndex = 0;
+                    }
+                    // The 8 characters after the flag byte are the ID, and the next 16 are the
+                    // data. The answer therefore needs at least 26 characters. A shorter answer,
+                    // or non-hex flag characters, throws into the catch.
+                    txtHeartFrameID.Text = Noent.Substring(2, 8);
+                    txtHeartFrameData.Text = Noent.Substring(10, 16);
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RR), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RR);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RR;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string conf = netCmdPlus1.paramData;
+                    // This is an exact match. Any other answer leaves the registration selection
+                    // unchanged.
+                    if (conf == cOFF)
+                    {
+                        cmbRegisterEn.SelectedIndex = 0;
+                    }
+                    else if (conf == "MAC")
+                    {
+                        cmbRegisterEn.SelectedIndex = 1;
+                    }
+                    else if (conf == "USR")
+                    {
+                        cmbRegisterEn.SelectedIndex = 2;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRT), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRT);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RRT;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string conf = netCmdPlus1.paramData;
+                    // This is an exact match, as above. An unknown value keeps the previous
+                    // selection.
+                    if (conf == "FIRST")
+                    {
+                        cmbRegisterSend.SelectedIndex = 0;
+                    }
+                    else if (conf == "EVERY")
+                    {
+                        cmbRegisterSend.SelectedIndex = 1;
+                    }
+                    else if (conf == "ALL")
+                    {
+                        cmbRegisterSend.SelectedIndex = 2;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRD0), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRD0);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RRD0;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string Noent = netCmdPlus1.paramData;
+                    // This uses the same update-or-add pattern as the heartbeat slots. Slot 0 is
+                    // also shown in the text box; slot 1 is stored only.
+                    if (DicRegistDt.ContainsKey(0))
+                    {
+                        DicRegistDt[0] = Noent;
+                    }
+                    else
+                    {
+                        DicRegistDt.Add(0, Noent);
+                    }
+                    txtRegisterDt.Text = netCmdPlus1.paramData;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRD1), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRD1);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RRD1;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string Noent = netCmdPlus1.paramData;
+                    if (DicRegistDt.ContainsKey(1))
+                    {
+                        DicRegistDt[1] = Noent;
+                    }
+                    else
+                    {
+                        DicRegistDt.Add(1, Noent);
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CNM), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CNM);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.CNM;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string conf = netCmdPlus1.paramData;
+                    // These are substring tests in order. If none matches, the mode radio buttons
+                    // keep their previous state.
+                    if(conf.Contains("NORMAL"))
+                    {
+                        rbNormal.Checked = true;
+                    }
+                    else if (conf.Contains("SILENT"))
+                    {
+                        rbListen.Checked = true;
+                    }
+                    else if (conf.Contains("LOOPBACK"))
+                    {
+                        rbLoop.Checked = true;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CESF), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CESF);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.CESF;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // Two fields are expected: pack length, then pack time.
+                    string[] s1903 = netCmdPlus1.paramData.Split(',');
+                    txtPackLenth.Text = s1903[0];
+                    txtPackTime.Text = s1903[1]; 
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ERR), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.ERR);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.ERR;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    // Only an answer containing cOFF selects No. Everything else, including
+                    // unexpected text, selects Yes.
+                    if (netCmdPlus1.paramData.Contains(cOFF))
+                    {
+                        rbN.Checked = true;
+                    }
+                    else
+                    {
+                        rbY.Checked = true;
+                    }
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RYT), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RYT);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.RYT;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string time = netCmdPlus1.paramData;
+                    txtRSTIM.Text = time;
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+
+                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.KI), TimeSpan.FromSeconds(6), 3);
+                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.KI);
+                qu1 = new QueryParam();
+                qu1.cmd = Cmd.KI;
+                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                {
+                    string[] s1911 = netCmdPlus1.paramData.Split(',');
+                    // The field order is port first, then keyword, which is the reverse of the
+                    // assignment order here.
+                    txtKeyWord.Text = s1911[1];
+                    txtsearhport.Text = s1911[0];
+                    qu1.param = netCmdPlus1.paramData;
+                    publicFun.lisqueryParams.Add(qu1);
+                }
+                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                {
+                    TimeoutHint();
+                    return;
+                }
+                else
+                {
+                    queryFlag = false;
+                    return;
+                }
+                // All steps succeeded, so the query is marked finished.
+                queryFlag = false;
+                return;
+
+
+            }
+            catch
+            {
+                // Any exception ends the query with queryFlag set to false and no message. This
+                // includes a bad address, a short or malformed answer, and an out-of-range combo
+                // index. Fields already filled stay on the form.
+                queryFlag = false;
+                return;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,555 @@
+namespace CAN115
+{
+  using ContentCore;
+  using ContentCore.Events;
+  using ContentCore.Models;
+  using ContentCore.Util;
+  using Localization;
+  using System;
+  using System.Data;
+  using System.Diagnostics;
+  using System.Net;
+  using System.Threading.Tasks;
+  using System.Windows.Forms;
+
+  public partial class CAN115Panel : BaseContent
+  {
+    /// <summary>
+    /// Pushes every form setting that differs from the cached device value, one command at a time,
+    /// and stops at the first send that times out so later settings are never sent after a lost
+    /// reply. Async void: callers cannot await it, and exceptions inside the try are swallowed.
+    /// </summary>
+    public override async void SetParam()
+    {
+      if (!this.CheckDevNotNull())
+        return;
+      this.SetErrParamNum = 0;
+      // A query or another set in progress leaves the method at once, so the two never share the
+      // UDP connector; setFlag is cleared only by the finally below.
+      if (this.queryFlag || this.setFlag)
+        return;
+      // Runs before setFlag is raised, so it always runs even when the early return below it is
+      // taken.
+      this.CheckFormat();
+      this.setFlag = true;
+      try
+      {
+        string strSetValue = "0";
+        // The connector is rebuilt on each call from the current device's addresses, so a device
+        // switch between calls takes effect here.
+        this.udpSocketDeviceManager.InitConnector(IPAddress.Parse(this.CurrentDev.LocalIP), this.LocalPort, IPAddress.Parse(this.CurrentDev.IP), this.CurrentDev.DevPort);
+        if (this.rdbtnCAN.Checked)
+        {
+          // Cached value from the last query; null means nothing cached for this command, and then
+          // the value is always sent.
+          QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CanCfg));
+          string str1;
+          if (this.rbCANBaud.Checked)
+            str1 = this.cmbCANBaud.Text.Replace("K", "");
+          else
+            str1 = "custom";
+          // The CAN value is "rate,ID,frame", for example "250,1,NDTF" for standard frames; with
+          // any other frame index it stays "0" and is compared and sent as is.
+          if (this.cmbFrameType.SelectedIndex == 0)
+            strSetValue = string.Format("{0},{1},{2}", str1, (object) this.txtCANID.Text, (object) "NDTF");
+          else if (this.cmbFrameType.SelectedIndex == 1)
+            strSetValue = string.Format("{0},{1},{2}", str1, (object) this.txtCANID.Text, (object) "EDTF");
+          // Sending happens only over a UDP connection; other connection types skip every send in
+          // this method but still run the checks and early returns.
+          if (qp == null || qp.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP)
+            {
+              if (await this.SendSetParam(Cmd.CanCfg, strSetValue) == orderStatus.Timeout)
+                return;
+              // Compares the last four characters of the cached and new strings, the frame-type
+              // suffix; if they match, a follow-up DifferentialCfg of "0,2" is sent. This reads
+              // qp.param after the send, when a successful send has already overwritten it with
+              // the new value.
+              if (qp.param.Substring(qp.param.Length - 4) == strSetValue.Substring(strSetValue.Length - 4))
+              {
+                strSetValue = "0,2";
+                if (await this.SendSetParam(Cmd.DifferentialCfg, strSetValue) == orderStatus.Timeout)
+                  return;
+              }
+            }
+          }
+        }
+        // Bit-timing fields are needed only in custom-rate mode, and an empty field aborts the
+        // whole set with an error trace, so nothing after this block is sent.
+        if (this.rbCANBaudcustomize.Checked)
+        {
+          QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CanBS));
+          if (string.IsNullOrEmpty(this.txtBS1.Text) || string.IsNullOrEmpty(this.txtBS2.Text) || string.IsNullOrEmpty(this.txtBRP.Text))
+          {
+            string error = LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_BS") + LanguageManager.Instance.getLocaltionStr("ControlNull");
+            this.logger.Trace(error, TraceType.ERROR);
+            return;
+          }
+          strSetValue = string.Format("{0},{1},{2}", (object) this.txtBS1.Text, (object) this.txtBS2.Text, (object) this.txtBRP.Text);
+          if (qp == null || qp.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CanBS, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        QueryParam qp1 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.LocalIP));
+        // Empty IP, mask or gateway aborts the remaining settings as well; the address fields are
+        // sent even in DHCP mode.
+        if (string.IsNullOrEmpty(this.txtStaticIP.Text) || string.IsNullOrEmpty(this.txtSubnetMask.Text) || string.IsNullOrEmpty(this.txtGateWayAddr.Text))
+        {
+          string error = LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_WANN") + LanguageManager.Instance.getLocaltionStr("ControlNull");
+          this.logger.Trace(error, TraceType.ERROR);
+          return;
+        }
+        if (this.cmbIPAddrType.SelectedIndex == 0)
+          strSetValue = string.Format("{0},{1},{2},{3}", (object) "DHCP", (object) this.txtStaticIP.Text, (object) this.txtSubnetMask.Text, (object) this.txtGateWayAddr.Text);
+        else
+          strSetValue = string.Format("{0},{1},{2},{3}", (object) "STATIC", (object) this.txtStaticIP.Text, (object) this.txtSubnetMask.Text, (object) this.txtGateWayAddr.Text);
+        if (qp1 == null || qp1.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.LocalIP, strSetValue) == orderStatus.Timeout)
+            return;
+        }
+        // Transfer mode is sent under the KeepInTime command. If the index is none of 0 to 2,
+        // strSetValue still holds the previous setting's value and that is what is compared and
+        // sent.
+        if (this.cmbTMODE.SelectedIndex == 0)
+          strSetValue = "TRANS";
+        else if (this.cmbTMODE.SelectedIndex == 1)
+          strSetValue = "TPRTL";
+        else if (this.cmbTMODE.SelectedIndex == 2)
+          strSetValue = "PROTOL";
+        QueryParam qp2 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.KeepInTime));
+        if (qp2 == null || qp2.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.KeepInTime, strSetValue) == orderStatus.Timeout)
+            return;
+        }
+        // Message-ID and message flags apply only in the first transfer mode, the mark position
+        // and length only in the second.
+        if (this.cmbTMODE.SelectedIndex == 0)
+        {
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.MsgConfige));
+          string str1 = this.cbMSGID.Checked ? "1" : "0";
+          string str2 = this.cbMSG.Checked ? "1" : "0";
+          strSetValue = string.Format("{0},{1}", (object) str1, (object) str2);
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.MsgConfige, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        if (this.cmbTMODE.SelectedIndex == 1)
+        {
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.DifferentialCfg));
+          strSetValue = string.Format("{0},{1}", (object) this.cmbMARKlocation.Text, (object) this.cmbMARKLength.Text);
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.DifferentialCfg, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        // The CAN forwarding type must go out before the ID list below, which is used only for the
+        // user type at index 3.
+        if (this.cmbCANLT.SelectedIndex == 0)
+          strSetValue = this.cOFF;
+        else if (this.cmbCANLT.SelectedIndex == 1)
+          strSetValue = "NDTF";
+        else if (this.cmbCANLT.SelectedIndex == 2)
+          strSetValue = "EDTF";
+        else if (this.cmbCANLT.SelectedIndex == 3)
+          strSetValue = "USER";
+        QueryParam qp3_1 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ForwardCANType));
+        if (qp3_1 == null || qp3_1.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ForwardCANType, strSetValue) == orderStatus.Timeout)
+            return;
+        }
+        if (this.cmbCANLT.SelectedIndex == 3)
+        {
+          // ToTable(true, ...) keeps only distinct Type/ID pairs and replaces dtFrameListInfo, so
+          // duplicate rows are sent once and the stored table loses any other columns.
+          DataView dataView = new DataView(this.dtFrameListInfo);
+          this.dtFrameListInfo = dataView.ToTable(true, new string[2]
+          {
+            "Type",
+            "ID"
+          });
+          for (int index = 0; index < this.dtFrameListInfo.Rows.Count; ++index)
+          {
+            string str1 = this.dtFrameListInfo.Rows[index]["Type"].ToString();
+            string str2 = this.dtFrameListInfo.Rows[index]["ID"].ToString();
+            if (!string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2))
+            {
+              // Type text is matched in both Chinese and English, so rows work in either UI
+              // language; a row matching neither, or with an empty cell, is skipped.
+              if (str1.Contains("标准") || str1.Contains("Standard"))
+              {
+                strSetValue = "NDTF," + str2;
+              }
+              else
+              {
+                if (!str1.Contains("扩展") && !str1.Contains("Extended"))
+                {
+                  continue;
+                }
+                strSetValue = "EDTF," + str2;
+              }
+              // Each ID is sent with no cache comparison and no UDP-type check, so the whole list
+              // goes out on every set.
+              if (await this.SendSetParam(Cmd.ForwardCANID, strSetValue) == orderStatus.Timeout)
+                return;
+            }
+          }
+        }
+        if (this.rdbtnTcpclient.Checked)
+        {
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.NetSet));
+          // TCP client mode takes the server IP and remote port; TCP server mode below uses DevIp
+          // and the local port instead.
+          strSetValue = string.Format("{0},{1},{2}", (object) "TCPC", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text);
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.NetSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.LocalPort));
+          // The LocalPort value is "remote,local", the same layout in TCP client, UDP client and
+          // UDP server modes.
+          strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
+          if (qp4 == null || qp4.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.LocalPort, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.KeepAliveSet));
+          // Index 0 turns keep-alive off; any other index turns it on.
+          strSetValue = this.cmbShortLink.SelectedIndex != 0 ? this.cON : this.cOFF;
+          if (qp5 == null || qp5.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.KeepAliveSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp6 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ShortLinkTimeOutSet));
+          strSetValue = this.txtTCshtime.Text;
+          if (qp6 == null || qp6.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ShortLinkTimeOutSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp7 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegSendTimeSet));
+          strSetValue = this.txtRCTIM.Text;
+          if (qp7 == null || qp7.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegSendTimeSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        else if (this.rdbtnTcpServer.Checked)
+        {
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.NetSet));
+          strSetValue = string.Format("{0},{1},{2}", (object) "TCPS", (object) this.DevIp, (object) this.txtSockALocalPort.Text);
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.NetSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.MaxConnectSet));
+          strSetValue = this.txtTCnumber.Text;
+          if (qp4 == null || qp4.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.MaxConnectSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.TimeOut));
+          strSetValue = this.cmbKickKeep.Text;
+          if (qp5 == null || qp5.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.TimeOut, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        else if (this.rdbtnUdpClient.Checked)
+        {
+          // UDP index 0 sends "UDPC", any other index sends "MULT", both with the server IP and
+          // remote port.
+          strSetValue = this.cmbUDP.SelectedIndex != 0 ? string.Format("{0},{1},{2}", (object) "MULT", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text) : string.Format("{0},{1},{2}", (object) "UDPC", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text);
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.NetSet));
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.NetSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.LocalPort));
+          strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
+          if (qp4 == null || qp4.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.LocalPort, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ReplayMode));
+          // With an index other than 0 or 1, the LocalPort string left over from above would be
+          // sent as the replay mode.
+          if (this.cmbUdpdatafrom.SelectedIndex == 0)
+            strSetValue = this.cOFF;
+          else if (this.cmbUdpdatafrom.SelectedIndex == 1)
+            strSetValue = this.cON;
+          if (qp5 == null || qp5.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ReplayMode, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        else
+        {
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.NetSet));
+          strSetValue = string.Format("{0},{1},{2}", (object) "UDPS", (object) this.txtServerIp.Text, (object) this.txtSockALocalPort.Text);
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.NetSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.LocalPort));
+          strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
+          if (qp4 == null || qp4.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.LocalPort, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        // Index 0 only disables the heartbeat; the other indexes set the type, period and data
+        // without sending HeartEnableSet.
+        if (this.cmbHeartbeatEn.SelectedIndex == 0)
+        {
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartEnableSet));
+          strSetValue = this.cOFF;
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartEnableSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        else if (this.cmbHeartbeatEn.SelectedIndex == 1)
+        {
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartTypeSet));
+          strSetValue = "NET";
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartTypeSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartTimeSet));
+          strSetValue = this.txtHeartbeatTime.Text;
+          if (qp4 == null || qp4.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartTimeSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          // The heartbeat data goes under the hex or the string command depending on the data
+          // type, and the command chosen is what the cache is compared against.
+          if (this.cmbHeartbeatDtType.SelectedIndex == 0)
+          {
+            QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartDataHexSet));
+            strSetValue = this.txtHeartbeatData.Text;
+            if (qp5 == null || qp5.param != strSetValue)
+            {
+              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartDataHexSet, strSetValue) == orderStatus.Timeout)
+                return;
+            }
+          }
+          else
+          {
+            QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartDataStrSet));
+            strSetValue = this.txtHeartbeatData.Text;
+            if (qp5 == null || qp5.param != strSetValue)
+            {
+              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartDataStrSet, strSetValue) == orderStatus.Timeout)
+                return;
+            }
+          }
+        }
+        else if (this.cmbHeartbeatEn.SelectedIndex == 2)
+        {
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartTypeSet));
+          strSetValue = "CAN";
+          if (qp3 == null || qp3.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartTypeSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartTimeSet));
+          strSetValue = this.txtHeartbeatCAN.Text;
+          if (qp4 == null || qp4.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartTimeSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+          // Frame flag byte: bit 7 for the frame choice, bit 6 for the type choice, and the low
+          // bits for the data length in bytes, taken as half the hex text length. For example,
+          // index 1 and type 0 with 8 hex digits gives 0x80 | 4 = 0x84.
+          byte num1 = 0;
+          if (this.cmbHeartFrame.SelectedIndex == 0)
+            num1 &= (byte) 127;
+          else
+            num1 |= (byte) 128;
+          if (this.cmbHeartFrameType.SelectedIndex == 0)
+            num1 &= (byte) 191;
+          else
+            num1 |= (byte) 64;
+          // Data of 32 or more hex characters would run into bits 4 and up and change the flags,
+          // since length/2 is OR-ed in without a mask.
+          byte num2 = (byte) (num1 | this.txtHeartFrameData.Text.Length / 2);
+          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartFrameSet));
+          // Frame string is 2 flag digits, the ID left-padded to 8 and the data right-padded to
+          // 16; for example flag 84, ID "123" and data "AABB" give "8400000123AABB000000000000".
+          // Longer inputs are not cut.
+          strSetValue = Convert.ToString(num2, 16).PadLeft(2, '0') + this.txtHeartFrameID.Text.PadLeft(8, '0') + this.txtHeartFrameData.Text.PadRight(16, '0');
+          if (qp5 == null || qp5.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartFrameSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        if (this.cmbRegisterEn.SelectedIndex == 0)
+          strSetValue = this.cOFF;
+        else if (this.cmbRegisterEn.SelectedIndex == 1)
+          strSetValue = "MAC";
+        else if (this.cmbRegisterEn.SelectedIndex == 2)
+          strSetValue = "USR";
+        QueryParam qp3_2 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegEnSet));
+        if (qp3_2 == null || qp3_2.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegEnSet, strSetValue) == orderStatus.Timeout)
+            return;
+        }
+        // The send policy is needed only when registration is on, and the register data only in
+        // the user mode at index 2.
+        if (this.cmbRegisterEn.SelectedIndex != 0)
+        {
+          if (this.cmbRegisterSend.SelectedIndex == 0)
+            strSetValue = "FIRST";
+          else if (this.cmbRegisterSend.SelectedIndex == 1)
+            strSetValue = "EVERY";
+          else if (this.cmbRegisterSend.SelectedIndex == 2)
+            strSetValue = "ALL";
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegSendSet));
+          if (qp4 == null || qp4.param != strSetValue)
+          {
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegSendSet, strSetValue) == orderStatus.Timeout)
+              return;
+          }
+        }
+        if (this.cmbRegisterEn.SelectedIndex == 2)
+        {
+          if (this.cmbRegisterType.SelectedIndex == 0)
+          {
+            QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegHexSet));
+            strSetValue = this.txtRegisterDt.Text;
+            if (qp4 == null || qp4.param != strSetValue)
+            {
+              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegHexSet, strSetValue) == orderStatus.Timeout)
+                return;
+            }
+          }
+          else
+          {
+            QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegStrSet));
+            strSetValue = this.txtRegisterDt.Text;
+            if (qp4 == null || qp4.param != strSetValue)
+            {
+              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegStrSet, strSetValue) == orderStatus.Timeout)
+                return;
+            }
+          }
+        }
+        // With none of the three CAN mode buttons checked, the previous setting's value is reused.
+        if (this.rbNormal.Checked)
+          strSetValue = "NORMAL";
+        else if (this.rbListen.Checked)
+          strSetValue = "SILENT";
+        else if (this.rbLoop.Checked)
+          strSetValue = "LOOPBACK";
+        QueryParam qp3_3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CanMode));
+        if (qp3_3 == null || qp3_3.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CanMode, strSetValue) == orderStatus.Timeout)
+            return;
+        }
+        QueryParam qp8 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.PackLenth));
+        strSetValue = string.Format("{0},{1}", (object) this.txtPackLenth.Text, (object) this.txtPackTime.Text);
+        if (qp8 == null || qp8.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.PackLenth, strSetValue) == orderStatus.Timeout)
+            return;
+        }
+        if (this.rbY.Checked)
+          strSetValue = this.cON;
+        else if (this.rbN.Checked)
+          strSetValue = this.cOFF;
+        QueryParam qp9 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ResetEnable));
+        if (qp9 == null || qp9.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ResetEnable, strSetValue) == orderStatus.Timeout)
+            return;
+        }
+        QueryParam qp10 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ResetInterval));
+        strSetValue = this.txtRSTIM.Text;
+        if (qp10 == null || qp10.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ResetInterval, strSetValue) == orderStatus.Timeout)
+            return;
+        }
+        QueryParam qp11 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SerarchSet));
+        // Search settings are saved to the ini file only after the device confirms them, so the
+        // local file matches what the device accepted; a failure other than a timeout leaves the
+        // file unchanged and goes on.
+        strSetValue = string.Format("{0},{1}", (object) this.txtsearhport.Text, (object) this.txtKeyWord.Text);
+        if (qp11 == null || qp11.param != strSetValue)
+        {
+          if (ConnectConfig.Instance.Type == ConnectType.UDP)
+          {
+            orderStatus status = await this.SendSetParam(Cmd.SerarchSet, strSetValue);
+            if (status == orderStatus.Success)
+            {
+              OperateIniFile.WriteIniPara("Search", "Keyword", this.txtKeyWord.Text);
+              OperateIniFile.WriteIniPara("Search", "port", this.txtsearhport.Text);
+            }
+            else if (status == orderStatus.Timeout)
+              return;
+          }
+        }
+      }
+      catch
+      {
+      }
+      finally
+      {
+        this.setFlag = false;
+      }
+    }
+
+    /// <summary>
+    /// Sends one set command, waiting up to 6 seconds per try with up to 3 tries as passed to the
+    /// manager. The cached value changes only on success, so a failed setting is still seen as
+    /// different on the next call and is sent again.
+    /// </summary>
+    private async Task<orderStatus> SendSetParam(Cmd cmd, string strSetValue)
+    {
+      byte[] data = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(cmd, strSetValue), TimeSpan.FromSeconds(6.0), 3U);
+      NetRcv rcv = this.oc.ParseSetRcvData(data);
+      if (rcv.orderStatus == orderStatus.Success)
+      {
+        // A command with no cache entry is sent but never cached, so it is sent on every call.
+        QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == cmd));
+        if (qp != null)
+          qp.param = strSetValue;
+      }
+      else if (rcv.orderStatus == orderStatus.Timeout)
+      {
+        this.TimeoutHint();
+      }
+      return rcv.orderStatus;
+    }
+  }
+}
