@@ -188,7 +188,7 @@ namespace ContentCore.Communication
                 IPEndPoint iPEndPoint = new IPEndPoint(IPAddress.Broadcast, int.Parse(proSet[1]));//255.255.255.255代表全网段均发送广播，除此之外还可以指定子网络
                 if (publicFun.IsHexadecimal(proSet[0]))
                 {
-                    socket.SendTo(publicFun.HexStrTobyte(proSet[0]), iPEndPoint);
+                    socket.SendTo(publicFun.HexStringToByteArray(proSet[0]), iPEndPoint);
                 }
                 else
                 {

@@ -90,7 +90,7 @@ namespace ContentCore.Communication
                     Thread.Sleep(RcvDalayTime);
                     byte[] ReDatas = new byte[sp.BytesToRead];
                     sp.Read(ReDatas, 0, ReDatas.Length);
-                    DataRecDatas.Enqueue(publicFun.byteToHexStr(ReDatas));
+                    DataRecDatas.Enqueue(publicFun.ByteToHexStr(ReDatas));
                 }
                 catch
                 {
@@ -228,7 +228,7 @@ namespace ContentCore.Communication
                 }
                 if (hex)
                 {
-                    byte[] buffer = (publicFun.strToToHexByte(text));
+                    byte[] buffer = (publicFun.HexStringToByteArray(text));
                     this.sp.Write(buffer, 0, buffer.Length);
                 }
                 else
