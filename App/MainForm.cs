@@ -1,3 +1,4 @@
+using ContentCore.Communication;
 using ContentCore.Events;
 using ContentCore.Util;
 using Prism.Events;
@@ -14,6 +15,8 @@ namespace App
     {
         internal readonly EventAggregator eventAggregator = new EventAggregator();
         internal readonly SimpleLogger logger;
+        internal readonly BroadcastManager broadcastManager = new BroadcastManager();
+        internal readonly UdpSocketDeviceManager udpSocketDeviceManager = new UdpSocketDeviceManager();
 
         internal readonly ListView tracePane = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
         readonly FlowLayoutPanel commandBar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
@@ -37,6 +40,8 @@ namespace App
             AddButton(traceBar, "Clear", () => eventAggregator.GetEvent<ClearTraceEvent>().Publish());
             traceBox.Controls.Add(traceBar);
 
+            AddButton(commandBar, "Devices", ShowDevices);
+
             Controls.Add(panelHost);
             Controls.Add(new Splitter { Dock = DockStyle.Bottom });
             Controls.Add(traceBox);
@@ -58,6 +63,14 @@ namespace App
             else
             {
                 action();
+            }
+        }
+
+        void ShowDevices()
+        {
+            using (var form = new NetConnectForm(logger, broadcastManager, udpSocketDeviceManager))
+            {
+                form.ShowDialog(this);
             }
         }
 

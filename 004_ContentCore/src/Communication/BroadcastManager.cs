@@ -66,12 +66,26 @@ namespace ContentCore.Communication
                 foreach (var unicast in nicInfo.UnicastAddresses)
                 {
                     if (unicast.Address.AddressFamily == AddressFamily.InterNetwork
-                        && unicast.DuplicateAddressDetectionState
-                        == DuplicateAddressDetectionState.Preferred)
+                        && IsPreferred(unicast))
                     {
                         yield return (adapter, unicast);
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// An address whose state can't be read (Mono doesn't implement it) counts as Preferred.
+        /// </summary>
+        static bool IsPreferred(UnicastIPAddressInformation unicast)
+        {
+            try
+            {
+                return unicast.DuplicateAddressDetectionState == DuplicateAddressDetectionState.Preferred;
+            }
+            catch (NotImplementedException)
+            {
+                return true;
             }
         }
     }

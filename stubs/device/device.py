@@ -1,0 +1,135 @@
+#!/usr/bin/env python3
+"""Stand-in for one gateway (a CAN115 or a CAN316) on this machine, for runs and tests.
+
+It keeps the device's settings as state and answers from it:
+- the search broadcast (UDP, the keyword on the search port): "IP,Name,MAC,Ver", sent from the
+  socket that takes the commands, so its port is the one the program talks to;
+- AT lines over UDP: "AT+X?" gives "\\r\\n+X:value\\r\\n\\r\\nOK\\r\\n", "AT+X=v" stores v and gives
+  "\\r\\nOK\\r\\n", an unknown query gives an ERR reply.
+
+Every line received is printed to stdout as "RX <line>". Lines on stdin steer it:
+"silent" (answer nothing), "talk" (answer again).
+"""
+import argparse
+import json
+import socket
+import sys
+import threading
+
+MARK = b"FENRINIX1566"
+
+
+def initial_state(args):
+    """Plausible settings of a fresh device of the model; the search fields come from args."""
+    if args.model == "CAN115":
+        return {
+            "NV": "CAN115-V1.0", "EP": args.ver, "MA": args.mac, "SN": "0123456789",
+            "CB": "500,0,NDTF", "CP": "6,1,75",
+            "ND": "STATIC,192.168.1.50,255.255.255.0,192.168.1.1", "DN": "8.8.8.8",
+            "TM": "TRANS", "TR": "BOTHWAY", "MR": "1,0", "FP": "0,2", "CDT": "OFF", "CDTS": [],
+            "SC": "TCPC,192.168.1.100,8234", "RPP": "8234,20108", "SL": "OFF", "AXS": "10",
+            "FSBS": "OFF", "MAX": "2", "KK": "KEEP", "RCTIM": "30", "RG": "OFF", "RGT": "30",
+            "RGD0": "414243", "RGD1": "ABC", "RGD2": "0000000123AABBCCDDEEFF0011",
+            "RR": "OFF", "RRT": "FIRST", "RRD0": "414243", "RRD1": "ABC", "CNM": "NORMAL",
+            "CESF": "100,10", "ERR": "ON", "RYT": "3600",
+            "KI": "%d,%s" % (args.search_port, args.keyword),
+        }
+    return {"SN": "0123456789", "MAC": args.mac, "Version": "CAN316-" + args.ver}
+
+
+class Device:
+    def __init__(self, args):
+        self.args = args
+        self.state = initial_state(args)
+        self.silent = False
+        self.lock = threading.Lock()
+
+    def log(self, text):
+        print("RX " + text, flush=True)
+
+    def at(self, line):
+        """The reply to one AT line, from the state."""
+        line = line.strip()
+        body = line[3:] if line.upper().startswith("AT+") else line
+        with self.lock:
+            if body.endswith("?"):
+                key = body[:-1]
+                if key not in self.state:
+                    return "\r\n+ERR:-2\r\n"
+                value = self.state[key]
+                if isinstance(value, list):
+                    value = "\r\n".join(value) if value else "NULL"
+                return "\r\n+%s:%s\r\n\r\nOK\r\n" % (key, value)
+            if "=" in body:
+                key, value = body.split("=", 1)
+                if isinstance(self.state.get(key), list):
+                    if value not in self.state[key]:
+                        self.state[key].append(value)
+                else:
+                    self.state[key] = value
+                return "\r\nOK\r\n"
+        return "\r\n+ERR:-1\r\n"
+
+
+def serve_udp(dev):
+    args = dev.args
+    cmd = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
+    cmd.bind((args.ip, args.port))
+    search = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
+    search.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
+    search.bind(("0.0.0.0", args.search_port))
+
+    def search_loop():
+        while True:
+            data, peer = search.recvfrom(2048)
+            keyword = args.keyword.encode()
+            if data != keyword or dev.silent:
+                continue
+            dev.log("search " + data.decode(errors="replace"))
+            reply = "%s,%s,%s,%s" % (args.ip, args.name, args.mac, args.ver)
+            cmd.sendto(reply.encode(), peer)
+
+    def command_loop():
+        while True:
+            data, peer = cmd.recvfrom(65535)
+            if data.startswith(MARK) and data.endswith(MARK):
+                request = json.loads(data[len(MARK):-len(MARK)].decode())
+                dev.log(json.dumps(request))
+                reply = dev.at(request["CMD"]) if isinstance(request.get("CMD"), str) else None
+            else:
+                text = data.decode(errors="replace")
+                dev.log(text.strip())
+                reply = dev.at(text)
+            if reply is not None and not dev.silent:
+                cmd.sendto(reply.encode(), peer)
+
+    threading.Thread(target=search_loop, daemon=True).start()
+    threading.Thread(target=command_loop, daemon=True).start()
+
+
+def main():
+    p = argparse.ArgumentParser(description=__doc__.splitlines()[0])
+    p.add_argument("--model", choices=["CAN115", "CAN316"], default="CAN115")
+    p.add_argument("--ip", default="127.0.0.2", help="loopback address the device listens on")
+    p.add_argument("--port", type=int, default=0, help="command port (0: any free port)")
+    p.add_argument("--name", default=None)
+    p.add_argument("--mac", default="D8B04CFA0001")
+    p.add_argument("--ver", default="V1.0.0")
+    p.add_argument("--keyword", default="www.vendor.example")
+    p.add_argument("--search-port", type=int, default=48899)
+    args = p.parse_args()
+    args.name = args.name or args.model
+    dev = Device(args)
+    serve_udp(dev)
+    print("READY", flush=True)
+    for line in sys.stdin:
+        word = line.strip()
+        if word == "silent":
+            dev.silent = True
+        elif word == "talk":
+            dev.silent = False
+    threading.Event().wait()
+
+
+if __name__ == "__main__":
+    main()
