@@ -18,67 +18,6 @@ namespace CAN115
 {
     public partial class CAN115Panel : BaseContent
     {
-        private readonly ISimpleLogger logger;
-        private const string cOFF = "OFF";
-        private readonly OrderCmd oc;
-        private int SetErrParamNum = 0;
-        private TextBox txtMacAddr;
-        private TextBox txtSN;
-        private TextBox txtFwVer;
-        private TextBox txtProductType;
-        private TextBox txtProductVer;
-        private ComboBox cmbBaudRate;
-        private ComboBox cmbStop;
-        private ComboBox cmbData;
-        private ComboBox cmbCheck;
-        private UserControls.TextBoxUi txtGateWayAddr;
-        private UserControls.TextBoxUi txtSubnetMask;
-        private UserControls.TextBoxUi txtStaticIP;
-        private ComboBox cmbIPAddrType;
-        private RadioButton rdbtnTcpclient;
-        private RadioButton rdbtnTcpServer;
-        private TextBox txtServerIp;
-        private TextBox txtRemotPort;
-        private TextBox txtSockALocalPort;
-        private RadioButton rbSerial;
-        private RadioButton rbNet;
-        private ComboBox cmbFrameType;
-        private TextBox txtCANID;
-        private ComboBox cmbCANBaud;
-        private RadioButton rbCANBaud;
-        private TextBox txtBRP;
-        private TextBox txtBS2;
-        private TextBox txtBS1;
-        private ComboBox cmbTMODE;
-        private ComboBox cmbCANLT;
-        private TextBox txtUDMHT2;
-        private TextBox txtUDMHT1;
-        private ComboBox cmbMARKLength;
-        private ComboBox cmbMARKlocation;
-        private TextBox txtCANBaudcustomize;
-        private RadioButton rbCANBaudcustomize;
-        private CheckBox cbMSG;
-        private CheckBox cbMSGID;
-        private RadioButton rdbtnUdpServer;
-        private RadioButton rdbtnUdpClient;
-        private TextBox txtTCnumber;
-        private TextBox txtTCshtime;
-        private ComboBox cmbHeartbeatEn;
-        private TextBox txtRegisterDt;
-        private ComboBox cmbRegisterEn;
-        private TextBox txtPackTime;
-        private TextBox txtPackLenth;
-        private ComboBox cmbTRDIR;
-        private TextBox txtHeartFrameID;
-        private TextBox txtHeartFrameData;
-        private TextBox txtHeartbeatData;
-        private TextBox txtHeartbeatTime;
-        private UserControls.TextBoxUi txtDNS;
-        private TextBox txtRCTIM;
-        private TextBox txtRSTIM;
-        private TextBox txtsearhport;
-        private TextBox txtKeyWord;
-        private DataTable dtFrameListInfo;
         public static bool queryFlag = false;
         public static bool setFlag = false;
 
@@ -92,7 +31,7 @@ namespace CAN115
             {
                 return;
             }
-            logger.Trace(publicFun.byteToHexStrAddSpace(recieveData), TraceType.Recv);
+            logger.Trace(publicFun.byteToHexStrAddSpace(recieveData), TraceType.Receive);
             setFlag = false;
             int num = recieveData.Length;
         }
@@ -112,7 +51,7 @@ namespace CAN115
             }
             // The bytes are turned into hex and then back into text, so the reply is checked as
             // text.
-            string sRcv = publicFun.ConvertHexToString(publicFun.byteToHexStr(bytRcv), null);
+            string sRcv = publicFun.ConvertHexToString(publicFun.ByteToHexStr(bytRcv), null);
             // While a set is in progress (setFlag), each ERR reply is counted. The WSEC reply
             // reads that count to decide whether to report success.
             if (sRcv.Contains("ERR"))
@@ -130,7 +69,7 @@ namespace CAN115
             }
             else if (!IsConfigStatus)
             {
-                logger.Trace(sRcv, TraceType.Recv);
+                logger.Trace(sRcv, TraceType.Receive);
             }
             PerformParseOrder(sRcv);
         }
@@ -164,7 +103,7 @@ namespace CAN115
                         // advance it. Moving on from these statuses is left to whatever else
                         // drives the send timer.
                         case orderStatus.Error:
-                        case orderStatus.TimeOut:
+                        case orderStatus.Timeout:
                             break;
                         case orderStatus.Success:
                             sRcv = publicFun.GetString(sRcv, "\r\n", false);
@@ -485,7 +424,7 @@ namespace CAN115
                     switch (curorder.orderstatus)
                     {
                         case orderStatus.Error:
-                        case orderStatus.TimeOut:
+                        case orderStatus.Timeout:
                             break;
                         case orderStatus.Success:
                             // When a set succeeds, the cached query value for that command is

@@ -26,23 +26,23 @@ namespace CAN115
       this.SetErrParamNum = 0;
       // A query or another set in progress leaves the method at once, so the two never share the
       // UDP connector; setFlag is cleared only by the finally below.
-      if (this.queryFlag || this.setFlag)
+      if (queryFlag || setFlag)
         return;
       // Runs before setFlag is raised, so it always runs even when the early return below it is
       // taken.
       this.CheckFormat();
-      this.setFlag = true;
+      setFlag = true;
       try
       {
         string strSetValue = "0";
         // The connector is rebuilt on each call from the current device's addresses, so a device
         // switch between calls takes effect here.
-        this.udpSocketDeviceManager.InitConnector(IPAddress.Parse(this.CurrentDev.LocalIP), this.LocalPort, IPAddress.Parse(this.CurrentDev.IP), this.CurrentDev.DevPort);
+        this.udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), this.LocalPort, IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
         if (this.rdbtnCAN.Checked)
         {
           // Cached value from the last query; null means nothing cached for this command, and then
           // the value is always sent.
-          QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CanCfg));
+          QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CB));
           string str1;
           if (this.rbCANBaud.Checked)
             str1 = this.cmbCANBaud.Text.Replace("K", "");
@@ -60,7 +60,7 @@ namespace CAN115
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP)
             {
-              if (await this.SendSetParam(Cmd.CanCfg, strSetValue) == orderStatus.Timeout)
+              if (await this.SendSetParam(Cmd.CB, strSetValue) == orderStatus.Timeout)
                 return;
               // Compares the last four characters of the cached and new strings, the frame-type
               // suffix; if they match, a follow-up DifferentialCfg of "0,2" is sent. This reads
@@ -69,7 +69,7 @@ namespace CAN115
               if (qp.param.Substring(qp.param.Length - 4) == strSetValue.Substring(strSetValue.Length - 4))
               {
                 strSetValue = "0,2";
-                if (await this.SendSetParam(Cmd.DifferentialCfg, strSetValue) == orderStatus.Timeout)
+                if (await this.SendSetParam(Cmd.FP, strSetValue) == orderStatus.Timeout)
                   return;
               }
             }
@@ -79,27 +79,27 @@ namespace CAN115
         // whole set with an error trace, so nothing after this block is sent.
         if (this.rbCANBaudcustomize.Checked)
         {
-          QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CanBS));
+          QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CP));
           if (string.IsNullOrEmpty(this.txtBS1.Text) || string.IsNullOrEmpty(this.txtBS2.Text) || string.IsNullOrEmpty(this.txtBRP.Text))
           {
             string error = LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_BS") + LanguageManager.Instance.getLocaltionStr("ControlNull");
-            this.logger.Trace(error, TraceType.ERROR);
+            this.logger.Trace(error, TraceType.Error);
             return;
           }
           strSetValue = string.Format("{0},{1},{2}", (object) this.txtBS1.Text, (object) this.txtBS2.Text, (object) this.txtBRP.Text);
           if (qp == null || qp.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CanBS, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CP, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
-        QueryParam qp1 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.LocalIP));
+        QueryParam qp1 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ND));
         // Empty IP, mask or gateway aborts the remaining settings as well; the address fields are
         // sent even in DHCP mode.
         if (string.IsNullOrEmpty(this.txtStaticIP.Text) || string.IsNullOrEmpty(this.txtSubnetMask.Text) || string.IsNullOrEmpty(this.txtGateWayAddr.Text))
         {
           string error = LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_WANN") + LanguageManager.Instance.getLocaltionStr("ControlNull");
-          this.logger.Trace(error, TraceType.ERROR);
+          this.logger.Trace(error, TraceType.Error);
           return;
         }
         if (this.cmbIPAddrType.SelectedIndex == 0)
@@ -108,7 +108,7 @@ namespace CAN115
           strSetValue = string.Format("{0},{1},{2},{3}", (object) "STATIC", (object) this.txtStaticIP.Text, (object) this.txtSubnetMask.Text, (object) this.txtGateWayAddr.Text);
         if (qp1 == null || qp1.param != strSetValue)
         {
-          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.LocalIP, strSetValue) == orderStatus.Timeout)
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ND, strSetValue) == orderStatus.Timeout)
             return;
         }
         // Transfer mode is sent under the KeepInTime command. If the index is none of 0 to 2,
@@ -120,50 +120,50 @@ namespace CAN115
           strSetValue = "TPRTL";
         else if (this.cmbTMODE.SelectedIndex == 2)
           strSetValue = "PROTOL";
-        QueryParam qp2 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.KeepInTime));
+        QueryParam qp2 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.TM));
         if (qp2 == null || qp2.param != strSetValue)
         {
-          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.KeepInTime, strSetValue) == orderStatus.Timeout)
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.TM, strSetValue) == orderStatus.Timeout)
             return;
         }
         // Message-ID and message flags apply only in the first transfer mode, the mark position
         // and length only in the second.
         if (this.cmbTMODE.SelectedIndex == 0)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.MsgConfige));
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.MR));
           string str1 = this.cbMSGID.Checked ? "1" : "0";
           string str2 = this.cbMSG.Checked ? "1" : "0";
           strSetValue = string.Format("{0},{1}", (object) str1, (object) str2);
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.MsgConfige, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.MR, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
         if (this.cmbTMODE.SelectedIndex == 1)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.DifferentialCfg));
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.FP));
           strSetValue = string.Format("{0},{1}", (object) this.cmbMARKlocation.Text, (object) this.cmbMARKLength.Text);
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.DifferentialCfg, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.FP, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
         // The CAN forwarding type must go out before the ID list below, which is used only for the
         // user type at index 3.
         if (this.cmbCANLT.SelectedIndex == 0)
-          strSetValue = this.cOFF;
+          strSetValue = cOFF;
         else if (this.cmbCANLT.SelectedIndex == 1)
           strSetValue = "NDTF";
         else if (this.cmbCANLT.SelectedIndex == 2)
           strSetValue = "EDTF";
         else if (this.cmbCANLT.SelectedIndex == 3)
           strSetValue = "USER";
-        QueryParam qp3_1 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ForwardCANType));
+        QueryParam qp3_1 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CDT));
         if (qp3_1 == null || qp3_1.param != strSetValue)
         {
-          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ForwardCANType, strSetValue) == orderStatus.Timeout)
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CDT, strSetValue) == orderStatus.Timeout)
             return;
         }
         if (this.cmbCANLT.SelectedIndex == 3)
@@ -198,75 +198,75 @@ namespace CAN115
               }
               // Each ID is sent with no cache comparison and no UDP-type check, so the whole list
               // goes out on every set.
-              if (await this.SendSetParam(Cmd.ForwardCANID, strSetValue) == orderStatus.Timeout)
+              if (await this.SendSetParam(Cmd.CDTS, strSetValue) == orderStatus.Timeout)
                 return;
             }
           }
         }
         if (this.rdbtnTcpclient.Checked)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.NetSet));
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SC));
           // TCP client mode takes the server IP and remote port; TCP server mode below uses DevIp
           // and the local port instead.
           strSetValue = string.Format("{0},{1},{2}", (object) "TCPC", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text);
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.NetSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SC, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.LocalPort));
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RPP));
           // The LocalPort value is "remote,local", the same layout in TCP client, UDP client and
           // UDP server modes.
           strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
           if (qp4 == null || qp4.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.LocalPort, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RPP, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.KeepAliveSet));
+          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SL));
           // Index 0 turns keep-alive off; any other index turns it on.
-          strSetValue = this.cmbShortLink.SelectedIndex != 0 ? this.cON : this.cOFF;
+          strSetValue = this.cmbShortLink.SelectedIndex != 0 ? cON : cOFF;
           if (qp5 == null || qp5.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.KeepAliveSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SL, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp6 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ShortLinkTimeOutSet));
+          QueryParam qp6 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.AXS));
           strSetValue = this.txtTCshtime.Text;
           if (qp6 == null || qp6.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ShortLinkTimeOutSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.AXS, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp7 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegSendTimeSet));
+          QueryParam qp7 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RCTIM));
           strSetValue = this.txtRCTIM.Text;
           if (qp7 == null || qp7.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegSendTimeSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RCTIM, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
         else if (this.rdbtnTcpServer.Checked)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.NetSet));
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SC));
           strSetValue = string.Format("{0},{1},{2}", (object) "TCPS", (object) this.DevIp, (object) this.txtSockALocalPort.Text);
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.NetSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SC, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.MaxConnectSet));
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.MAX));
           strSetValue = this.txtTCnumber.Text;
           if (qp4 == null || qp4.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.MaxConnectSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.MAX, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.TimeOut));
+          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.KK));
           strSetValue = this.cmbKickKeep.Text;
           if (qp5 == null || qp5.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.TimeOut, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.KK, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
@@ -275,46 +275,46 @@ namespace CAN115
           // UDP index 0 sends "UDPC", any other index sends "MULT", both with the server IP and
           // remote port.
           strSetValue = this.cmbUDP.SelectedIndex != 0 ? string.Format("{0},{1},{2}", (object) "MULT", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text) : string.Format("{0},{1},{2}", (object) "UDPC", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text);
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.NetSet));
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SC));
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.NetSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SC, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.LocalPort));
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RPP));
           strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
           if (qp4 == null || qp4.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.LocalPort, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RPP, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ReplayMode));
+          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.FSBS));
           // With an index other than 0 or 1, the LocalPort string left over from above would be
           // sent as the replay mode.
           if (this.cmbUdpdatafrom.SelectedIndex == 0)
-            strSetValue = this.cOFF;
+            strSetValue = cOFF;
           else if (this.cmbUdpdatafrom.SelectedIndex == 1)
-            strSetValue = this.cON;
+            strSetValue = cON;
           if (qp5 == null || qp5.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ReplayMode, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.FSBS, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
         else
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.NetSet));
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SC));
           strSetValue = string.Format("{0},{1},{2}", (object) "UDPS", (object) this.txtServerIp.Text, (object) this.txtSockALocalPort.Text);
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.NetSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SC, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.LocalPort));
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RPP));
           strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
           if (qp4 == null || qp4.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.LocalPort, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RPP, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
@@ -322,67 +322,67 @@ namespace CAN115
         // without sending HeartEnableSet.
         if (this.cmbHeartbeatEn.SelectedIndex == 0)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartEnableSet));
-          strSetValue = this.cOFF;
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RG));
+          strSetValue = cOFF;
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartEnableSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RG, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
         else if (this.cmbHeartbeatEn.SelectedIndex == 1)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartTypeSet));
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RG));
           strSetValue = "NET";
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartTypeSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RG, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartTimeSet));
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGT));
           strSetValue = this.txtHeartbeatTime.Text;
           if (qp4 == null || qp4.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartTimeSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGT, strSetValue) == orderStatus.Timeout)
               return;
           }
           // The heartbeat data goes under the hex or the string command depending on the data
           // type, and the command chosen is what the cache is compared against.
           if (this.cmbHeartbeatDtType.SelectedIndex == 0)
           {
-            QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartDataHexSet));
+            QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGD0));
             strSetValue = this.txtHeartbeatData.Text;
             if (qp5 == null || qp5.param != strSetValue)
             {
-              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartDataHexSet, strSetValue) == orderStatus.Timeout)
+              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGD0, strSetValue) == orderStatus.Timeout)
                 return;
             }
           }
           else
           {
-            QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartDataStrSet));
+            QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGD1));
             strSetValue = this.txtHeartbeatData.Text;
             if (qp5 == null || qp5.param != strSetValue)
             {
-              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartDataStrSet, strSetValue) == orderStatus.Timeout)
+              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGD1, strSetValue) == orderStatus.Timeout)
                 return;
             }
           }
         }
         else if (this.cmbHeartbeatEn.SelectedIndex == 2)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartTypeSet));
+          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RG));
           strSetValue = "CAN";
           if (qp3 == null || qp3.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartTypeSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RG, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartTimeSet));
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGT));
           strSetValue = this.txtHeartbeatCAN.Text;
           if (qp4 == null || qp4.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartTimeSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGT, strSetValue) == orderStatus.Timeout)
               return;
           }
           // Frame flag byte: bit 7 for the frame choice, bit 6 for the type choice, and the low
@@ -400,27 +400,27 @@ namespace CAN115
           // Data of 32 or more hex characters would run into bits 4 and up and change the flags,
           // since length/2 is OR-ed in without a mask.
           byte num2 = (byte) (num1 | this.txtHeartFrameData.Text.Length / 2);
-          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.HeartFrameSet));
+          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGD2));
           // Frame string is 2 flag digits, the ID left-padded to 8 and the data right-padded to
           // 16; for example flag 84, ID "123" and data "AABB" give "8400000123AABB000000000000".
           // Longer inputs are not cut.
           strSetValue = Convert.ToString(num2, 16).PadLeft(2, '0') + this.txtHeartFrameID.Text.PadLeft(8, '0') + this.txtHeartFrameData.Text.PadRight(16, '0');
           if (qp5 == null || qp5.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.HeartFrameSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGD2, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
         if (this.cmbRegisterEn.SelectedIndex == 0)
-          strSetValue = this.cOFF;
+          strSetValue = cOFF;
         else if (this.cmbRegisterEn.SelectedIndex == 1)
           strSetValue = "MAC";
         else if (this.cmbRegisterEn.SelectedIndex == 2)
           strSetValue = "USR";
-        QueryParam qp3_2 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegEnSet));
+        QueryParam qp3_2 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RR));
         if (qp3_2 == null || qp3_2.param != strSetValue)
         {
-          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegEnSet, strSetValue) == orderStatus.Timeout)
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RR, strSetValue) == orderStatus.Timeout)
             return;
         }
         // The send policy is needed only when registration is on, and the register data only in
@@ -433,10 +433,10 @@ namespace CAN115
             strSetValue = "EVERY";
           else if (this.cmbRegisterSend.SelectedIndex == 2)
             strSetValue = "ALL";
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegSendSet));
+          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RRT));
           if (qp4 == null || qp4.param != strSetValue)
           {
-            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegSendSet, strSetValue) == orderStatus.Timeout)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RRT, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
@@ -444,21 +444,21 @@ namespace CAN115
         {
           if (this.cmbRegisterType.SelectedIndex == 0)
           {
-            QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegHexSet));
+            QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RRD0));
             strSetValue = this.txtRegisterDt.Text;
             if (qp4 == null || qp4.param != strSetValue)
             {
-              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegHexSet, strSetValue) == orderStatus.Timeout)
+              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RRD0, strSetValue) == orderStatus.Timeout)
                 return;
             }
           }
           else
           {
-            QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RegStrSet));
+            QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RRD1));
             strSetValue = this.txtRegisterDt.Text;
             if (qp4 == null || qp4.param != strSetValue)
             {
-              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RegStrSet, strSetValue) == orderStatus.Timeout)
+              if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RRD1, strSetValue) == orderStatus.Timeout)
                 return;
             }
           }
@@ -470,37 +470,37 @@ namespace CAN115
           strSetValue = "SILENT";
         else if (this.rbLoop.Checked)
           strSetValue = "LOOPBACK";
-        QueryParam qp3_3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CanMode));
+        QueryParam qp3_3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CNM));
         if (qp3_3 == null || qp3_3.param != strSetValue)
         {
-          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CanMode, strSetValue) == orderStatus.Timeout)
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CNM, strSetValue) == orderStatus.Timeout)
             return;
         }
-        QueryParam qp8 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.PackLenth));
+        QueryParam qp8 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CESF));
         strSetValue = string.Format("{0},{1}", (object) this.txtPackLenth.Text, (object) this.txtPackTime.Text);
         if (qp8 == null || qp8.param != strSetValue)
         {
-          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.PackLenth, strSetValue) == orderStatus.Timeout)
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CESF, strSetValue) == orderStatus.Timeout)
             return;
         }
         if (this.rbY.Checked)
-          strSetValue = this.cON;
+          strSetValue = cON;
         else if (this.rbN.Checked)
-          strSetValue = this.cOFF;
-        QueryParam qp9 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ResetEnable));
+          strSetValue = cOFF;
+        QueryParam qp9 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ERR));
         if (qp9 == null || qp9.param != strSetValue)
         {
-          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ResetEnable, strSetValue) == orderStatus.Timeout)
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ERR, strSetValue) == orderStatus.Timeout)
             return;
         }
-        QueryParam qp10 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ResetInterval));
+        QueryParam qp10 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RYT));
         strSetValue = this.txtRSTIM.Text;
         if (qp10 == null || qp10.param != strSetValue)
         {
-          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ResetInterval, strSetValue) == orderStatus.Timeout)
+          if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RYT, strSetValue) == orderStatus.Timeout)
             return;
         }
-        QueryParam qp11 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SerarchSet));
+        QueryParam qp11 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.KI));
         // Search settings are saved to the ini file only after the device confirms them, so the
         // local file matches what the device accepted; a failure other than a timeout leaves the
         // file unchanged and goes on.
@@ -509,7 +509,7 @@ namespace CAN115
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP)
           {
-            orderStatus status = await this.SendSetParam(Cmd.SerarchSet, strSetValue);
+            orderStatus status = await this.SendSetParam(Cmd.KI, strSetValue);
             if (status == orderStatus.Success)
             {
               OperateIniFile.WriteIniPara("Search", "Keyword", this.txtKeyWord.Text);
@@ -525,7 +525,7 @@ namespace CAN115
       }
       finally
       {
-        this.setFlag = false;
+        setFlag = false;
       }
     }
 

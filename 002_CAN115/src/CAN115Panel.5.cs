@@ -859,8 +859,8 @@ namespace CAN115
             // Resets the failure count that the send timer reports at the end of a batch.
             SetErrParamNum = 0;
             udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), LocalPort, IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
-            var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(ContentCore.Models.Cmd.RecvFrame), TimeSpan.FromSeconds(6), 3u);
-            var rcv = oc.ParseQueryRcvData(rcvBytes, ContentCore.Models.Cmd.RecvFrame);
+            var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(ContentCore.Models.Cmd.CDTS), TimeSpan.FromSeconds(6), 3u);
+            var rcv = oc.ParseQueryRcvData(rcvBytes, ContentCore.Models.Cmd.CDTS);
             if (rcv.orderStatus == orderStatus.Success)
             {
                 // The table is cleared only after a successful reply. A reply containing "NULL"
@@ -938,11 +938,11 @@ namespace CAN115
                 {
                     strSetValue = "EDTF," + sID;
                 }
-                var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.RecvFrame, strSetValue), TimeSpan.FromSeconds(6), 3u);
+                var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.CDTS, strSetValue), TimeSpan.FromSeconds(6), 3u);
                 var rcv = oc.ParseSetRcvData(rcvBytes);
                 if (rcv.orderStatus == orderStatus.Success)
                 {
-                    var param = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RecvFrame);
+                    var param = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CDTS);
                     if (param != null)//存储命令下查询命令的参数值，因为这两个命令的参数一直
                     {
                         param.param = strSetValue;

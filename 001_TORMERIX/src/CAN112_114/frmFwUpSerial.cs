@@ -12,7 +12,7 @@ using ContentCore.Communication;
 using ContentCore.Events;
 using Localization;
 using ContentCore.Models;
-using CAN112_114.Models;
+using CAN316.Models;
 using Gapotchenko.FX.Data.Integrity.Checksum;
 
 namespace CAN112_114
@@ -365,7 +365,7 @@ namespace CAN112_114
                     {
                         td.Status = TXMStatus.xmsWaitResult;
                         CommandSender.Instance.WriteByte(td.SendData);
-                        logger.Trace(publicFun.byteToHexStr(td.SendData), TraceType.SerialSend);
+                        logger.Trace(publicFun.ByteToHexStr(td.SendData), TraceType.SerialSend);
                     }
             }
 

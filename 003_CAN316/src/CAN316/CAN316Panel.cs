@@ -49,6 +49,8 @@ namespace CAN316
 
         public static CanBaud canBaud;
 
+        private bool SendManua;
+
         // 判断是否是组合按键
         private bool isCrtlV = false;
 
@@ -865,7 +867,7 @@ namespace CAN316
                                     // The save command keeps no cached value. It only reports
                                     // success, and only when no "ERR" reply was counted during
                                     // this write.
-                                    if (queryOrder.ordercmd == Cmd.S)           // 不移除写参命令
+                                    if (queryOrder.ordercmd == Cmd.SAVES)           // 不移除写参命令
                                     {
                                         if (SetErrParamNum==0)
                                         {

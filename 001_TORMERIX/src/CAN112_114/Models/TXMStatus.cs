@@ -1,5 +1,4 @@
 using ContentCore;
-using ContentCore.Data;
 
 namespace CAN112_114.Models
 {

@@ -1,0 +1,34 @@
+using System.IO.Ports;
+
+namespace ContentCore.Models
+{
+    /// <summary>
+    /// How the program talks to the device now; names of one way share its value.
+    /// </summary>
+    public enum ConnectType
+    {
+        New,
+        Default = New,
+        Net,
+        Network = Net,
+        UDP = Net,
+        Socket = Net,
+        Serial,
+        SerialPort = Serial
+    }
+
+    /// <summary>
+    /// The connection in use and the serial settings chosen in the main window.
+    /// </summary>
+    public class ConnectConfig
+    {
+        public static ConnectConfig Instance { get; } = new ConnectConfig();
+
+        public ConnectType Type { get; set; }
+        public string SerialPort { get; set; }
+        public int BaduRate { get; set; }
+        public Parity Parity { get; set; }
+        public int BbyteBits { get; set; }
+        public StopBits StopBits { get; set; }
+    }
+}
