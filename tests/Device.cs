@@ -45,7 +45,17 @@ namespace Tests
             get { lock (received) return received.ToArray(); }
         }
 
-        public void Say(string line) => process.StandardInput.WriteLine(line);
+        /// <summary>Steers the stand-in and waits until it has taken the line.</summary>
+        public void Say(string line)
+        {
+            process.StandardInput.WriteLine(line);
+            var end = DateTime.Now.AddSeconds(10);
+            while (!Output.Contains("DONE " + line))
+            {
+                if (DateTime.Now > end) throw new TimeoutException(line);
+                Thread.Sleep(20);
+            }
+        }
 
         public void Dispose()
         {

@@ -21,15 +21,19 @@ namespace Tests
         {
             var form = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
             form.logger.Trace("hello", TraceType.Warning);
-            Ui.WaitFor(() => form.tracePane.Items.Count == 1);
-            var cells = Ui.Run(() => form.tracePane.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray());
+            Ui.WaitFor(() => TraceLines(form).Any(l => l[2] == "hello"));
+            var cells = Ui.Run(() => TraceLines(form).Last());
             Assert.Matches(@"^\d\d:\d\d:\d\d\.\d{3}$", cells[0]);
             Assert.Equal(new[] { "Warning", "hello" }, cells.Skip(1));
 
-            Ui.Run(() => Button(form, "Clear").PerformClick());
+            Ui.Run(() => form.btnClearTrace.PerformClick());
             Ui.WaitFor(() => form.tracePane.Items.Count == 0);
             Ui.Run(form.Close);
         }
+
+        /// <summary>Each line of the trace pane as its time, type and message.</summary>
+        internal static string[][] TraceLines(MainForm form) =>
+            form.tracePane.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
 
         internal static Button Button(Control root, string text) =>
             All(root).OfType<Button>().First(b => b.Text == text);

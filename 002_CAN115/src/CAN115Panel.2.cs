@@ -455,16 +455,11 @@ namespace CAN115
                             // still wipes any rows from a previous query.
                             dtFrameListInfo.Rows.Clear();
                             cdts = netCmdPlus1.paramData;
-                            // A "NULL" list returns from the whole method. Every query after this
-                            // point is skipped, nothing more is recorded, and queryFlag is left
-                            // unchanged.
-                            if (cdts.Contains("NULL"))
-                                return;
-                            // Entries are separated by CR or CRLF. Removing LF and then splitting
-                            // on CR handles both. For example, "NDTF,123\r\nEDTF,456" gives two
-                            // rows, and the empty piece after a trailing separator is skipped
-                            // below.
-                            string[] s2211 = cdts.Replace("\n", "").Split('\r');
+                            // A "NULL" list has no rows. Entries are separated by CR or CRLF.
+                            // Removing LF and then splitting on CR handles both. For example,
+                            // "NDTF,123\r\nEDTF,456" gives two rows, and the empty piece after a
+                            // trailing separator is skipped below.
+                            string[] s2211 = cdts.Contains("NULL") ? new string[0] : cdts.Replace("\n", "").Split('\r');
 
                             int count = s2211.Count();
                             for (int i = 0; i < count; i++)

@@ -176,6 +176,7 @@ namespace CAN115
             "Type",
             "ID"
           });
+          this.RefreshDataTable();
           for (int index = 0; index < this.dtFrameListInfo.Rows.Count; ++index)
           {
             string str1 = this.dtFrameListInfo.Rows[index]["Type"].ToString();

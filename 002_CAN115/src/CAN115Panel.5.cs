@@ -704,6 +704,11 @@ namespace CAN115
             {
                 return;
             }
+            catch
+            {
+                logger.Trace(String.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), this.cmbFrameType.SelectedIndex == 0 ? "0-7FF" : "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CANID"), "0"), ContentCore.Events.TraceType.Error);
+                txtCANID.Text = (0).ToString();
+            }
 
         }
 
@@ -784,6 +789,7 @@ namespace CAN115
             // ToTable with distinct true keeps only the Type and ID columns and drops rows that
             // repeat both. dtFrameListInfo then refers to a new table.
             dtFrameListInfo = dataView.ToTable(true, new string[] { "Type", "ID" });
+            RefreshDataTable();
 
             if (dtFrameListInfo.Rows.Count > 0)
             {
@@ -811,8 +817,7 @@ namespace CAN115
 
             udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), LocalPort, IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
             // Deleting from the last row down keeps RemoveAt(iRow) pointing at the row just sent.
-            // A timeout returns early, leaving the rows not yet deleted in the table and the grid
-            // not refreshed.
+            // A timeout returns early, leaving the rows not yet deleted in the table.
             for (int iRow = dtFrameListInfo.Rows.Count - 1; iRow >= 0; iRow--)
             {
                 string sFrameType = dtFrameListInfo.Rows[iRow]["Type"].ToString();
@@ -920,6 +925,7 @@ namespace CAN115
             // Duplicates are dropped first, as in btnClear. Rows with an empty type or ID are
             // skipped, and sending stops at the first timeout.
             dtFrameListInfo = dataView.ToTable(true, new string[] { "Type", "ID" });
+            RefreshDataTable();
             udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), LocalPort, IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
             for (int iRow = 0; iRow < dtFrameListInfo.Rows.Count; iRow++)
             {              

@@ -340,8 +340,7 @@ namespace CAN115
 
 		/// <summary>
 		/// Frame ID is hex. Index 0 (standard) allows 0..0x7FF and index 1 (extended) allows
-		/// 0..0x1FFFFFFF. Out-of-range values reset to "0". Unlike the other validators, there is
-		/// no general catch here.
+		/// 0..0x1FFFFFFF. Out-of-range values, and text that is not hex, reset to "0".
 		/// </summary>
 		private void txtHeartFrameID_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
@@ -364,6 +363,11 @@ namespace CAN115
 			}
 			catch (SEHException)
 			{
+			}
+			catch
+			{
+				logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), cmbHeartFrame.SelectedIndex == 0 ? "0-7FF" : "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("SERVER_SET_CANHeartbeatdata"), "0"), TraceType.Warning);
+				txtHeartFrameID.Text = "0";
 			}
 		}
 

@@ -7,14 +7,21 @@ It keeps the device's settings as state and answers from it:
 - AT lines over UDP: "AT+X?" gives "\\r\\n+X:value\\r\\n\\r\\nOK\\r\\n", "AT+X=v" stores v and gives
   "\\r\\nOK\\r\\n", an unknown query gives an ERR reply.
 
-Every line received is printed to stdout as "RX <line>". Lines on stdin steer it:
-"silent" (answer nothing), "talk" (answer again).
+- the same AT commands on a serial line (--tty: a pseudo-terminal, linked at that path so the
+  program lists it): a command ends with CR/LF or a pause; "+++" gives "a", then "a" gives "+ok";
+  AT+ENTM, AT+Z, AT+SAVES give OK and AT+RELD restores the fresh settings.
+
+Every command received is printed to stdout as "RX <line>". Lines on stdin steer it:
+"silent" (answer nothing), "talk" (answer again), "reject KEY" (answer ERR to sets of KEY).
 """
 import argparse
 import json
+import os
+import select
 import socket
 import sys
 import threading
+import tty
 
 MARK = b"FENRINIX1566"
 
@@ -34,7 +41,17 @@ def initial_state(args):
             "CESF": "100,10", "ERR": "ON", "RYT": "3600",
             "KI": "%d,%s" % (args.search_port, args.keyword),
         }
-    return {"SN": "0123456789", "MAC": args.mac, "Version": "CAN316-" + args.ver}
+    return {
+        "Version": "CAN316-" + args.ver, "FirmwareVersion": args.ver, "SN": "0123456789",
+        "MAC": args.mac, "CANFDBR": "500,0,NDTF", "CANFDCR": "0,0,2000",
+        "CANFDBS1S": "6,1,75,1", "CANFDBS1D": "6,1,5,1", "UARTMR": "115200,8,1,NONE,RS232",
+        "TRDIR": "BOTHWAY", "TMODE": "TRANS", "TMODEPMH": "0,0", "TMODEPML": "0,2",
+        "TMODEUMH": "AA,FF", "CANFDFMD": "OFF", "TMODEPLEN": "1024", "CANFDFMDLIST": [],
+    }
+
+
+# Commands that remove one entry from a list setting instead of storing a value.
+REMOVERS = {"DelFrame": "CDTS", "CANFDFMDCLEAR": "CANFDFMDLIST"}
 
 
 class Device:
@@ -42,6 +59,8 @@ class Device:
         self.args = args
         self.state = initial_state(args)
         self.silent = False
+        self.rejected = set()
+        self.handshake = False
         self.lock = threading.Lock()
 
     def log(self, text):
@@ -62,26 +81,59 @@ class Device:
                 return "\r\n+%s:%s\r\n\r\nOK\r\n" % (key, value)
             if "=" in body:
                 key, value = body.split("=", 1)
-                if isinstance(self.state.get(key), list):
+                if key in self.rejected:
+                    return "\r\n+ERR:-4\r\n"
+                if key in REMOVERS:
+                    if value in self.state[REMOVERS[key]]:
+                        self.state[REMOVERS[key]].remove(value)
+                elif isinstance(self.state.get(key), list):
                     if value not in self.state[key]:
                         self.state[key].append(value)
                 else:
                     self.state[key] = value
+                if key == "KI":
+                    port, self.args.keyword = value.split(",", 1)
+                    self.args.search_port = int(port)
+                return "\r\nOK\r\n"
+            if body == "RELD":
+                self.state = initial_state(self.args)
+            if body in ("ENTM", "Z", "RELD", "SAVES"):
                 return "\r\nOK\r\n"
         return "\r\n+ERR:-1\r\n"
+
+    def serial(self, data):
+        """The reply to one command received on the serial line."""
+        text = data.decode(errors="replace")
+        if text == "+++":
+            self.handshake = True
+            return "a"
+        if text == "a" and self.handshake:
+            self.handshake = False
+            return "+ok"
+        return self.at(text)
 
 
 def serve_udp(dev):
     args = dev.args
     cmd = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
     cmd.bind((args.ip, args.port))
-    search = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
-    search.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
-    search.bind(("0.0.0.0", args.search_port))
 
     def search_loop():
+        """Listens on the search port; a change of the port (AT+KI) moves the listener."""
+        search, port = None, None
         while True:
-            data, peer = search.recvfrom(2048)
+            if port != args.search_port:
+                if search:
+                    search.close()
+                port = args.search_port
+                search = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
+                search.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
+                search.bind(("0.0.0.0", port))
+                search.settimeout(0.2)
+            try:
+                data, peer = search.recvfrom(2048)
+            except socket.timeout:
+                continue
             keyword = args.keyword.encode()
             if data != keyword or dev.silent:
                 continue
@@ -107,6 +159,32 @@ def serve_udp(dev):
     threading.Thread(target=command_loop, daemon=True).start()
 
 
+def serve_serial(dev, link):
+    master, slave = os.openpty()
+    tty.setraw(slave)
+    if os.path.lexists(link):
+        os.remove(link)
+    os.symlink(os.ttyname(slave), link)
+
+    def loop():
+        pending = b""
+        while True:
+            ready, _, _ = select.select([master], [], [], 0.05)
+            if ready:
+                pending += os.read(master, 4096)
+                if not pending.endswith(b"\r\n"):
+                    continue
+            if not pending:
+                continue
+            data, pending = pending, b""
+            dev.log(data.decode(errors="replace").strip())
+            reply = dev.serial(data.strip(b"\r\n"))
+            if reply is not None and not dev.silent:
+                os.write(master, reply.encode())
+
+    threading.Thread(target=loop, daemon=True).start()
+
+
 def main():
     p = argparse.ArgumentParser(description=__doc__.splitlines()[0])
     p.add_argument("--model", choices=["CAN115", "CAN316"], default="CAN115")
@@ -117,10 +195,13 @@ def main():
     p.add_argument("--ver", default="V1.0.0")
     p.add_argument("--keyword", default="www.vendor.example")
     p.add_argument("--search-port", type=int, default=48899)
+    p.add_argument("--tty", help="path to link the serial line at, e.g. /dev/ttyUSB9")
     args = p.parse_args()
     args.name = args.name or args.model
     dev = Device(args)
     serve_udp(dev)
+    if args.tty:
+        serve_serial(dev, args.tty)
     print("READY", flush=True)
     for line in sys.stdin:
         word = line.strip()
@@ -128,6 +209,9 @@ def main():
             dev.silent = True
         elif word == "talk":
             dev.silent = False
+        elif word.startswith("reject "):
+            dev.rejected.add(word[7:])
+        print("DONE " + word, flush=True)
     threading.Event().wait()
 
 

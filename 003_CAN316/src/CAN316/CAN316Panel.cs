@@ -284,6 +284,7 @@ namespace CAN316
             {
                 OrderCmd.lisSendOrders.Clear();
             }
+            setFlag = true;
 
             QueryParam queryParam;
             string str = "0";
@@ -321,11 +322,10 @@ namespace CAN316
                     {
                         this.oc.AddSave(Cmd.CANFDBR, str);
                         queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CANFDFMD);
-                        // Compares the last four characters, the frame-type code, of the cached
-                        // filter mode and the new baud string. When they match, an extra CANFDFMD
-                        // "0,2" is queued before the filter-mode value further down. Both strings
-                        // must be at least four characters long.
-                        if (queryParam.param.Substring(queryParam.param.Length-4) == str.Substring(str.Length - 4))
+                        // Compares the cached filter mode with the end of the new baud string, the
+                        // frame-type code. When they match, an extra CANFDFMD "0,2" is queued
+                        // before the filter-mode value further down.
+                        if (str.EndsWith(queryParam.param))
                         {
                             this.oc.AddSave(Cmd.CANFDFMD, "0,2");
                         }
@@ -381,7 +381,7 @@ namespace CAN316
                     string quicklyBaud;
                     if (rbCANFDBaud.Checked)
                     {
-                        quicklyBaud = cmbCANBaud.Text.Replace("K", "");
+                        quicklyBaud = cmbZHBaud.Text.Replace("K", "");
                     }
                     else
                     {
@@ -600,6 +600,7 @@ namespace CAN316
             {
                 DataView view = new DataView(dtFrameListInfo);
                 dtFrameListInfo = view.ToTable(true, "Type","ID");
+                RefreshDataTable();
 
                 for (int i = 0; i < dtFrameListInfo.Rows.Count; i++)          // 将列表写入配置
                 {
@@ -991,7 +992,7 @@ namespace CAN316
                                             {
                                                 if (sendAr1[0] == "0")
                                                 {
-                                                    rdbtnCANFD.Checked = false;
+                                                    rdbtnCAN.Checked = true;
                                                     ckbDataBaud.Checked = false;
                                                     ckbRandomData.Checked = false;
                                                 }
@@ -1017,7 +1018,7 @@ namespace CAN316
                                                     cmbCANFDSpeed.SelectedIndex = 1;
                                                 }
 
-                                                if (sendAr1[2].Contains("custom"))
+                                                if (sendAr1.Count() > 2 && sendAr1[2].Contains("custom"))
                                                 {
                                                     rbCANFDRandomBaud.Checked = true;
                                                     ckbRandomData.Checked = true;
@@ -1027,7 +1028,7 @@ namespace CAN316
                                                         this.txtRandomData.Text = matches.Groups[1].Value;
                                                     }
                                                 }
-                                                else
+                                                else if (sendAr1.Count() > 2)
                                                 {
                                                     rbCANFDBaud.Checked = true;
                                                     ckbDataBaud.Checked = true;
@@ -1044,11 +1045,11 @@ namespace CAN316
                                             this.txtBS1.Text = CANFDBS1S[0];
                                             this.txtBS2.Text = CANFDBS1S[1];
                                             this.txtBRP.Text = CANFDBS1S[2];
-                                            this.txtSJW.Text = CANFDBS1S[3];
+                                            this.txtSJW.Text = CANFDBS1S.Length > 3 ? CANFDBS1S[3] : this.txtSJW.Text;
                                             this.txtBS1Z.Text = CANFDBS1S[0];
                                             this.txtBS2Z.Text = CANFDBS1S[1];
                                             this.txtBRPZ.Text = CANFDBS1S[2];
-                                            this.txtSJWZ.Text = CANFDBS1S[3];
+                                            this.txtSJWZ.Text = CANFDBS1S.Length > 3 ? CANFDBS1S[3] : this.txtSJWZ.Text;
                                             break;
                                         case Cmd.CANFDBS1D:              //AT+CANFDBS1D
                                             string[] CANFDBS1D = tempStr.Split(new char[] { ',' });   //解析
@@ -2236,6 +2237,7 @@ namespace CAN316
             DataView dv1 = new DataView(this.dtFrameListInfo);
             //指定不重複的欄位
             this.dtFrameListInfo = dv1.ToTable(true, "Type", "ID");
+            RefreshDataTable();
             if (dtFrameListInfo.Rows.Count > 0)         // 清理列表中空行，避免误判
             {
                 for (int i = dtFrameListInfo.Rows.Count - 1; i >= 0; i--)
@@ -2333,6 +2335,7 @@ namespace CAN316
             DataView dv1 = new DataView(this.dtFrameListInfo);
             //指定不重複的欄位
             this.dtFrameListInfo = dv1.ToTable(true, "Type", "ID");
+            RefreshDataTable();
             for (int i = 0; i < dtFrameListInfo.Rows.Count; i++)          // 将列表写入配置
             {
                 string frameType = dtFrameListInfo.Rows[i]["Type"].ToString();

@@ -45,25 +45,21 @@ namespace ContentCore.Models
         /// </summary>
         public orderStatus GetQueryOrder(string reply, string cmdName)
         {
-            if (reply.Contains("ERR"))
-            {
-                return orderStatus.ReceiveFail;
-            }
             bool valueWanted = lisSendOrders.Count == 0 || lisSendOrders[0].SentText.EndsWith("?\r\n");
             if (reply.Contains("OK") && (!valueWanted || reply.Contains("+" + cmdName + ":")))
             {
                 return orderStatus.ReceiveSuc;
             }
-            return orderStatus.Sending;
+            return reply.Contains("ERR") ? orderStatus.ReceiveFail : orderStatus.Sending;
         }
 
         public orderStatus GetSaveOrder(string reply, string cmdName)
         {
-            if (reply.Contains("ERR"))
+            if (reply.Contains("OK"))
             {
-                return orderStatus.ReceiveFail;
+                return orderStatus.ReceiveSuc;
             }
-            return reply.Contains("OK") ? orderStatus.ReceiveSuc : orderStatus.Sending;
+            return reply.Contains("ERR") ? orderStatus.ReceiveFail : orderStatus.Sending;
         }
 
         public byte[] NetQuery(Cmd cmd)
