@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -39,12 +42,31 @@ namespace Tests
         /// <summary>Starts an action that may open a modal box, without waiting for it.</summary>
         public static void Post(Action action) => marshal.BeginInvoke(action);
 
-        public static void WaitFor(Func<bool> condition, int ms = 15000)
+        /// <summary>Waits for a message box, closes it and gives its text.</summary>
+        public static string CloseBox(int ms = 30000)
+        {
+            string text = null;
+            WaitFor(() =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return false;
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                box.Close();
+                return true;
+            }, ms);
+            return text;
+        }
+
+        /// <summary>Calls a private handler of a control, as its event would.</summary>
+        public static void Raise(object target, string handler, params object[] args) =>
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+
+        public static void WaitFor(Func<bool> condition, int ms = 15000, [CallerFilePath] string file = "", [CallerLineNumber] int line = 0)
         {
             var end = DateTime.Now.AddMilliseconds(ms);
             while (!Run(condition))
             {
-                Assert.True(DateTime.Now < end, "timed out waiting");
+                Assert.True(DateTime.Now < end, "timed out waiting at " + System.IO.Path.GetFileName(file) + ":" + line);
                 Thread.Sleep(50);
             }
         }

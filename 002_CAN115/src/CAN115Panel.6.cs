@@ -110,21 +110,28 @@ namespace CAN115
 				return;
 			}
 			string text = dtFrameListInfo.Rows[e.RowIndex]["Type"].ToString();
-			string text2 = dtFrameListInfo.Rows[e.RowIndex]["ID"].ToString();
+			string text2 = e.FormattedValue.ToString();
 			if (!string.IsNullOrEmpty(text2))
 			{
-				// The ID is read as hex, so text that is not valid hex throws here and is not
-				// caught in this handler.
-				int num = Convert.ToInt32(text2, 16);
+				// The typed ID is read as hex; text that is not hex counts as out of range.
+				int num;
+				try
+				{
+					num = Convert.ToInt32(text2, 16);
+				}
+				catch
+				{
+					num = int.MaxValue;
+				}
 				// The type is matched by substring in both Chinese and English, so either UI
 				// language's type text works. Standard IDs are 11-bit (0..0x7FF = 2047); larger
-				// values are reset to "1".
+				// values are reset to "1", in the edit that is then stored.
 				if (text.Contains("标准") | text.Contains("Standard"))
 				{
 					if (num > 2047)
 					{
 						logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
-						dtFrameListInfo.Rows[e.RowIndex]["ID"] = "1";
+						ResetGridId(e);
 					}
 				}
 				else if (text.Contains("扩展") | text.Contains("Extend"))
@@ -134,9 +141,21 @@ namespace CAN115
 					if (num > 536870911 || num < 0)
 					{
 						logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
-						dtFrameListInfo.Rows[e.RowIndex]["ID"] = "1";
+						ResetGridId(e);
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		/// Puts "1" in the ID being edited and keeps the edit open, so "1" is what gets stored.
+		/// </summary>
+		private void ResetGridId(DataGridViewCellValidatingEventArgs e)
+		{
+			if (dgvADDLIST.EditingControl != null)
+			{
+				dgvADDLIST.EditingControl.Text = "1";
+				e.Cancel = true;
 			}
 		}
 

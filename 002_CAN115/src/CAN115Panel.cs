@@ -265,6 +265,7 @@ namespace CAN115
             queryFlag = true;
             // Clear the frame list before the reply arrives, so rows from an earlier device or
             // query never mix with the new result.
+            dgvADDLIST.EndEdit(); // under Mono, clearing the rows during an edit loses the rows added next
             dtFrameListInfo.Rows.Clear();
 
             if (ConnectConfig.Instance.Type == ConnectType.Net)

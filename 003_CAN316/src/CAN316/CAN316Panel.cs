@@ -207,6 +207,7 @@ namespace CAN316
 
             // The filter grid is emptied up front. It is refilled only if the device reports USER
             // filter mode.
+            dgvADDLIST.EndEdit(); // under Mono, clearing the rows during an edit loses the rows added next
             dtFrameListInfo.Rows.Clear();
 
             if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)  //串口发送
@@ -1161,6 +1162,7 @@ namespace CAN316
                                             // An answer containing "NULL" means the device holds
                                             // no filter entries. The table is cleared first, so an
                                             // empty device list also empties the grid.
+                                            dgvADDLIST.EndEdit(); // under Mono, clearing the rows during an edit loses the rows added next
                                             dtFrameListInfo.Rows.Clear();
                                             if (!tempStr.Contains("NULL"))
                                             {
