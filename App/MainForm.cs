@@ -185,14 +185,23 @@ namespace App
         void ShowTrace(TraceEventArgs e)
         {
             string time = DateTime.Now.ToString("HH:mm:ss.fff");
-            OnUiThread(() => tracePane.EnsureVisible(tracePane.Items.Add(new ListViewItem(new[] { time, e.Type.ToString(), e.Message })).Index));
+            OnUiThread(() =>
+            {
+                if (!tracePane.IsDisposed)
+                {
+                    tracePane.EnsureVisible(tracePane.Items.Add(new ListViewItem(new[] { time, e.Type.ToString(), e.Message })).Index);
+                }
+            });
         }
 
         void OnUiThread(Action action)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(action);
+                if (!IsDisposed)
+                {
+                    BeginInvoke(action);
+                }
             }
             else
             {

@@ -15,6 +15,13 @@ namespace Tests
     /// </summary>
     public class Can115Tests : IDisposable
     {
+        /// <summary>Each test starts as the program does, with nothing read and nothing queued.</summary>
+        public Can115Tests()
+        {
+            ContentCore.Util.publicFun.lisqueryParams.Clear();
+            OrderCmd.lisSendOrders.Clear();
+        }
+
         readonly Device device = new Device("--ip 127.0.0.2 --mac AA0000000001");
         readonly MainForm form = Ui.Run(() => { var f = new MainForm(); f.Show(); return f; });
 
@@ -43,6 +50,7 @@ namespace Tests
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 Ui.Raise(form.panel, "dgv_devices_CellMouseUp", grid, null);
             });
+            System.Threading.Thread.Sleep(2000); // the search runs 2 s; the next one waits for it
         }
 
         void Read()
@@ -190,6 +198,7 @@ namespace Tests
             Press("btnAdd");
             Ui.Run(() =>
             {
+                table.EndEdit();
                 var rows = ((DataTable)table.DataSource).Rows;
                 rows[0]["Type"] = "Standard frame";
                 rows[0]["ID"] = "123";

@@ -42,6 +42,25 @@ namespace Tests
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task SearchWorksAgainAfterASearchFaulted()
+        {
+            using (new Device("--ip 127.0.0.2"))
+            {
+                var search = new BroadcastManager();
+                using (var cts = new System.Threading.CancellationTokenSource(2000))
+                {
+                    await Assert.ThrowsAsync<InvalidOperationException>(() => search.StartSearch(cts.Token, d => throw new InvalidOperationException(), "www.vendor.example:48899", 5100));
+                }
+                var found = new System.Collections.Generic.List<string>();
+                using (var cts = new System.Threading.CancellationTokenSource(2000))
+                {
+                    await search.StartSearch(cts.Token, d => { found.Add(d.IP); return System.Threading.Tasks.Task.CompletedTask; }, "www.vendor.example:48899", 5100);
+                }
+                Assert.Equal(new[] { "127.0.0.2" }, found);
+            }
+        }
+
+        [Fact]
         public async System.Threading.Tasks.Task PickedDeviceAnswersOverUdpAndASilentOneGivesNull()
         {
             var udp = new UdpSocketDeviceManager();

@@ -453,7 +453,6 @@ namespace CAN115
                         {
                             // The table is cleared before the answer is checked, so an empty list
                             // still wipes any rows from a previous query.
-                            dgvADDLIST.EndEdit(); // under Mono, clearing the rows during an edit loses the rows added next
                             dtFrameListInfo.Rows.Clear();
                             cdts = netCmdPlus1.paramData;
                             // A "NULL" list has no rows. Entries are separated by CR or CRLF.

@@ -870,7 +870,6 @@ namespace CAN115
             {
                 // The table is cleared only after a successful reply. A reply containing "NULL"
                 // means the device holds no entries, so the table stays empty.
-                dgvADDLIST.EndEdit(); // under Mono, clearing the rows during an edit loses the rows added next
                 dtFrameListInfo.Rows.Clear();
                 if (rcv.paramData.Contains("NULL"))
                 {

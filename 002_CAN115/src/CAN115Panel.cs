@@ -203,6 +203,8 @@ namespace CAN115
             this.dgvADDLIST.Columns.Add(coL);
             this.dgvADDLIST.AutoGenerateColumns = false;
             this.dgvADDLIST.DataSource = dtFrameListInfo;
+            // Mono's DataGridView loses or mixes bound rows changed while a cell edits itself on entry.
+            if (Type.GetType("Mono.Runtime") != null) dgvADDLIST.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
 
             // Clicks on empty areas of these containers go to gp_MouseClick, so it can react to
             // clicks outside the input controls.
@@ -265,7 +267,6 @@ namespace CAN115
             queryFlag = true;
             // Clear the frame list before the reply arrives, so rows from an earlier device or
             // query never mix with the new result.
-            dgvADDLIST.EndEdit(); // under Mono, clearing the rows during an edit loses the rows added next
             dtFrameListInfo.Rows.Clear();
 
             if (ConnectConfig.Instance.Type == ConnectType.Net)

@@ -118,6 +118,8 @@ def serve_udp(dev):
     cmd = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
     cmd.bind((args.ip, args.port))
 
+    bound = threading.Event()
+
     def search_loop():
         """Listens on the search port; a change of the port (AT+KI) moves the listener."""
         search, port = None, None
@@ -130,6 +132,7 @@ def serve_udp(dev):
                 search.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
                 search.bind(("0.0.0.0", port))
                 search.settimeout(0.2)
+                bound.set()
             try:
                 data, peer = search.recvfrom(2048)
             except socket.timeout:
@@ -157,6 +160,7 @@ def serve_udp(dev):
 
     threading.Thread(target=search_loop, daemon=True).start()
     threading.Thread(target=command_loop, daemon=True).start()
+    bound.wait()
 
 
 def serve_serial(dev, link):

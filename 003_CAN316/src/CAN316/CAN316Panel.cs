@@ -174,6 +174,8 @@ namespace CAN316
             // above. They are bound to the table by DataPropertyName.
             dgvADDLIST.AutoGenerateColumns = false;
             dgvADDLIST.DataSource = dtFrameListInfo;
+            // Mono's DataGridView loses or mixes bound rows changed while a cell edits itself on entry.
+            if (Type.GetType("Mono.Runtime") != null) dgvADDLIST.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
 
 
             gbCANParams.MouseClick += new MouseEventHandler(gp_MouseClick);
@@ -207,7 +209,6 @@ namespace CAN316
 
             // The filter grid is emptied up front. It is refilled only if the device reports USER
             // filter mode.
-            dgvADDLIST.EndEdit(); // under Mono, clearing the rows during an edit loses the rows added next
             dtFrameListInfo.Rows.Clear();
 
             if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)  //串口发送
@@ -1162,7 +1163,6 @@ namespace CAN316
                                             // An answer containing "NULL" means the device holds
                                             // no filter entries. The table is cleared first, so an
                                             // empty device list also empties the grid.
-                                            dgvADDLIST.EndEdit(); // under Mono, clearing the rows during an edit loses the rows added next
                                             dtFrameListInfo.Rows.Clear();
                                             if (!tempStr.Contains("NULL"))
                                             {
