@@ -35,6 +35,22 @@ namespace Tests
         internal static string[][] TraceLines(MainForm form) =>
             form.tracePane.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
 
+        /// <summary>Clicks an item of the main window's menu; Post it when the item opens a dialog.</summary>
+        internal static void Menu(MainForm form, string menu, string item) =>
+            ((ToolStripMenuItem)form.MainMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == menu))
+                .DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
+
+        /// <summary>Devices, Search, then the first gateway found is picked.</summary>
+        internal static void PickDevice(MainForm form)
+        {
+            Ui.Post(() => Button(form, "Devices").PerformClick());
+            var devices = Ui.OpenForm<ContentCore.Communication.NetConnectForm>();
+            Ui.Run(devices.Search);
+            Ui.WaitFor(() => devices.btnSearch.Enabled && devices.lvDevices.Items.Count > 0);
+            Ui.Run(() => { devices.lvDevices.Items[0].Selected = true; devices.btnSelect.PerformClick(); });
+            Ui.WaitFor(() => !devices.Visible);
+        }
+
         internal static Button Button(Control root, string text) =>
             All(root).OfType<Button>().First(b => b.Text == text);
 

@@ -57,6 +57,14 @@ namespace Tests
             return text;
         }
 
+        /// <summary>Waits for a window of type T to be open and gives it.</summary>
+        public static T OpenForm<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null);
+            return form;
+        }
+
         /// <summary>Calls a private handler of a control, as its event would.</summary>
         public static void Raise(object target, string handler, params object[] args) =>
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);

@@ -7,12 +7,17 @@ It keeps the device's settings as state and answers from it:
 - AT lines over UDP: "AT+X?" gives "\\r\\n+X:value\\r\\n\\r\\nOK\\r\\n", "AT+X=v" stores v and gives
   "\\r\\nOK\\r\\n", an unknown query gives an ERR reply.
 
+- the firmware and certificate upgrade: "FENRINIX1566{json}FENRINIX1566" with CMDTYPE TFTP or
+  TFTP-CER is answered {"ERR":0}, then the device fetches FILENAME from SVIP as a TFTP client from
+  its port 13633 (read request to port 69, data from the server's port, each block acknowledged)
+  and saves it into --save, printing "SAVED <path> <bytes>";
 - the same AT commands on a serial line (--tty: a pseudo-terminal, linked at that path so the
   program lists it): a command ends with CR/LF or a pause; "+++" gives "a", then "a" gives "+ok";
   AT+ENTM, AT+Z, AT+SAVES give OK and AT+RELD restores the fresh settings.
 
 Every command received is printed to stdout as "RX <line>". Lines on stdin steer it:
-"silent" (answer nothing), "talk" (answer again), "reject KEY" (answer ERR to sets of KEY).
+"silent" (answer nothing), "talk" (answer again), "reject KEY" (answer ERR to sets of KEY),
+"norrq" (take upgrade commands but fetch nothing), "rrq" (fetch again).
 """
 import argparse
 import json
@@ -61,6 +66,8 @@ class Device:
         self.silent = False
         self.rejected = set()
         self.handshake = False
+        self.rrq = True
+        self.pulling = False
         self.lock = threading.Lock()
 
     def log(self, text):
@@ -150,7 +157,13 @@ def serve_udp(dev):
             if data.startswith(MARK) and data.endswith(MARK):
                 request = json.loads(data[len(MARK):-len(MARK)].decode())
                 dev.log(json.dumps(request))
-                reply = dev.at(request["CMD"]) if isinstance(request.get("CMD"), str) else None
+                if isinstance(request.get("CMD"), str):
+                    reply = dev.at(request["CMD"])
+                else:
+                    reply = (MARK + b'{"ERR":0}' + MARK).decode()
+                    if request["CMD"].get("CMDTYPE") in ("TFTP", "TFTP-CER") and dev.rrq and not dev.pulling:
+                        dev.pulling = True
+                        threading.Thread(target=pull, args=(dev, request["CMD"]), daemon=True).start()
             else:
                 text = data.decode(errors="replace")
                 dev.log(text.strip())
@@ -161,6 +174,35 @@ def serve_udp(dev):
     threading.Thread(target=search_loop, daemon=True).start()
     threading.Thread(target=command_loop, daemon=True).start()
     bound.wait()
+
+
+def pull(dev, cmd):
+    """Fetches the file the command names, as a TFTP client from port 13633, and saves it."""
+    try:
+        s = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
+        s.bind((dev.args.ip, 13633))
+        s.settimeout(15)
+        name = cmd["FILENAME"]
+        s.sendto(b"\x00\x01" + name.encode() + b"\x00octet\x00", (cmd["SVIP"], 69))
+        data, expected = bytearray(), 1
+        while True:
+            packet, peer = s.recvfrom(1024)
+            if packet[:2] != b"\x00\x03":
+                continue
+            block = packet[2] * 256 + packet[3]
+            if block == expected:
+                data += packet[4:]
+                expected += 1
+            s.sendto(b"\x00\x04" + packet[2:4], peer)
+            if block == expected - 1 and len(packet) - 4 < 512:
+                break
+        path = os.path.join(dev.args.save, os.path.basename(name))
+        with open(path, "wb") as f:
+            f.write(data)
+        print("SAVED %s %d" % (path, len(data)), flush=True)
+        s.close()
+    finally:
+        dev.pulling = False
 
 
 def serve_serial(dev, link):
@@ -200,6 +242,7 @@ def main():
     p.add_argument("--keyword", default="www.vendor.example")
     p.add_argument("--search-port", type=int, default=48899)
     p.add_argument("--tty", help="path to link the serial line at, e.g. /dev/ttyUSB9")
+    p.add_argument("--save", default=".", help="folder for the files the device receives")
     args = p.parse_args()
     args.name = args.name or args.model
     dev = Device(args)
@@ -213,6 +256,8 @@ def main():
             dev.silent = True
         elif word == "talk":
             dev.silent = False
+        elif word in ("norrq", "rrq"):
+            dev.rrq = word == "rrq"
         elif word.startswith("reject "):
             dev.rejected.add(word[7:])
         print("DONE " + word, flush=True)

@@ -301,11 +301,9 @@ namespace TORMERIX
                 }
                 byte[] sendByte = new byte[sendNum + 4];
                 opcode.CopyTo(sendByte, 0);
-                // Order matters here. Each BitConverter array is 4 bytes long, so blockL
-                // overwrites blockH from index 3 on, and the payload then overwrites index 4 on.
-                // The header ends as 00 03 hi lo, where hi is the low byte of num / 256.
-                blockH.CopyTo(sendByte, 2);
-                blockL.CopyTo(sendByte, 3);
+                // The header is 00 03 hi lo: byte [0] of each little-endian BitConverter result.
+                sendByte[2] = blockH[0];
+                sendByte[3] = blockL[0];
                 publicFun.subBytes(binData, sendIndex + 5, sendNum).CopyTo(sendByte, 4);
                 // A block shorter than 512 bytes is the last one.
                 if (sendNum < 512)
