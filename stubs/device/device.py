@@ -13,11 +13,16 @@ It keeps the device's settings as state and answers from it:
   and saves it into --save, printing "SAVED <path> <bytes>";
 - the same AT commands on a serial line (--tty: a pseudo-terminal, linked at that path so the
   program lists it): a command ends with CR/LF or a pause; "+++" gives "a", then "a" gives "+ok";
-  AT+ENTM, AT+Z, AT+SAVES give OK and AT+RELD restores the fresh settings.
+  AT+ENTM, AT+Z, AT+SAVES give OK and AT+RELD restores the fresh settings;
+- the boot loader on the serial line (--boot, or "boot" on stdin): it prompts "update firmware",
+  takes "F", asks "Sure to update", takes "Y", sends 'C' until the first XModem-CRC frame, checks
+  each 133-byte frame (sequence, its complement, CRC) and answers ACK or NAK; EOT is acknowledged
+  and the image is saved into --save as xmodem.bin.
 
 Every command received is printed to stdout as "RX <line>". Lines on stdin steer it:
 "silent" (answer nothing), "talk" (answer again), "reject KEY" (answer ERR to sets of KEY),
-"norrq" (take upgrade commands but fetch nothing), "rrq" (fetch again).
+"norrq" (take upgrade commands but fetch nothing), "rrq" (fetch again), "boot" (restart into
+the boot loader, as a power-up with Reload held does).
 """
 import argparse
 import json
@@ -26,6 +31,7 @@ import select
 import socket
 import sys
 import threading
+import time
 import tty
 
 MARK = b"FENRINIX1566"
@@ -68,6 +74,7 @@ class Device:
         self.handshake = False
         self.rrq = True
         self.pulling = False
+        self.boot = None
         self.lock = threading.Lock()
 
     def log(self, text):
@@ -205,12 +212,82 @@ def pull(dev, cmd):
         dev.pulling = False
 
 
+def crc16_xmodem(data):
+    crc = 0
+    for byte in data:
+        crc ^= byte << 8
+        for _ in range(8):
+            crc = ((crc << 1) ^ 0x1021) if crc & 0x8000 else crc << 1
+            crc &= 0xFFFF
+    return crc
+
+
+class BootLoader:
+    """The XModem-CRC boot loader: a prompt, "F", a confirmation, "Y", then 'C' until the first
+    frame; each 133-byte frame is checked and answered ACK or NAK, EOT ends and saves the image."""
+
+    def __init__(self, dev, write):
+        self.dev, self.write = dev, write
+        self.state, self.buffer, self.image, self.block = "menu", b"", bytearray(), 1
+        threading.Thread(target=self.prompt, daemon=True).start()
+
+    def prompt(self):
+        while self.state == "menu":
+            self.write(b"Press F to update firmware\r\n")
+            time.sleep(2)
+        time.sleep(0.5)
+        while self.state == "wait":
+            self.write(b"C")
+            time.sleep(1)
+
+    def take(self, data):
+        if self.state == "menu" and data == b"F":
+            self.state = "confirm"
+            self.write(b"Sure to update? (Y/N)\r\n")
+        elif self.state == "confirm" and data == b"Y":
+            self.state = "wait"
+        elif self.state in ("wait", "xmodem"):
+            self.buffer += data
+            self.frames()
+
+    def frames(self):
+        while self.buffer:
+            if self.buffer[0] == 0x04:
+                self.buffer = b""
+                self.write(b"\x06")
+                path = os.path.join(self.dev.args.save, "xmodem.bin")
+                with open(path, "wb") as f:
+                    f.write(self.image)
+                print("SAVED %s %d" % (path, len(self.image)), flush=True)
+                self.dev.boot = None
+                return
+            if self.buffer[0] != 0x01:
+                self.buffer = self.buffer[1:]
+                continue
+            if len(self.buffer) < 133:
+                return
+            frame, self.buffer = self.buffer[:133], self.buffer[133:]
+            self.state = "xmodem"
+            seq, data = frame[1], frame[3:131]
+            good = frame[2] == 255 - seq and crc16_xmodem(data) == frame[131] << 8 | frame[132]
+            if good and seq == self.block & 0xFF:
+                self.image += data
+                self.block += 1
+            elif not (good and seq == (self.block - 1) & 0xFF):
+                self.write(b"\x15")
+                continue
+            self.write(b"\x06")
+
+
 def serve_serial(dev, link):
     master, slave = os.openpty()
     tty.setraw(slave)
     if os.path.lexists(link):
         os.remove(link)
     os.symlink(os.ttyname(slave), link)
+    dev.start_boot = lambda: BootLoader(dev, lambda b: os.write(master, b))
+    if dev.args.boot:
+        dev.boot = dev.start_boot()
 
     def loop():
         pending = b""
@@ -218,6 +295,11 @@ def serve_serial(dev, link):
             ready, _, _ = select.select([master], [], [], 0.05)
             if ready:
                 pending += os.read(master, 4096)
+                if dev.boot:
+                    dev.log("boot %d bytes" % len(pending))
+                    dev.boot.take(pending)
+                    pending = b""
+                    continue
                 if not pending.endswith(b"\r\n"):
                     continue
             if not pending:
@@ -243,6 +325,7 @@ def main():
     p.add_argument("--search-port", type=int, default=48899)
     p.add_argument("--tty", help="path to link the serial line at, e.g. /dev/ttyUSB9")
     p.add_argument("--save", default=".", help="folder for the files the device receives")
+    p.add_argument("--boot", action="store_true", help="start in the boot loader (serial line)")
     args = p.parse_args()
     args.name = args.name or args.model
     dev = Device(args)
@@ -256,6 +339,8 @@ def main():
             dev.silent = True
         elif word == "talk":
             dev.silent = False
+        elif word == "boot":
+            dev.boot = dev.start_boot()
         elif word in ("norrq", "rrq"):
             dev.rrq = word == "rrq"
         elif word.startswith("reject "):
