@@ -196,15 +196,7 @@ namespace Tests
             Ui.Run(() => { Find<TabControl>("tabConn").SelectedIndex = 2; Find<ComboBox>("cmbCANLT").SelectedIndex = 3; });
             Press("btnAdd");
             Press("btnAdd");
-            Ui.Run(() =>
-            {
-                table.EndEdit();
-                var rows = ((DataTable)table.DataSource).Rows;
-                rows[0]["Type"] = "Standard frame";
-                rows[0]["ID"] = "123";
-                rows[1]["Type"] = "Extended frame";
-                rows[1]["ID"] = "1ABCDEF";
-            });
+            Ui.Run(() => Ui.FillTwoFilterRows(table));
             Press("btnSet");
             Ui.WaitFor(() => device.Received.Contains("AT+CDTS=EDTF,1ABCDEF"));
             Assert.Contains("AT+CDTS=NDTF,123", device.Received);

@@ -65,6 +65,17 @@ namespace Tests
             return form;
         }
 
+        /// <summary>Types a standard frame 123 and an extended frame 1ABCDEF into the first two rows of a filter list.</summary>
+        public static void FillTwoFilterRows(DataGridView table)
+        {
+            table.EndEdit();
+            var rows = ((System.Data.DataTable)table.DataSource).Rows;
+            rows[0]["Type"] = "Standard frame";
+            rows[0]["ID"] = "123";
+            rows[1]["Type"] = "Extended frame";
+            rows[1]["ID"] = "1ABCDEF";
+        }
+
         /// <summary>Calls a private handler of a control, as its event would.</summary>
         public static void Raise(object target, string handler, params object[] args) =>
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
