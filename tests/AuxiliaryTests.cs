@@ -68,7 +68,7 @@ namespace Tests
             Ui.Run(() => { Find<RadioButton>("rdBtnZw").Checked = true; Find<TextBox>("txtNodeNum").Text = "500"; });
             Ui.Post(() => Find<Button>("btnCal").PerformClick());
             Assert.Equal("The range is 1~200: Number of nodes was reset to 10", Ui.CloseBox());
-            Assert.Equal("10", Ui.Run(() => Find<TextBox>("txtNodeNum").Text));
+            Ui.WaitFor(() => Find<TextBox>("txtNodeNum").Text == "10");
         }
 
         [Fact]
