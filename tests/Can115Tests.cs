@@ -39,19 +39,22 @@ namespace Tests
 
         string[] Traces => Ui.Run(() => MainFormTests.TraceLines(form).Select(l => l[2]).ToArray());
 
-        /// <summary>Search, then a click on the first device row.</summary>
-        void SearchAndSelect()
+        /// <summary>Search, then a click on the device row of that IP.</summary>
+        void SearchAndSelect(string ip = "127.0.0.2")
         {
             var grid = Find<DataGridView>("dgv_devices");
             Click("Search");
-            Ui.WaitFor(() => grid.Rows.Count > 0);
-            Ui.Run(() =>
-            {
-                grid.CurrentCell = grid.Rows[0].Cells[0];
-                Ui.Raise(form.panel, "dgv_devices_CellMouseUp", grid, null);
-            });
+            Ui.WaitFor(() => grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells["deviceIP"].Value.ToString() == ip));
             System.Threading.Thread.Sleep(2000); // the search runs 2 s; the next one waits for it
+            Select(ip);
         }
+
+        void Select(string ip) => Ui.Run(() =>
+        {
+            var grid = Find<DataGridView>("dgv_devices");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["deviceIP"].Value.ToString() == ip).Cells[0];
+            Ui.Raise(form.panel, "dgv_devices_CellMouseUp", grid, null);
+        });
 
         void Read()
         {
@@ -73,11 +76,7 @@ namespace Tests
 
                 Ui.Post(() => Click("Read"));
                 Assert.Equal("Select a device first", Ui.CloseBox());
-                Ui.Run(() =>
-                {
-                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["deviceIP"].Value.ToString() == "127.0.0.3").Cells[0];
-                    Ui.Raise(form.panel, "dgv_devices_CellMouseUp", grid, null);
-                });
+                Select("127.0.0.3");
                 Assert.Equal("AA0000000002", CAN115Panel.CurrentDev.MAC);
             }
         }
@@ -85,30 +84,39 @@ namespace Tests
         [Fact]
         public void ConnectReadWriteAndCloseNetwork()
         {
-            SearchAndSelect();
-            Click("Connect");
-            Assert.Contains("Network connection opened", Traces);
-            Read();
-            Assert.Equal(new[] { "CAN115-V1.0", "V1.0.0", "AA0000000001", "0123456789", "500K", "192.168.1.50", "TRANS", "192.168.1.100", "3600", "www.vendor.example" },
-                Ui.Run(() => new[] { "txtProductVer", "txtFwVer", "txtMacAddr", "txtSN", "cmbCANBaud", "txtStaticIP", "cmbTMODE", "txtServerIp", "txtRSTIM", "txtKeyWord" }
-                    .Select(n => Find<Control>(n).Text).ToArray()));
-
-            int before = device.Received.Length;
-            Ui.Run(() =>
+            using (var other = new Device("--ip 127.0.0.3 --mac AA0000000002"))
             {
-                Find<TextBox>("txtServerIp").Text = "192.168.1.77";
-                Find<TextBox>("txtRSTIM").Text = "7200";
-                Find<ComboBox>("cmbTMODE").SelectedIndex = 1;
-            });
-            Click("Write");
-            Ui.WaitFor(() => !CAN115Panel.setFlag);
-            Assert.Equal(new[] { "AT+TM=TPRTL", "AT+SC=TCPC,192.168.1.77,8234", "AT+RYT=7200" }, device.Received.Skip(before).Where(l => l.Contains("=")));
+                SearchAndSelect("127.0.0.3");
+                Click("Connect");
+                Assert.Contains("Network connection opened", Traces);
+                // The same changes go to two gateways in one session: the second is compared with
+                // its own Read, not with the first gateway's, so it is sent them too.
+                foreach (var (ip, mac, gateway) in new[] { ("127.0.0.3", "AA0000000002", other), ("127.0.0.2", "AA0000000001", device) })
+                {
+                    Select(ip);
+                    Read();
+                    Assert.Equal(new[] { "CAN115-V1.0", "V1.0.0", mac, "0123456789", "500K", "192.168.1.50", "TRANS", "192.168.1.100", "3600", "www.vendor.example" },
+                        Ui.Run(() => new[] { "txtProductVer", "txtFwVer", "txtMacAddr", "txtSN", "cmbCANBaud", "txtStaticIP", "cmbTMODE", "txtServerIp", "txtRSTIM", "txtKeyWord" }
+                            .Select(n => Find<Control>(n).Text).ToArray()));
+
+                    int sent = gateway.Received.Length;
+                    Ui.Run(() =>
+                    {
+                        Find<TextBox>("txtServerIp").Text = "192.168.1.77";
+                        Find<TextBox>("txtRSTIM").Text = "7200";
+                        Find<ComboBox>("cmbTMODE").SelectedIndex = 1;
+                    });
+                    Click("Write");
+                    Ui.WaitFor(() => !CAN115Panel.setFlag);
+                    Assert.Equal(new[] { "AT+TM=TPRTL", "AT+SC=TCPC,192.168.1.77,8234", "AT+RYT=7200" }, gateway.Received.Skip(sent).Where(l => l.Contains("=")));
+                }
+            }
 
             Ui.Run(() => { Find<TextBox>("txtServerIp").Text = ""; Find<Control>("txtRSTIM").Text = ""; });
             Read();
             Assert.Equal(new[] { "192.168.1.77", "7200", "TPRTL" }, Ui.Run(() => new[] { "txtServerIp", "txtRSTIM", "cmbTMODE" }.Select(n => Find<Control>(n).Text).ToArray()));
 
-            before = device.Received.Length;
+            int before = device.Received.Length;
             Ui.Run(() => { Find<ComboBox>("cmbIPAddrType").SelectedIndex = 1; Find<Control>("txtStaticIP").Text = ""; Find<Control>("txtRSTIM").Text = "60"; });
             Click("Write");
             Ui.WaitFor(() => !CAN115Panel.setFlag);
@@ -117,6 +125,28 @@ namespace Tests
 
             Click("Close network");
             Assert.Contains("Network connection closed", Traces);
+        }
+
+        [Fact]
+        public void WriteWithNothingReadSendsEverySettingInOrder()
+        {
+            SearchAndSelect();
+            Click("Connect");
+            Ui.Run(() =>
+            {
+                Find<ComboBox>("cmbIPAddrType").SelectedIndex = 1;
+                Find<Control>("txtStaticIP").Text = "10.1.2.3";
+                Find<Control>("txtSubnetMask").Text = "255.255.255.0";
+                Find<Control>("txtGateWayAddr").Text = "10.1.2.1";
+                Find<Control>("txtServerIp").Text = "10.0.0.9";
+            });
+            Click("Write");
+            Ui.WaitFor(() => !CAN115Panel.setFlag);
+            var sets = device.Received.Where(l => l.Contains("=")).ToArray();
+            Assert.Equal(new[] { "CB", "FP", "ND", "TM", "MR", "CDT", "SC", "RPP", "SL", "AXS", "RCTIM", "RG", "RR", "CNM", "CESF", "ERR", "RYT", "KI" },
+                sets.Select(l => l.Substring(3, l.IndexOf('=') - 3)));
+            Assert.Contains("AT+ND=STATIC,10.1.2.3,255.255.255.0,10.1.2.1", sets);
+            Assert.Contains("AT+SC=TCPC,10.0.0.9,", sets);
         }
 
         [Fact]

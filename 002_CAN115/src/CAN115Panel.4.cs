@@ -63,10 +63,10 @@ namespace CAN115
               if (await this.SendSetParam(Cmd.CB, strSetValue) == orderStatus.Timeout)
                 return;
               // Compares the last four characters of the cached and new strings, the frame-type
-              // suffix; if they match, a follow-up DifferentialCfg of "0,2" is sent. This reads
-              // qp.param after the send, when a successful send has already overwritten it with
-              // the new value.
-              if (qp.param.Substring(qp.param.Length - 4) == strSetValue.Substring(strSetValue.Length - 4))
+              // suffix; if they match, or nothing is cached, a follow-up DifferentialCfg of "0,2"
+              // is sent. This reads qp.param after the send, when a successful send has already
+              // overwritten it with the new value.
+              if (qp == null || qp.param.Substring(qp.param.Length - 4) == strSetValue.Substring(strSetValue.Length - 4))
               {
                 strSetValue = "0,2";
                 if (await this.SendSetParam(Cmd.FP, strSetValue) == orderStatus.Timeout)

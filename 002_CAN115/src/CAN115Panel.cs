@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using ContentCore;
 using ContentCore.Abstracts;
 using ContentCore.Models;
+using ContentCore.Util;
 using Localization;
 using UserControls;
 
@@ -265,9 +266,10 @@ namespace CAN115
             // network round trip returns at the guard above. It is cleared by CheckDevNotNull or
             // TimeoutHint, or below when no network connection applies.
             queryFlag = true;
-            // Clear the frame list before the reply arrives, so rows from an earlier device or
-            // query never mix with the new result.
+            // Clear the frame list and the settings cache before the reply arrives, so rows and
+            // values from an earlier device or query never mix with the new result.
             dtFrameListInfo.Rows.Clear();
+            publicFun.lisqueryParams.Clear();
 
             if (ConnectConfig.Instance.Type == ConnectType.Net)
             {

@@ -95,7 +95,8 @@ class Device:
                 return "\r\n+%s:%s\r\n\r\nOK\r\n" % (key, value)
             if "=" in body:
                 key, value = body.split("=", 1)
-                if key in self.rejected:
+                # A rejected key, or a search port that is not a number, gives an error.
+                if key in self.rejected or key == "KI" and not value.split(",")[0].isdigit():
                     return "\r\n+ERR:-4\r\n"
                 if key in REMOVERS:
                     if value in self.state[REMOVERS[key]]:
@@ -106,7 +107,7 @@ class Device:
                 else:
                     self.state[key] = value
                 if key == "KI":
-                    port, self.args.keyword = value.split(",", 1)
+                    port, _, self.args.keyword = value.partition(",")
                     self.args.search_port = int(port)
                 return "\r\nOK\r\n"
             if body == "RELD":
