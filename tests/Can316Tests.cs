@@ -178,6 +178,28 @@ namespace Tests
         }
 
         [Fact]
+        public void FilterListIdCheckWarnsAndResetsTheTypedId()
+        {
+            var table = Find<DataGridView>("dgvADDLIST");
+            Ui.Run(() => { Find<TabControl>("tabConn").SelectedIndex = 2; Find<ComboBox>("cmbCANLT").SelectedIndex = 3; });
+            Press("btnAdd");
+            Ui.Run(() => ((DataTable)table.DataSource).Rows[0]["Type"] = "Standard frame");
+            foreach (string id in new[] { "XYZ", "800" })
+            {
+                Ui.Run(() => table.CurrentCell = table.Rows[0].Cells[1]);
+                Ui.Run(() =>
+                {
+                    table.BeginEdit(true);
+                    table.EditingControl.Text = id;
+                    table.CurrentCell = table.Rows[0].Cells[0];
+                });
+                Ui.Run(() => table.CurrentCell = table.Rows[0].Cells[0]);
+                Assert.Equal("1", Ui.Run(() => ((DataTable)table.DataSource).Rows[0]["ID"].ToString()));
+            }
+            Assert.Equal(2, Traces.Count(t => t == "The range is 0-7FF: Receive ID was reset to 1"));
+        }
+
+        [Fact]
         public void RawSendOverSerialShowsTheReplyForTextAndHex()
         {
             OpenPort();

@@ -131,7 +131,7 @@ namespace CAN115
 					if (num > 2047)
 					{
 						logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
-						ResetGridId(e);
+						ResetGridId(dgvADDLIST, e);
 					}
 				}
 				else if (text.Contains("扩展") | text.Contains("Extend"))
@@ -141,21 +141,9 @@ namespace CAN115
 					if (num > 536870911 || num < 0)
 					{
 						logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
-						ResetGridId(e);
+						ResetGridId(dgvADDLIST, e);
 					}
 				}
-			}
-		}
-
-		/// <summary>
-		/// Puts "1" in the ID being edited and keeps the edit open, so "1" is what gets stored.
-		/// </summary>
-		private void ResetGridId(DataGridViewCellValidatingEventArgs e)
-		{
-			if (dgvADDLIST.EditingControl != null)
-			{
-				dgvADDLIST.EditingControl.Text = "1";
-				e.Cancel = true;
 			}
 		}
 

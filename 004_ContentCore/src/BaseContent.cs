@@ -17,5 +17,18 @@ namespace ContentCore
         public virtual void SearchDevice() { }
         public virtual void OpenPort() { }
         public virtual void ClosePort() { }
+
+        /// <summary>
+        /// Puts "1" in the filter list ID being edited and keeps the edit open, so "1" is what gets
+        /// stored.
+        /// </summary>
+        protected static void ResetGridId(DataGridView grid, DataGridViewCellValidatingEventArgs e)
+        {
+            if (grid.EditingControl != null)
+            {
+                grid.EditingControl.Text = "1";
+                e.Cancel = true;
+            }
+        }
     }
 }

@@ -2493,16 +2493,25 @@ namespace CAN316
             if (e.ColumnIndex == 1 && e.RowIndex > -1 && e.RowIndex < this.dtFrameListInfo.Rows.Count)
             {
                 string frameType = this.dtFrameListInfo.Rows[e.RowIndex]["Type"].ToString();
-                string frameId = this.dtFrameListInfo.Rows[e.RowIndex]["ID"].ToString();
+                string frameId = e.FormattedValue.ToString();
                 if (!string.IsNullOrEmpty(frameId))
                 {
-                    int id = Convert.ToInt32(frameId, 16);
+                    // The typed ID is read as hex; text that is not hex counts as out of range.
+                    int id;
+                    try
+                    {
+                        id = Convert.ToInt32(frameId, 16);
+                    }
+                    catch
+                    {
+                        id = int.MaxValue;
+                    }
                     if (frameType.Contains("标准") | frameType.Contains("Standard"))
                     {
                         if (id > 0x7FF)
                         {
                             logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
-                            this.dtFrameListInfo.Rows[e.RowIndex]["ID"] = "1";
+                            ResetGridId(dgvADDLIST, e);
                         }
                         
                     }
@@ -2511,7 +2520,7 @@ namespace CAN316
                         if (id > 0x1FFFFFFF | id < 0)
                         {
                             logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
-                            this.dtFrameListInfo.Rows[e.RowIndex]["ID"] = "1";
+                            ResetGridId(dgvADDLIST, e);
                         }                        
                     }
                 }
