@@ -60,6 +60,36 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// With every pool thread taken (as by the searchers of several adapters), the search
+        /// still sends and hears the reply within its time.
+        /// </summary>
+        [Fact]
+        public async System.Threading.Tasks.Task SearchFindsTheGatewayWhileThePoolIsBusy()
+        {
+            using (new Device("--ip 127.0.0.2"))
+            {
+                var busy = new System.Threading.ManualResetEventSlim();
+                var found = new System.Collections.Generic.List<string>();
+                try
+                {
+                    for (int i = 0; i < 16; i++)
+                    {
+                        System.Threading.ThreadPool.QueueUserWorkItem(_ => busy.Wait());
+                    }
+                    using (var cts = new System.Threading.CancellationTokenSource(2000))
+                    {
+                        await new BroadcastManager().StartSearch(cts.Token, d => { found.Add(d.IP); return System.Threading.Tasks.Task.CompletedTask; }, "www.vendor.example:48899", 5200);
+                    }
+                }
+                finally
+                {
+                    busy.Set();
+                }
+                Assert.Equal(new[] { "127.0.0.2" }, found);
+            }
+        }
+
         [Fact]
         public async System.Threading.Tasks.Task PickedDeviceAnswersOverUdpAndASilentOneGivesNull()
         {

@@ -138,9 +138,11 @@ namespace ContentCore.Communication
             {
                 this.encoding = encoding;
             }
-            // Receive starts before the send so replies to the search are not missed.
-            ReceiveTask = Task.Run(Receive);
-            SendTask = Task.Run(BroadcastMessage);
+            // Receive starts before the send so replies to the search are not missed. Both get
+            // threads of their own: on the pool they wait behind other searchers' polling loops
+            // and can start after the search has ended.
+            ReceiveTask = Task.Factory.StartNew(Receive, TaskCreationOptions.LongRunning).Unwrap();
+            SendTask = Task.Factory.StartNew(BroadcastMessage, TaskCreationOptions.LongRunning);
         }
 
         /// <summary>
