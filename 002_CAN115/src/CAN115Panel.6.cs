@@ -113,16 +113,7 @@ namespace CAN115
 			string text2 = e.FormattedValue.ToString();
 			if (!string.IsNullOrEmpty(text2))
 			{
-				// The typed ID is read as hex; text that is not hex counts as out of range.
-				int num;
-				try
-				{
-					num = Convert.ToInt32(text2, 16);
-				}
-				catch
-				{
-					num = int.MaxValue;
-				}
+				int num = GridId(text2);
 				// The type is matched by substring in both Chinese and English, so either UI
 				// language's type text works. Standard IDs are 11-bit (0..0x7FF = 2047); larger
 				// values are reset to "1", in the edit that is then stored.

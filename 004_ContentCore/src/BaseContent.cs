@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace ContentCore
@@ -17,6 +18,21 @@ namespace ContentCore
         public virtual void SearchDevice() { }
         public virtual void OpenPort() { }
         public virtual void ClosePort() { }
+
+        /// <summary>
+        /// A filter list ID typed as hex; text that is not hex counts as out of range.
+        /// </summary>
+        protected static int GridId(string text)
+        {
+            try
+            {
+                return Convert.ToInt32(text, 16);
+            }
+            catch
+            {
+                return int.MaxValue;
+            }
+        }
 
         /// <summary>
         /// Puts "1" in the filter list ID being edited and keeps the edit open, so "1" is what gets

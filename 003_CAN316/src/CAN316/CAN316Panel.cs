@@ -2496,16 +2496,7 @@ namespace CAN316
                 string frameId = e.FormattedValue.ToString();
                 if (!string.IsNullOrEmpty(frameId))
                 {
-                    // The typed ID is read as hex; text that is not hex counts as out of range.
-                    int id;
-                    try
-                    {
-                        id = Convert.ToInt32(frameId, 16);
-                    }
-                    catch
-                    {
-                        id = int.MaxValue;
-                    }
+                    int id = GridId(frameId);
                     if (frameType.Contains("标准") | frameType.Contains("Standard"))
                     {
                         if (id > 0x7FF)
