@@ -48,6 +48,12 @@ namespace Tests
                 var port = Find<ComboBox>("cmb_Port");
                 port.GetType().GetMethod("OnDropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(port, new object[] { EventArgs.Empty });
                 port.SelectedItem = "/dev/ttyUSB9";
+                Find<TextBox>("txtBinPath").Text = Path.Combine(folder, "moved.bin");
+            });
+            Ui.Post(() => Find<Button>("btnStartFwUp").PerformClick());
+            Assert.StartsWith("打开文件出错！", Ui.CloseBox());
+            Ui.Run(() =>
+            {
                 Find<TextBox>("txtBinPath").Text = Path.Combine(folder, "fw.bin");
                 Find<Button>("btnStartFwUp").PerformClick();
             });

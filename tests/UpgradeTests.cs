@@ -61,7 +61,7 @@ namespace Tests
         public void FirmwareUpgradeDeliversTheImageFromItsSixthByte()
         {
             var tool = Open<FwUpForm>("Firmware upgrade");
-            foreach (int length in new[] { 3000, 5 + 1024 + 1 })
+            foreach (int length in new[] { 3000, 5 + 1024, 5 + 1024 + 1 })
             {
                 var image = File("fw" + length + ".bin", length);
                 Assert.Equal("Upgrade succeeded", Run(tool, Path.Combine(folder, "fw" + length + ".bin"), "txtFw", "btnFwUp", "Upgrade succeeded", "Upgrade failed"));
@@ -90,6 +90,8 @@ namespace Tests
             Ui.WaitFor(() => device.Output.Any(l => l.StartsWith("SAVED")));
             Assert.Equal(cert, Saved("device.crt"));
             Ui.Run(tool.Close);
+            var receiver = (System.Threading.Thread)typeof(frmCerUp).GetField("udpCertReciveThread", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tool);
+            Assert.False(receiver.IsAlive);
         }
 
         [Fact]

@@ -95,54 +95,55 @@ namespace CAN112_114
         private void LoadFiles() {
             FXModemQueue.Clear();
 
-            FileStream fs = new FileStream(this.txtBinPath.Text, FileMode.Open, FileAccess.Read);
-            fwIndx = 0;
-            // This is the number of 128-byte blocks, rounded up. A 300-byte file gives 3 blocks,
-            // and the last one holds 44 file bytes plus 84 CTRLZ bytes. An empty file gives 0
-            // blocks, so only EOT is queued.
-            if (fs.Length % 128 == 0) {
-                SumNum = (int)fs.Length / 128;
-            } else {
-                SumNum = (int)fs.Length / 128 + 1;
-            }
-
-
-            // XModem block numbers start at 1 and wrap from 255 to 0. Block 256 is numbered 0 and
-            // block 257 is numbered 1, while listcount keeps the unwrapped index.
-            for (int i = 1; i < SumNum + 1; i++) {
-                if (fwIndx == 255) {
-                    fwIndx = 0;
+            using (FileStream fs = new FileStream(this.txtBinPath.Text, FileMode.Open, FileAccess.Read))
+            {
+                fwIndx = 0;
+                // This is the number of 128-byte blocks, rounded up. A 300-byte file gives 3 blocks,
+                // and the last one holds 44 file bytes plus 84 CTRLZ bytes. An empty file gives 0
+                // blocks, so only EOT is queued.
+                if (fs.Length % 128 == 0) {
+                    SumNum = (int)fs.Length / 128;
                 } else {
-                    fwIndx++;
+                    SumNum = (int)fs.Length / 128 + 1;
                 }
-                byte[] Buffer = new byte[128];
-                int intByteCount = fs.Read(Buffer, 0, 128);
-                if (intByteCount < 128) {
-                    for (int a = intByteCount; a < 128; a++) {
-                        Buffer[a] = CTRLZ;
+
+
+                // XModem block numbers start at 1 and wrap from 255 to 0. Block 256 is numbered 0 and
+                // block 257 is numbered 1, while listcount keeps the unwrapped index.
+                for (int i = 1; i < SumNum + 1; i++) {
+                    if (fwIndx == 255) {
+                        fwIndx = 0;
+                    } else {
+                        fwIndx++;
                     }
+                    byte[] Buffer = new byte[128];
+                    int intByteCount = fs.Read(Buffer, 0, 128);
+                    if (intByteCount < 128) {
+                        for (int a = intByteCount; a < 128; a++) {
+                            Buffer[a] = CTRLZ;
+                        }
+                    }
+
+                    TXModemData txData = new TXModemData();
+                    txData.SendData[0] = SOH;
+                    txData.SendData[1] = (byte)(fwIndx);
+                    txData.SendData[2] = (byte)(255 - fwIndx);
+                    for (int j = 0; j < 128; j++) {
+                        txData.SendData[j + 3] = Buffer[j];
+                    }
+
+                    // The CRC-16/XModem covers only the 128 data bytes, not the header, and goes out
+                    // high byte first. A frame is SOH, block number, its complement, 128 data bytes
+                    // and two CRC bytes, so the frame uses indices 0 to 132.
+                    ushort crc = Crc16.Attested.XModem.ComputeChecksum(Buffer);
+                    txData.SendData[131] = (byte)((crc >> 8) & 0xFF);
+                    txData.SendData[132] = (byte)(crc & 0xFF);
+
+                    txData.listcount = i;
+                    txData.Status = TXMStatus.xmsUnExecuted;
+                    FXModemQueue.Enqueue(txData);
                 }
-
-                TXModemData txData = new TXModemData();
-                txData.SendData[0] = SOH;
-                txData.SendData[1] = (byte)(fwIndx);
-                txData.SendData[2] = (byte)(255 - fwIndx);
-                for (int j = 0; j < 128; j++) {
-                    txData.SendData[j + 3] = Buffer[j];
-                }
-
-                // The CRC-16/XModem covers only the 128 data bytes, not the header, and goes out
-                // high byte first. A frame is SOH, block number, its complement, 128 data bytes
-                // and two CRC bytes, so the frame uses indices 0 to 132.
-                ushort crc = Crc16.Attested.XModem.ComputeChecksum(Buffer);
-                txData.SendData[131] = (byte)((crc >> 8) & 0xFF);
-                txData.SendData[132] = (byte)(crc & 0xFF);
-
-                txData.listcount = i;
-                txData.Status = TXMStatus.xmsUnExecuted;
-                FXModemQueue.Enqueue(txData);
             }
-            fs.Close();
             // EOT goes last with listcount equal to SumNum, so acknowledging it leaves the
             // progress bar full.
             TXModemData txData1 = new TXModemData();
@@ -169,8 +170,16 @@ namespace CAN112_114
             if (CommandSender.Instance == null) return;
 
             // The queue is rebuilt from the file before the port opens, so a retry always resends
-            // from block 1.
-            LoadFiles();
+            // from block 1. A file that can't be read stops here.
+            try
+            {
+                LoadFiles();
+            }
+            catch (Exception ex)
+            {
+                MyMessageBox.Show(this, "打开文件出错！" + ex.Message);
+                return;
+            }
 
             if (!CommandSender.Instance.IsOpen)
             {

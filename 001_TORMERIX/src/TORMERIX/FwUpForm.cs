@@ -45,6 +45,7 @@ namespace TORMERIX
         private bool UpgradeIsEnd = false;
         private string SourceFlie = "firmware.bin";
         private Thread udpFwReciveThread;
+        private volatile bool IsClosed;
         private const string octet = "octet";
         #endregion
         IPEndPoint ipEndPointReceive;
@@ -254,8 +255,8 @@ namespace TORMERIX
                     tmr_TmrOut.Enabled = false;
                     return;
                 }
-                // The loop never exits, so the thread is started once per form and reused.
-                // IsBackground lets the process end with it running.
+                // The loop runs until the form closes, so the thread is started once per form and
+                // reused. IsBackground lets the process end with it running.
                 if ((udpFwReciveThread == null) || (udpFwReciveThread.IsAlive == false))
                 {
                     udpFwReciveThread = new Thread(new ThreadStart(udpReceived));
@@ -335,14 +336,14 @@ namespace TORMERIX
             }
         }
         /// <summary>
-        /// Runs forever on a background thread. Every 1 ms it posts a poll to the UI thread, so the
-        /// sockets, the timer and the controls are only touched there.
+        /// Runs on a background thread until the form closes. Every 1 ms it posts a poll to the UI
+        /// thread, so the sockets, the timer and the controls are only touched there.
         /// </summary>
         private void udpReceived()
         {
             byte[] receive69Data = null;
             byte[] receive40300Data = null;
-            while (true)
+            while (!IsClosed)
             {
                 System.Threading.Thread.Sleep(1);
                 //通过invoke方法调用UI线程，防止出现跨线程调用窗体控件问题  
@@ -457,6 +458,9 @@ namespace TORMERIX
 
         private void FwUpForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The receive thread ends before the handle goes, so it never posts to a destroyed form.
+            IsClosed = true;
+            udpFwReciveThread?.Join();
             for (int i = 0; i < udpRcvClients.Count; i++)
             {
                 udpRcvClients[i].Close();

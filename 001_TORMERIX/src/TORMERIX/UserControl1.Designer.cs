@@ -51,23 +51,29 @@ namespace TORMERIX
             this.label16 = new System.Windows.Forms.Label();
             this.rdbtnNodeHeartClose = new System.Windows.Forms.RadioButton();
             this.rdbtnNodeHeartOpen = new System.Windows.Forms.RadioButton();
+            this.pnlNodeHeart = new System.Windows.Forms.Panel();
             this.label15 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
             this.rdbtnNoWake = new System.Windows.Forms.RadioButton();
             this.rdbtnSleepWake = new System.Windows.Forms.RadioButton();
+            this.pnlWake = new System.Windows.Forms.Panel();
             this.label12 = new System.Windows.Forms.Label();
             this.rdbtnLowPowerClose = new System.Windows.Forms.RadioButton();
             this.rdbtnLowPower = new System.Windows.Forms.RadioButton();
+            this.pnlLowPower = new System.Windows.Forms.Panel();
             this.label11 = new System.Windows.Forms.Label();
             this.grbChannel1 = new System.Windows.Forms.GroupBox();
             this.rdbtnC1AutoSubClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC1AutoSubOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC1AutoSub = new System.Windows.Forms.Panel();
             this.label49 = new System.Windows.Forms.Label();
             this.rdbtnC1EncryTranClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC1EncryTranOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC1EncryTran = new System.Windows.Forms.Panel();
             this.label50 = new System.Windows.Forms.Label();
             this.rdbtnC1LowPowerWakeClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC2LowPowerWakeOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC1LowPowerWake = new System.Windows.Forms.Panel();
             this.label48 = new System.Windows.Forms.Label();
             this.label45 = new System.Windows.Forms.Label();
             this.txtC1RepeatNum = new UserControls.TextBoxUi();
@@ -76,20 +82,25 @@ namespace TORMERIX
             this.label47 = new System.Windows.Forms.Label();
             this.rdbtnC2ACKClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC1ACKOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC1ACK = new System.Windows.Forms.Panel();
             this.label44 = new System.Windows.Forms.Label();
             this.rdbtnC1ErrorCorrectClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC1ErrorCorrectOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC1ErrorCorrect = new System.Windows.Forms.Panel();
             this.label43 = new System.Windows.Forms.Label();
             this.label51 = new System.Windows.Forms.Label();
             this.grbChannel2 = new System.Windows.Forms.GroupBox();
             this.rdbtnC2AutoSubClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC2AutoSubOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC2AutoSub = new System.Windows.Forms.Panel();
             this.label58 = new System.Windows.Forms.Label();
             this.rdbtnC2EncryTranClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC2EncryTranOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC2EncryTran = new System.Windows.Forms.Panel();
             this.label59 = new System.Windows.Forms.Label();
             this.rdbtnC2LowPowerWakeClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC1LowPowerWakeOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC2LowPowerWake = new System.Windows.Forms.Panel();
             this.label60 = new System.Windows.Forms.Label();
             this.label61 = new System.Windows.Forms.Label();
             this.txtC2RepeatNum = new UserControls.TextBoxUi();
@@ -98,9 +109,11 @@ namespace TORMERIX
             this.label63 = new System.Windows.Forms.Label();
             this.rdbtnC1ACKClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC2ACKOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC2ACK = new System.Windows.Forms.Panel();
             this.label64 = new System.Windows.Forms.Label();
             this.rdbtnC2ErrorCorrectClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC2ErrorCorrectOpen = new System.Windows.Forms.RadioButton();
+            this.pnlC2ErrorCorrect = new System.Windows.Forms.Panel();
             this.label65 = new System.Windows.Forms.Label();
             this.label52 = new System.Windows.Forms.Label();
             this.label109 = new System.Windows.Forms.Label();
@@ -282,15 +295,12 @@ namespace TORMERIX
             this.gbFunSet.Controls.Add(this.txtWakeUpTime);
             this.gbFunSet.Controls.Add(this.label17);
             this.gbFunSet.Controls.Add(this.label16);
-            this.gbFunSet.Controls.Add(this.rdbtnNodeHeartClose);
-            this.gbFunSet.Controls.Add(this.rdbtnNodeHeartOpen);
+            this.gbFunSet.Controls.Add(this.pnlNodeHeart);
             this.gbFunSet.Controls.Add(this.label15);
             this.gbFunSet.Controls.Add(this.label14);
-            this.gbFunSet.Controls.Add(this.rdbtnNoWake);
-            this.gbFunSet.Controls.Add(this.rdbtnSleepWake);
+            this.gbFunSet.Controls.Add(this.pnlWake);
             this.gbFunSet.Controls.Add(this.label12);
-            this.gbFunSet.Controls.Add(this.rdbtnLowPowerClose);
-            this.gbFunSet.Controls.Add(this.rdbtnLowPower);
+            this.gbFunSet.Controls.Add(this.pnlLowPower);
             this.gbFunSet.Controls.Add(this.label11);
             this.gbFunSet.Dock = System.Windows.Forms.DockStyle.Top;
             this.gbFunSet.Enabled = false;
@@ -409,11 +419,19 @@ namespace TORMERIX
             this.label16.TabIndex = 12;
             this.label16.Text = "节点心跳：";
             // 
+            // pnlNodeHeart
+            // 
+            this.pnlNodeHeart.Controls.Add(this.rdbtnNodeHeartClose);
+            this.pnlNodeHeart.Controls.Add(this.rdbtnNodeHeartOpen);
+            this.pnlNodeHeart.Location = new System.Drawing.Point(229, 119);
+            this.pnlNodeHeart.Name = "pnlNodeHeart";
+            this.pnlNodeHeart.Size = new System.Drawing.Size(195, 16);
+            // 
             // rdbtnNodeHeartClose
             // 
             this.rdbtnNodeHeartClose.AutoSize = true;
             this.rdbtnNodeHeartClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnNodeHeartClose.Location = new System.Drawing.Point(389, 119);
+            this.rdbtnNodeHeartClose.Location = new System.Drawing.Point(160, 0);
             this.rdbtnNodeHeartClose.Name = "rdbtnNodeHeartClose";
             this.rdbtnNodeHeartClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnNodeHeartClose.TabIndex = 11;
@@ -425,7 +443,7 @@ namespace TORMERIX
             // 
             this.rdbtnNodeHeartOpen.AutoSize = true;
             this.rdbtnNodeHeartOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnNodeHeartOpen.Location = new System.Drawing.Point(229, 119);
+            this.rdbtnNodeHeartOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnNodeHeartOpen.Name = "rdbtnNodeHeartOpen";
             this.rdbtnNodeHeartOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnNodeHeartOpen.TabIndex = 10;
@@ -453,11 +471,19 @@ namespace TORMERIX
             this.label14.TabIndex = 7;
             this.label14.Text = "唤醒时长：";
             // 
+            // pnlWake
+            // 
+            this.pnlWake.Controls.Add(this.rdbtnNoWake);
+            this.pnlWake.Controls.Add(this.rdbtnSleepWake);
+            this.pnlWake.Location = new System.Drawing.Point(229, 55);
+            this.pnlWake.Name = "pnlWake";
+            this.pnlWake.Size = new System.Drawing.Size(231, 16);
+            // 
             // rdbtnNoWake
             // 
             this.rdbtnNoWake.AutoSize = true;
             this.rdbtnNoWake.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnNoWake.Location = new System.Drawing.Point(389, 55);
+            this.rdbtnNoWake.Location = new System.Drawing.Point(160, 0);
             this.rdbtnNoWake.Name = "rdbtnNoWake";
             this.rdbtnNoWake.Size = new System.Drawing.Size(71, 16);
             this.rdbtnNoWake.TabIndex = 6;
@@ -469,7 +495,7 @@ namespace TORMERIX
             // 
             this.rdbtnSleepWake.AutoSize = true;
             this.rdbtnSleepWake.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnSleepWake.Location = new System.Drawing.Point(229, 55);
+            this.rdbtnSleepWake.Location = new System.Drawing.Point(0, 0);
             this.rdbtnSleepWake.Name = "rdbtnSleepWake";
             this.rdbtnSleepWake.Size = new System.Drawing.Size(83, 16);
             this.rdbtnSleepWake.TabIndex = 5;
@@ -487,11 +513,19 @@ namespace TORMERIX
             this.label12.TabIndex = 4;
             this.label12.Text = "节点低功耗：";
             // 
+            // pnlLowPower
+            // 
+            this.pnlLowPower.Controls.Add(this.rdbtnLowPowerClose);
+            this.pnlLowPower.Controls.Add(this.rdbtnLowPower);
+            this.pnlLowPower.Location = new System.Drawing.Point(229, 19);
+            this.pnlLowPower.Name = "pnlLowPower";
+            this.pnlLowPower.Size = new System.Drawing.Size(195, 16);
+            // 
             // rdbtnLowPowerClose
             // 
             this.rdbtnLowPowerClose.AutoSize = true;
             this.rdbtnLowPowerClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnLowPowerClose.Location = new System.Drawing.Point(389, 19);
+            this.rdbtnLowPowerClose.Location = new System.Drawing.Point(160, 0);
             this.rdbtnLowPowerClose.Name = "rdbtnLowPowerClose";
             this.rdbtnLowPowerClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnLowPowerClose.TabIndex = 3;
@@ -503,7 +537,7 @@ namespace TORMERIX
             // 
             this.rdbtnLowPower.AutoSize = true;
             this.rdbtnLowPower.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnLowPower.Location = new System.Drawing.Point(229, 19);
+            this.rdbtnLowPower.Location = new System.Drawing.Point(0, 0);
             this.rdbtnLowPower.Name = "rdbtnLowPower";
             this.rdbtnLowPower.Size = new System.Drawing.Size(35, 16);
             this.rdbtnLowPower.TabIndex = 2;
@@ -525,25 +559,20 @@ namespace TORMERIX
             // grbChannel1
             // 
             this.grbChannel1.BackColor = System.Drawing.SystemColors.MenuBar;
-            this.grbChannel1.Controls.Add(this.rdbtnC1AutoSubClose);
-            this.grbChannel1.Controls.Add(this.rdbtnC1AutoSubOpen);
+            this.grbChannel1.Controls.Add(this.pnlC1AutoSub);
             this.grbChannel1.Controls.Add(this.label49);
-            this.grbChannel1.Controls.Add(this.rdbtnC1EncryTranClose);
-            this.grbChannel1.Controls.Add(this.rdbtnC1EncryTranOpen);
+            this.grbChannel1.Controls.Add(this.pnlC1EncryTran);
             this.grbChannel1.Controls.Add(this.label50);
-            this.grbChannel1.Controls.Add(this.rdbtnC1LowPowerWakeClose);
-            this.grbChannel1.Controls.Add(this.rdbtnC2LowPowerWakeOpen);
+            this.grbChannel1.Controls.Add(this.pnlC1LowPowerWake);
             this.grbChannel1.Controls.Add(this.label48);
             this.grbChannel1.Controls.Add(this.label45);
             this.grbChannel1.Controls.Add(this.txtC1RepeatNum);
             this.grbChannel1.Controls.Add(this.label46);
             this.grbChannel1.Controls.Add(this.txtC1TimeOut);
             this.grbChannel1.Controls.Add(this.label47);
-            this.grbChannel1.Controls.Add(this.rdbtnC2ACKClose);
-            this.grbChannel1.Controls.Add(this.rdbtnC1ACKOpen);
+            this.grbChannel1.Controls.Add(this.pnlC1ACK);
             this.grbChannel1.Controls.Add(this.label44);
-            this.grbChannel1.Controls.Add(this.rdbtnC1ErrorCorrectClose);
-            this.grbChannel1.Controls.Add(this.rdbtnC1ErrorCorrectOpen);
+            this.grbChannel1.Controls.Add(this.pnlC1ErrorCorrect);
             this.grbChannel1.Controls.Add(this.label43);
             this.grbChannel1.Controls.Add(this.label51);
             this.grbChannel1.Dock = System.Windows.Forms.DockStyle.Top;
@@ -553,11 +582,19 @@ namespace TORMERIX
             this.grbChannel1.TabIndex = 19;
             this.grbChannel1.TabStop = false;
             // 
+            // pnlC1AutoSub
+            // 
+            this.pnlC1AutoSub.Controls.Add(this.rdbtnC1AutoSubClose);
+            this.pnlC1AutoSub.Controls.Add(this.rdbtnC1AutoSubOpen);
+            this.pnlC1AutoSub.Location = new System.Drawing.Point(195, 162);
+            this.pnlC1AutoSub.Name = "pnlC1AutoSub";
+            this.pnlC1AutoSub.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC1AutoSubClose
             // 
             this.rdbtnC1AutoSubClose.AutoSize = true;
             this.rdbtnC1AutoSubClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1AutoSubClose.Location = new System.Drawing.Point(254, 163);
+            this.rdbtnC1AutoSubClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC1AutoSubClose.Name = "rdbtnC1AutoSubClose";
             this.rdbtnC1AutoSubClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1AutoSubClose.TabIndex = 46;
@@ -569,7 +606,7 @@ namespace TORMERIX
             // 
             this.rdbtnC1AutoSubOpen.AutoSize = true;
             this.rdbtnC1AutoSubOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1AutoSubOpen.Location = new System.Drawing.Point(195, 162);
+            this.rdbtnC1AutoSubOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC1AutoSubOpen.Name = "rdbtnC1AutoSubOpen";
             this.rdbtnC1AutoSubOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1AutoSubOpen.TabIndex = 45;
@@ -587,11 +624,19 @@ namespace TORMERIX
             this.label49.TabIndex = 44;
             this.label49.Text = "自动分包：";
             // 
+            // pnlC1EncryTran
+            // 
+            this.pnlC1EncryTran.Controls.Add(this.rdbtnC1EncryTranClose);
+            this.pnlC1EncryTran.Controls.Add(this.rdbtnC1EncryTranOpen);
+            this.pnlC1EncryTran.Location = new System.Drawing.Point(195, 127);
+            this.pnlC1EncryTran.Name = "pnlC1EncryTran";
+            this.pnlC1EncryTran.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC1EncryTranClose
             // 
             this.rdbtnC1EncryTranClose.AutoSize = true;
             this.rdbtnC1EncryTranClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1EncryTranClose.Location = new System.Drawing.Point(254, 128);
+            this.rdbtnC1EncryTranClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC1EncryTranClose.Name = "rdbtnC1EncryTranClose";
             this.rdbtnC1EncryTranClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1EncryTranClose.TabIndex = 43;
@@ -603,7 +648,7 @@ namespace TORMERIX
             // 
             this.rdbtnC1EncryTranOpen.AutoSize = true;
             this.rdbtnC1EncryTranOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1EncryTranOpen.Location = new System.Drawing.Point(195, 127);
+            this.rdbtnC1EncryTranOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC1EncryTranOpen.Name = "rdbtnC1EncryTranOpen";
             this.rdbtnC1EncryTranOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1EncryTranOpen.TabIndex = 42;
@@ -621,11 +666,19 @@ namespace TORMERIX
             this.label50.TabIndex = 41;
             this.label50.Text = "加密传输：";
             // 
+            // pnlC1LowPowerWake
+            // 
+            this.pnlC1LowPowerWake.Controls.Add(this.rdbtnC1LowPowerWakeClose);
+            this.pnlC1LowPowerWake.Controls.Add(this.rdbtnC2LowPowerWakeOpen);
+            this.pnlC1LowPowerWake.Location = new System.Drawing.Point(195, 87);
+            this.pnlC1LowPowerWake.Name = "pnlC1LowPowerWake";
+            this.pnlC1LowPowerWake.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC1LowPowerWakeClose
             // 
             this.rdbtnC1LowPowerWakeClose.AutoSize = true;
             this.rdbtnC1LowPowerWakeClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1LowPowerWakeClose.Location = new System.Drawing.Point(254, 88);
+            this.rdbtnC1LowPowerWakeClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC1LowPowerWakeClose.Name = "rdbtnC1LowPowerWakeClose";
             this.rdbtnC1LowPowerWakeClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1LowPowerWakeClose.TabIndex = 40;
@@ -637,7 +690,7 @@ namespace TORMERIX
             // 
             this.rdbtnC2LowPowerWakeOpen.AutoSize = true;
             this.rdbtnC2LowPowerWakeOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2LowPowerWakeOpen.Location = new System.Drawing.Point(195, 87);
+            this.rdbtnC2LowPowerWakeOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC2LowPowerWakeOpen.Name = "rdbtnC2LowPowerWakeOpen";
             this.rdbtnC2LowPowerWakeOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2LowPowerWakeOpen.TabIndex = 39;
@@ -699,11 +752,19 @@ namespace TORMERIX
             this.label47.TabIndex = 33;
             this.label47.Text = "超时时间";
             // 
+            // pnlC1ACK
+            // 
+            this.pnlC1ACK.Controls.Add(this.rdbtnC2ACKClose);
+            this.pnlC1ACK.Controls.Add(this.rdbtnC1ACKOpen);
+            this.pnlC1ACK.Location = new System.Drawing.Point(195, 52);
+            this.pnlC1ACK.Name = "pnlC1ACK";
+            this.pnlC1ACK.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC2ACKClose
             // 
             this.rdbtnC2ACKClose.AutoSize = true;
             this.rdbtnC2ACKClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2ACKClose.Location = new System.Drawing.Point(254, 53);
+            this.rdbtnC2ACKClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC2ACKClose.Name = "rdbtnC2ACKClose";
             this.rdbtnC2ACKClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2ACKClose.TabIndex = 29;
@@ -715,7 +776,7 @@ namespace TORMERIX
             // 
             this.rdbtnC1ACKOpen.AutoSize = true;
             this.rdbtnC1ACKOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1ACKOpen.Location = new System.Drawing.Point(195, 52);
+            this.rdbtnC1ACKOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC1ACKOpen.Name = "rdbtnC1ACKOpen";
             this.rdbtnC1ACKOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1ACKOpen.TabIndex = 28;
@@ -733,11 +794,19 @@ namespace TORMERIX
             this.label44.TabIndex = 27;
             this.label44.Text = "ACK：";
             // 
+            // pnlC1ErrorCorrect
+            // 
+            this.pnlC1ErrorCorrect.Controls.Add(this.rdbtnC1ErrorCorrectClose);
+            this.pnlC1ErrorCorrect.Controls.Add(this.rdbtnC1ErrorCorrectOpen);
+            this.pnlC1ErrorCorrect.Location = new System.Drawing.Point(195, 22);
+            this.pnlC1ErrorCorrect.Name = "pnlC1ErrorCorrect";
+            this.pnlC1ErrorCorrect.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC1ErrorCorrectClose
             // 
             this.rdbtnC1ErrorCorrectClose.AutoSize = true;
             this.rdbtnC1ErrorCorrectClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1ErrorCorrectClose.Location = new System.Drawing.Point(254, 23);
+            this.rdbtnC1ErrorCorrectClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC1ErrorCorrectClose.Name = "rdbtnC1ErrorCorrectClose";
             this.rdbtnC1ErrorCorrectClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1ErrorCorrectClose.TabIndex = 26;
@@ -749,7 +818,7 @@ namespace TORMERIX
             // 
             this.rdbtnC1ErrorCorrectOpen.AutoSize = true;
             this.rdbtnC1ErrorCorrectOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1ErrorCorrectOpen.Location = new System.Drawing.Point(195, 22);
+            this.rdbtnC1ErrorCorrectOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC1ErrorCorrectOpen.Name = "rdbtnC1ErrorCorrectOpen";
             this.rdbtnC1ErrorCorrectOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1ErrorCorrectOpen.TabIndex = 25;
@@ -781,25 +850,20 @@ namespace TORMERIX
             // grbChannel2
             // 
             this.grbChannel2.BackColor = System.Drawing.SystemColors.MenuBar;
-            this.grbChannel2.Controls.Add(this.rdbtnC2AutoSubClose);
-            this.grbChannel2.Controls.Add(this.rdbtnC2AutoSubOpen);
+            this.grbChannel2.Controls.Add(this.pnlC2AutoSub);
             this.grbChannel2.Controls.Add(this.label58);
-            this.grbChannel2.Controls.Add(this.rdbtnC2EncryTranClose);
-            this.grbChannel2.Controls.Add(this.rdbtnC2EncryTranOpen);
+            this.grbChannel2.Controls.Add(this.pnlC2EncryTran);
             this.grbChannel2.Controls.Add(this.label59);
-            this.grbChannel2.Controls.Add(this.rdbtnC2LowPowerWakeClose);
-            this.grbChannel2.Controls.Add(this.rdbtnC1LowPowerWakeOpen);
+            this.grbChannel2.Controls.Add(this.pnlC2LowPowerWake);
             this.grbChannel2.Controls.Add(this.label60);
             this.grbChannel2.Controls.Add(this.label61);
             this.grbChannel2.Controls.Add(this.txtC2RepeatNum);
             this.grbChannel2.Controls.Add(this.label62);
             this.grbChannel2.Controls.Add(this.txtC2TimeOut);
             this.grbChannel2.Controls.Add(this.label63);
-            this.grbChannel2.Controls.Add(this.rdbtnC1ACKClose);
-            this.grbChannel2.Controls.Add(this.rdbtnC2ACKOpen);
+            this.grbChannel2.Controls.Add(this.pnlC2ACK);
             this.grbChannel2.Controls.Add(this.label64);
-            this.grbChannel2.Controls.Add(this.rdbtnC2ErrorCorrectClose);
-            this.grbChannel2.Controls.Add(this.rdbtnC2ErrorCorrectOpen);
+            this.grbChannel2.Controls.Add(this.pnlC2ErrorCorrect);
             this.grbChannel2.Controls.Add(this.label65);
             this.grbChannel2.Controls.Add(this.label52);
             this.grbChannel2.Dock = System.Windows.Forms.DockStyle.Top;
@@ -809,11 +873,19 @@ namespace TORMERIX
             this.grbChannel2.TabIndex = 18;
             this.grbChannel2.TabStop = false;
             // 
+            // pnlC2AutoSub
+            // 
+            this.pnlC2AutoSub.Controls.Add(this.rdbtnC2AutoSubClose);
+            this.pnlC2AutoSub.Controls.Add(this.rdbtnC2AutoSubOpen);
+            this.pnlC2AutoSub.Location = new System.Drawing.Point(198, 155);
+            this.pnlC2AutoSub.Name = "pnlC2AutoSub";
+            this.pnlC2AutoSub.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC2AutoSubClose
             // 
             this.rdbtnC2AutoSubClose.AutoSize = true;
             this.rdbtnC2AutoSubClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2AutoSubClose.Location = new System.Drawing.Point(257, 156);
+            this.rdbtnC2AutoSubClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC2AutoSubClose.Name = "rdbtnC2AutoSubClose";
             this.rdbtnC2AutoSubClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2AutoSubClose.TabIndex = 66;
@@ -825,7 +897,7 @@ namespace TORMERIX
             // 
             this.rdbtnC2AutoSubOpen.AutoSize = true;
             this.rdbtnC2AutoSubOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2AutoSubOpen.Location = new System.Drawing.Point(198, 155);
+            this.rdbtnC2AutoSubOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC2AutoSubOpen.Name = "rdbtnC2AutoSubOpen";
             this.rdbtnC2AutoSubOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2AutoSubOpen.TabIndex = 65;
@@ -843,11 +915,19 @@ namespace TORMERIX
             this.label58.TabIndex = 64;
             this.label58.Text = "自动分包：";
             // 
+            // pnlC2EncryTran
+            // 
+            this.pnlC2EncryTran.Controls.Add(this.rdbtnC2EncryTranClose);
+            this.pnlC2EncryTran.Controls.Add(this.rdbtnC2EncryTranOpen);
+            this.pnlC2EncryTran.Location = new System.Drawing.Point(198, 120);
+            this.pnlC2EncryTran.Name = "pnlC2EncryTran";
+            this.pnlC2EncryTran.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC2EncryTranClose
             // 
             this.rdbtnC2EncryTranClose.AutoSize = true;
             this.rdbtnC2EncryTranClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2EncryTranClose.Location = new System.Drawing.Point(257, 121);
+            this.rdbtnC2EncryTranClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC2EncryTranClose.Name = "rdbtnC2EncryTranClose";
             this.rdbtnC2EncryTranClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2EncryTranClose.TabIndex = 63;
@@ -859,7 +939,7 @@ namespace TORMERIX
             // 
             this.rdbtnC2EncryTranOpen.AutoSize = true;
             this.rdbtnC2EncryTranOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2EncryTranOpen.Location = new System.Drawing.Point(198, 120);
+            this.rdbtnC2EncryTranOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC2EncryTranOpen.Name = "rdbtnC2EncryTranOpen";
             this.rdbtnC2EncryTranOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2EncryTranOpen.TabIndex = 62;
@@ -877,11 +957,19 @@ namespace TORMERIX
             this.label59.TabIndex = 61;
             this.label59.Text = "加密传输：";
             // 
+            // pnlC2LowPowerWake
+            // 
+            this.pnlC2LowPowerWake.Controls.Add(this.rdbtnC2LowPowerWakeClose);
+            this.pnlC2LowPowerWake.Controls.Add(this.rdbtnC1LowPowerWakeOpen);
+            this.pnlC2LowPowerWake.Location = new System.Drawing.Point(198, 80);
+            this.pnlC2LowPowerWake.Name = "pnlC2LowPowerWake";
+            this.pnlC2LowPowerWake.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC2LowPowerWakeClose
             // 
             this.rdbtnC2LowPowerWakeClose.AutoSize = true;
             this.rdbtnC2LowPowerWakeClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2LowPowerWakeClose.Location = new System.Drawing.Point(257, 81);
+            this.rdbtnC2LowPowerWakeClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC2LowPowerWakeClose.Name = "rdbtnC2LowPowerWakeClose";
             this.rdbtnC2LowPowerWakeClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2LowPowerWakeClose.TabIndex = 60;
@@ -893,7 +981,7 @@ namespace TORMERIX
             // 
             this.rdbtnC1LowPowerWakeOpen.AutoSize = true;
             this.rdbtnC1LowPowerWakeOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1LowPowerWakeOpen.Location = new System.Drawing.Point(198, 80);
+            this.rdbtnC1LowPowerWakeOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC1LowPowerWakeOpen.Name = "rdbtnC1LowPowerWakeOpen";
             this.rdbtnC1LowPowerWakeOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1LowPowerWakeOpen.TabIndex = 59;
@@ -955,11 +1043,19 @@ namespace TORMERIX
             this.label63.TabIndex = 53;
             this.label63.Text = "超时时间";
             // 
+            // pnlC2ACK
+            // 
+            this.pnlC2ACK.Controls.Add(this.rdbtnC1ACKClose);
+            this.pnlC2ACK.Controls.Add(this.rdbtnC2ACKOpen);
+            this.pnlC2ACK.Location = new System.Drawing.Point(198, 45);
+            this.pnlC2ACK.Name = "pnlC2ACK";
+            this.pnlC2ACK.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC1ACKClose
             // 
             this.rdbtnC1ACKClose.AutoSize = true;
             this.rdbtnC1ACKClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1ACKClose.Location = new System.Drawing.Point(257, 46);
+            this.rdbtnC1ACKClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC1ACKClose.Name = "rdbtnC1ACKClose";
             this.rdbtnC1ACKClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC1ACKClose.TabIndex = 52;
@@ -971,7 +1067,7 @@ namespace TORMERIX
             // 
             this.rdbtnC2ACKOpen.AutoSize = true;
             this.rdbtnC2ACKOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2ACKOpen.Location = new System.Drawing.Point(198, 45);
+            this.rdbtnC2ACKOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC2ACKOpen.Name = "rdbtnC2ACKOpen";
             this.rdbtnC2ACKOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2ACKOpen.TabIndex = 51;
@@ -989,11 +1085,19 @@ namespace TORMERIX
             this.label64.TabIndex = 50;
             this.label64.Text = "ACK：";
             // 
+            // pnlC2ErrorCorrect
+            // 
+            this.pnlC2ErrorCorrect.Controls.Add(this.rdbtnC2ErrorCorrectClose);
+            this.pnlC2ErrorCorrect.Controls.Add(this.rdbtnC2ErrorCorrectOpen);
+            this.pnlC2ErrorCorrect.Location = new System.Drawing.Point(198, 15);
+            this.pnlC2ErrorCorrect.Name = "pnlC2ErrorCorrect";
+            this.pnlC2ErrorCorrect.Size = new System.Drawing.Size(94, 17);
+            // 
             // rdbtnC2ErrorCorrectClose
             // 
             this.rdbtnC2ErrorCorrectClose.AutoSize = true;
             this.rdbtnC2ErrorCorrectClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2ErrorCorrectClose.Location = new System.Drawing.Point(257, 16);
+            this.rdbtnC2ErrorCorrectClose.Location = new System.Drawing.Point(59, 1);
             this.rdbtnC2ErrorCorrectClose.Name = "rdbtnC2ErrorCorrectClose";
             this.rdbtnC2ErrorCorrectClose.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2ErrorCorrectClose.TabIndex = 49;
@@ -1005,7 +1109,7 @@ namespace TORMERIX
             // 
             this.rdbtnC2ErrorCorrectOpen.AutoSize = true;
             this.rdbtnC2ErrorCorrectOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2ErrorCorrectOpen.Location = new System.Drawing.Point(198, 15);
+            this.rdbtnC2ErrorCorrectOpen.Location = new System.Drawing.Point(0, 0);
             this.rdbtnC2ErrorCorrectOpen.Name = "rdbtnC2ErrorCorrectOpen";
             this.rdbtnC2ErrorCorrectOpen.Size = new System.Drawing.Size(35, 16);
             this.rdbtnC2ErrorCorrectOpen.TabIndex = 48;
@@ -1156,23 +1260,29 @@ namespace TORMERIX
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.RadioButton rdbtnNodeHeartClose;
         private System.Windows.Forms.RadioButton rdbtnNodeHeartOpen;
+        private System.Windows.Forms.Panel pnlNodeHeart;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.RadioButton rdbtnNoWake;
         private System.Windows.Forms.RadioButton rdbtnSleepWake;
+        private System.Windows.Forms.Panel pnlWake;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.RadioButton rdbtnLowPowerClose;
         private System.Windows.Forms.RadioButton rdbtnLowPower;
+        private System.Windows.Forms.Panel pnlLowPower;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.GroupBox grbChannel1;
         private System.Windows.Forms.RadioButton rdbtnC1AutoSubClose;
         private System.Windows.Forms.RadioButton rdbtnC1AutoSubOpen;
+        private System.Windows.Forms.Panel pnlC1AutoSub;
         private System.Windows.Forms.Label label49;
         private System.Windows.Forms.RadioButton rdbtnC1EncryTranClose;
         private System.Windows.Forms.RadioButton rdbtnC1EncryTranOpen;
+        private System.Windows.Forms.Panel pnlC1EncryTran;
         private System.Windows.Forms.Label label50;
         private System.Windows.Forms.RadioButton rdbtnC1LowPowerWakeClose;
         private System.Windows.Forms.RadioButton rdbtnC2LowPowerWakeOpen;
+        private System.Windows.Forms.Panel pnlC1LowPowerWake;
         private System.Windows.Forms.Label label48;
         private System.Windows.Forms.Label label45;
         private UserControls.TextBoxUi txtC1RepeatNum;
@@ -1181,20 +1291,25 @@ namespace TORMERIX
         private System.Windows.Forms.Label label47;
         private System.Windows.Forms.RadioButton rdbtnC2ACKClose;
         private System.Windows.Forms.RadioButton rdbtnC1ACKOpen;
+        private System.Windows.Forms.Panel pnlC1ACK;
         private System.Windows.Forms.Label label44;
         private System.Windows.Forms.RadioButton rdbtnC1ErrorCorrectClose;
         private System.Windows.Forms.RadioButton rdbtnC1ErrorCorrectOpen;
+        private System.Windows.Forms.Panel pnlC1ErrorCorrect;
         private System.Windows.Forms.Label label43;
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.GroupBox grbChannel2;
         private System.Windows.Forms.RadioButton rdbtnC2AutoSubClose;
         private System.Windows.Forms.RadioButton rdbtnC2AutoSubOpen;
+        private System.Windows.Forms.Panel pnlC2AutoSub;
         private System.Windows.Forms.Label label58;
         private System.Windows.Forms.RadioButton rdbtnC2EncryTranClose;
         private System.Windows.Forms.RadioButton rdbtnC2EncryTranOpen;
+        private System.Windows.Forms.Panel pnlC2EncryTran;
         private System.Windows.Forms.Label label59;
         private System.Windows.Forms.RadioButton rdbtnC2LowPowerWakeClose;
         private System.Windows.Forms.RadioButton rdbtnC1LowPowerWakeOpen;
+        private System.Windows.Forms.Panel pnlC2LowPowerWake;
         private System.Windows.Forms.Label label60;
         private System.Windows.Forms.Label label61;
         private UserControls.TextBoxUi txtC2RepeatNum;
@@ -1203,9 +1318,11 @@ namespace TORMERIX
         private System.Windows.Forms.Label label63;
         private System.Windows.Forms.RadioButton rdbtnC1ACKClose;
         private System.Windows.Forms.RadioButton rdbtnC2ACKOpen;
+        private System.Windows.Forms.Panel pnlC2ACK;
         private System.Windows.Forms.Label label64;
         private System.Windows.Forms.RadioButton rdbtnC2ErrorCorrectClose;
         private System.Windows.Forms.RadioButton rdbtnC2ErrorCorrectOpen;
+        private System.Windows.Forms.Panel pnlC2ErrorCorrect;
         private System.Windows.Forms.Label label65;
         private System.Windows.Forms.Label label52;
         private System.Windows.Forms.Label label109;

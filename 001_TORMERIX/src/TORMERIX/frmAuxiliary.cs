@@ -305,10 +305,10 @@ namespace TORMERIX
                 {
                     try
                     {
-                        // If the text is not an integer, the empty catch skips the range check. An
+                        // Text that is not an integer reads as 0 and so is out of range. An
                         // out-of-range value is reset to the default and the method returns
                         // without computing, so the user must press again.
-                        var num = int.Parse(txtWakeUP.Text);
+                        int.TryParse(txtWakeUP.Text, out int num);
                         txtWakeUP.Text = num.ToString();
                         if (num < 500 || num > 5000)
                         {
@@ -344,7 +344,7 @@ namespace TORMERIX
                     try
                     {
 
-                        var num = int.Parse(txtNodeNum.Text);
+                        int.TryParse(txtNodeNum.Text, out int num);
                         txtNodeNum.Text = num.ToString();
                         if (num < 1 || num > 200)
                         {
@@ -415,7 +415,7 @@ namespace TORMERIX
                         try
                         {
 
-                            var num = int.Parse(txtReportInterval.Text);
+                            int.TryParse(txtReportInterval.Text, out int num);
                             txtReportInterval.Text = num.ToString();
                             if (num < 1 || num > 3600)
                             {
@@ -488,6 +488,7 @@ namespace TORMERIX
                 txtReport.Enabled = true;
                 txtReportInterval.Enabled = true;
                 txtNodeNum.Enabled = true;
+                txtWakeUP.Enabled = true;
                 if (rdbtnBroadTran.Checked || rdbtnSpecNode.Checked)
                 {
                     chbResend.Enabled = false;

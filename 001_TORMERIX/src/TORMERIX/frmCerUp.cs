@@ -30,6 +30,7 @@ namespace TORMERIX
         private readonly List<UdpClient> udpClients = new List<UdpClient>();
         private readonly List<UdpClient> udpRcvClients = new List<UdpClient>();
         private Thread udpCertReciveThread;
+        private volatile bool IsClosed;
         public static string DevIP = "";
         IPEndPoint ipEndPointReceive;
         private const int tftpPort = 69;
@@ -239,7 +240,7 @@ namespace TORMERIX
                 }
 
                 // One receive thread serves all attempts. It is started only if none is running
-                // and is never stopped, so it must be a background thread to let the process exit.
+                // and stops when the dialog closes; as a background thread it lets the process exit.
                 if (udpCertReciveThread == null || !udpCertReciveThread.IsAlive)
                 {
                     udpCertReciveThread = new Thread(udpReceived);
@@ -355,7 +356,7 @@ namespace TORMERIX
         {
             byte[] receive69Data = null;
             byte[] receive40300Data = null;
-            while (true)
+            while (!IsClosed)
             {
                 System.Threading.Thread.Sleep(1);
                 if (this.IsHandleCreated)
@@ -496,10 +497,13 @@ namespace TORMERIX
         }
 
         /// <summary>
-        /// Both sockets are closed so their ports are released when the dialog closes.
+        /// Both sockets are closed so their ports are released when the dialog closes, after the
+        /// receive thread has ended, so it never posts to a destroyed dialog.
         /// </summary>
         private void frmCerUp_FormClosed(object sender, FormClosedEventArgs e)
         {
+            IsClosed = true;
+            udpCertReciveThread?.Join();
             for (int i = 0; i < udpRcvClients.Count; i++)
             {
                 udpRcvClients[i].Close();
