@@ -102,13 +102,14 @@ namespace Tests
                     int sent = gateway.Received.Length;
                     Ui.Run(() =>
                     {
+                        Find<ComboBox>("cmbFrameType").SelectedIndex = 1;
                         Find<TextBox>("txtServerIp").Text = "192.168.1.77";
                         Find<TextBox>("txtRSTIM").Text = "7200";
                         Find<ComboBox>("cmbTMODE").SelectedIndex = 1;
                     });
                     Click("Write");
                     Ui.WaitFor(() => !CAN115Panel.setFlag);
-                    Assert.Equal(new[] { "AT+TM=TPRTL", "AT+SC=TCPC,192.168.1.77,8234", "AT+RYT=7200" }, gateway.Received.Skip(sent).Where(l => l.Contains("=")));
+                    Assert.Equal(new[] { "AT+CB=500,0,EDTF", "AT+TM=TPRTL", "AT+SC=TCPC,192.168.1.77,8234", "AT+RYT=7200" }, gateway.Received.Skip(sent).Where(l => l.Contains("=")));
                 }
             }
 
@@ -163,6 +164,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ReadInUserModeKeepsTheModeAndTheListAndWriteSendsOnlyTheList()
+        {
+            SearchAndSelect();
+            Click("Connect");
+            Ui.Run(() => form.txtSend.Text = "AT+CDT=USER");
+            Click("Send");
+            Ui.WaitFor(() => Traces.Contains("\r\nOK\r\n"));
+            // The empty list comes back as NULL; the read goes on past it.
+            Read();
+            Assert.Equal("192.168.1.100", Ui.Run(() => Find<Control>("txtServerIp").Text));
+
+            Ui.Run(() => form.txtSend.Text = "AT+CDTS=NDTF,123");
+            Click("Send");
+            Ui.WaitFor(() => Traces.Count(t => t == "\r\nOK\r\n") == 2);
+            Read();
+            Assert.Equal("123", Ui.Run(() => Find<DataGridView>("dgvADDLIST").Rows[0].Cells[1].Value.ToString()));
+            int before = device.Received.Length;
+            Click("Write");
+            Ui.WaitFor(() => !CAN115Panel.setFlag);
+            Assert.Equal(new[] { "AT+CDTS=NDTF,123" }, device.Received.Skip(before).Where(l => l.Contains("=")));
+        }
+
+        [Fact]
         public void RawSendShowsTheReplyForTextAndHex()
         {
             SearchAndSelect();
@@ -173,6 +197,12 @@ namespace Tests
             Ui.Run(() => { form.txtSend.Text = "41542B4D413F"; form.chkHex.Checked = true; });
             Click("Send");
             Ui.WaitFor(() => Traces.Contains("\r\n+MA:AA0000000001\r\n\r\nOK\r\n"));
+
+            // A new search drops the picked gateway.
+            Click("Search");
+            Ui.Post(() => Click("Send"));
+            Assert.Equal("Select a device first", Ui.CloseBox());
+            System.Threading.Thread.Sleep(2500);
         }
 
         [Fact]
@@ -197,6 +227,25 @@ namespace Tests
             });
             Assert.Equal("0", Ui.Run(() => Find<Control>("txtCANID").Text));
             Assert.Contains("The range is 0-7FF: CAN ID was reset to 0", Traces);
+            Ui.Run(() =>
+            {
+                Find<Control>("txtHeartFrameID").Text = "XYZ";
+                Ui.Raise(form.panel, "txtHeartFrameID_Validating", null, new System.ComponentModel.CancelEventArgs());
+            });
+            Assert.Equal("0", Ui.Run(() => Find<Control>("txtHeartFrameID").Text));
+
+            // The custom rate is worked out only from a prescaler that is not zero.
+            Ui.Run(() =>
+            {
+                Find<Control>("txtBS1").Text = "6";
+                Find<Control>("txtBS2").Text = "1";
+                Find<Control>("txtBRP").Text = "0";
+                Find<RadioButton>("rbCANBaudcustomize").Checked = true;
+                Find<Control>("txtBRP").Text = "75";
+                Find<RadioButton>("rbCANBaud").Checked = true;
+                Find<RadioButton>("rbCANBaudcustomize").Checked = true;
+            });
+            Assert.Equal("100", Ui.Run(() => Find<Control>("txtCANBaudcustomize").Text));
 
             var table = Find<DataGridView>("dgvADDLIST");
             Ui.Run(() =>
@@ -237,11 +286,16 @@ namespace Tests
             Assert.Equal(new[] { "Standard frame", "123", "Extended frame", "1ABCDEF" },
                 Ui.Run(() => table.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[0].Value, r.Cells[1].Value }).Select(v => v.ToString()).ToArray()));
 
-            Ui.Run(() => { table.ClearSelection(); table.Rows[0].Selected = true; });
+            Ui.Run(() => { table.ClearSelection(); table.Rows[1].Selected = true; table.Rows[0].Selected = true; });
             Press("btnDelete");
-            Ui.WaitFor(() => device.Received.Contains("AT+DelFrame=NDTF,123"));
+            Ui.WaitFor(() => device.Received.Contains("AT+DelFrame=NDTF,123") && device.Received.Contains("AT+DelFrame=EDTF,1ABCDEF"));
+            Ui.WaitFor(() => table.Rows.Count == 0);
+
+            Press("btnAdd");
+            Press("btnAdd");
+            Ui.Run(() => Ui.FillTwoFilterRows(table));
             Press("btnClear");
-            Ui.WaitFor(() => device.Received.Contains("AT+DelFrame=EDTF,1ABCDEF"));
+            Ui.WaitFor(() => device.Received.Count(l => l == "AT+DelFrame=NDTF,123") == 2);
             Press("btnQuery");
             Ui.WaitFor(() => device.Received.Count(l => l == "AT+CDTS?") == 2);
             Ui.WaitFor(() => table.Rows.Count == 0);

@@ -444,17 +444,17 @@ namespace CAN115
                         cmbCANLT.SelectedIndex = 3;
 
                         cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CDTS), TimeSpan.FromSeconds(6), 3);
-                        netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CDTS);
-                        qu1 = new QueryParam();
-                        qu1.cmd = Cmd.CDTS;
-                        // From here on, netCmdPlus1 and qu1 refer to the CDTS request and answer,
-                        // not CDT.
-                        if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                        NetRcv listRcv = oc.ParseQueryRcvData(cmdRcv1, Cmd.CDTS);
+                        QueryParam quList = new QueryParam();
+                        quList.cmd = Cmd.CDTS;
+                        // listRcv and quList hold the CDTS request and answer; netCmdPlus1 and qu1
+                        // keep CDT's.
+                        if (listRcv.orderStatus == orderStatus.查询成功)
                         {
                             // The table is cleared before the answer is checked, so an empty list
                             // still wipes any rows from a previous query.
                             dtFrameListInfo.Rows.Clear();
-                            cdts = netCmdPlus1.paramData;
+                            cdts = listRcv.paramData;
                             // A "NULL" list has no rows. Entries are separated by CR or CRLF.
                             // Removing LF and then splitting on CR handles both. For example,
                             // "NDTF,123\r\nEDTF,456" gives two rows, and the empty piece after a
@@ -485,10 +485,10 @@ namespace CAN115
                             }
                             // The grid is refreshed only after all rows have been added.
                             RefreshDataTable();
-                            qu1.param = netCmdPlus1.paramData;
-                            publicFun.lisqueryParams.Add(qu1);
+                            quList.param = listRcv.paramData;
+                            publicFun.lisqueryParams.Add(quList);
                         }
-                        else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                        else if (listRcv.orderStatus == orderStatus.超时)
                         {
                             TimeoutHint();
                             return;
@@ -499,8 +499,6 @@ namespace CAN115
                             return;
                         }
                     }
-                    // This records whichever request ran last. On the USER path that is CDTS
-                    // again, not CDT.
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
@@ -1195,11 +1193,12 @@ namespace CAN115
 
 
             }
-            catch
+            catch (Exception ex)
             {
-                // Any exception ends the query with queryFlag set to false and no message. This
-                // includes a bad address, a short or malformed answer, and an out-of-range combo
-                // index. Fields already filled stay on the form.
+                // Any exception ends the query with queryFlag set to false and its message traced.
+                // This includes a bad address, a short or malformed answer, and an out-of-range
+                // combo index. Fields already filled stay on the form.
+                logger.Trace(ex.Message, ContentCore.Events.TraceType.Error);
                 queryFlag = false;
                 return;
             }

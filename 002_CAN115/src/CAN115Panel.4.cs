@@ -23,11 +23,11 @@ namespace CAN115
     {
       if (!this.CheckDevNotNull())
         return;
-      this.SetErrParamNum = 0;
       // A query or another set in progress leaves the method at once, so the two never share the
       // UDP connector; setFlag is cleared only by the finally below.
       if (queryFlag || setFlag)
         return;
+      this.SetErrParamNum = 0;
       // Runs before setFlag is raised, so it always runs even when the early return below it is
       // taken.
       this.CheckFormat();
@@ -60,13 +60,13 @@ namespace CAN115
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP)
             {
-              if (await this.SendSetParam(Cmd.CB, strSetValue) == orderStatus.Timeout)
-                return;
               // Compares the last four characters of the cached and new strings, the frame-type
               // suffix; if they match, or nothing is cached, a follow-up DifferentialCfg of "0,2"
-              // is sent. This reads qp.param after the send, when a successful send has already
-              // overwritten it with the new value.
-              if (qp == null || qp.param.Substring(qp.param.Length - 4) == strSetValue.Substring(strSetValue.Length - 4))
+              // is sent. The comparison is made before the send, which overwrites the cache.
+              bool sameFrame = qp == null || qp.param.Substring(qp.param.Length - 4) == strSetValue.Substring(strSetValue.Length - 4);
+              if (await this.SendSetParam(Cmd.CB, strSetValue) == orderStatus.Timeout)
+                return;
+              if (sameFrame)
               {
                 strSetValue = "0,2";
                 if (await this.SendSetParam(Cmd.FP, strSetValue) == orderStatus.Timeout)
@@ -521,8 +521,9 @@ namespace CAN115
           }
         }
       }
-      catch
+      catch (Exception ex)
       {
+        this.logger.Trace(LanguageManager.Instance.getLocaltionStr("SetFail") + ": " + ex.Message, TraceType.Error);
       }
       finally
       {

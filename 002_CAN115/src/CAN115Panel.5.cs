@@ -66,7 +66,10 @@ namespace CAN115
                 }
                 byte[] sendBytes = Encoding.UTF8.GetBytes(strSend);
                 // The connector is re-initialised on every send with the current device and
-                // LocalPort, so a change of selected device takes effect right away.
+                // LocalPort, so a change of selected device takes effect right away. A search
+                // clears the device, and then nothing is sent until one is picked again.
+                if (CheckDevNotNull() == false)
+                    return;
                 udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), LocalPort, IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
                 // Waits up to 6 seconds for a reply. A null result means no reply, and only a note
                 // is logged.
@@ -382,11 +385,9 @@ namespace CAN115
         //添加所需页
         public void AddPage(string strName)
         {
-            // The page is fetched before the store is cleared. Restoring one page therefore
-            // discards every other hidden page, and those can no longer be added back.
+            // Only the restored page leaves the store; other hidden pages can still be added back.
             TabPage page = (TabPage)htPages[strName];
-            htPages.Clear();
-            htPages = new Hashtable();
+            htPages.Remove(strName);
             if (page != null) tabConn.TabPages.Add(page);
         }
         //删除所需页
@@ -652,13 +653,9 @@ namespace CAN115
             else if(rbCANBaudcustomize.Checked)
             {
                 this.pnlCANBAUD.Visible = true;
-                // Computed only when all three fields have text. Non-numeric text makes int.Parse
-                // throw.
-                if(!(string.IsNullOrEmpty(txtBS1.Text) || string.IsNullOrEmpty(txtBS2.Text) || string.IsNullOrEmpty(txtBRP.Text)))
+                // Computed only when all three fields hold numbers and BRP is not zero.
+                if (int.TryParse(txtBS1.Text, out int BS1) && int.TryParse(txtBS2.Text, out int BS2) && int.TryParse(txtBRP.Text, out int BRP) && BRP != 0)
                 {
-                    int BS1 = int.Parse(this.txtBS1.Text);
-                    int BS2 = int.Parse(this.txtBS2.Text);
-                    int BRP = int.Parse(this.txtBRP.Text);
                     //自定义波特率的计算公式
                     double Baudrate_value = 60000 / ((1 + BS1 + BS2) * BRP); //这样算出来的是10倍的波特率值。eg：5000 
                     System.Math.Floor(Baudrate_value);
@@ -970,12 +967,13 @@ namespace CAN115
             if (dgvADDLIST.SelectedRows.Count == 0)
                 return;
             // Indexes are collected before any removal, because removing rows changes
-            // SelectedRows.
+            // SelectedRows, and are removed from the highest down so the others stay valid.
             List<int> iRowIndex = new List<int>();
             foreach (DataGridViewRow item in dgvADDLIST.SelectedRows)
             {
                 iRowIndex.Add(item.Index);
             }
+            iRowIndex.Sort((a, b) => b.CompareTo(a));
             foreach (int index in iRowIndex)
             {
                 // Reads from the grid cells, so the grid must still be bound to dtFrameListInfo

@@ -119,7 +119,7 @@ namespace CAN115
 				// values are reset to "1", in the edit that is then stored.
 				if (text.Contains("标准") | text.Contains("Standard"))
 				{
-					if (num > 2047)
+					if (num > 2047 || num < 0)
 					{
 						logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
 						ResetGridId(dgvADDLIST, e);
@@ -139,19 +139,16 @@ namespace CAN115
 		}
 
 		/// <summary>
-		/// Recomputes the custom baud rate from BS1, BS2 and BRP once all three are non-empty. A
-		/// bit spans 1 + BS1 + BS2 time quanta, each BRP clocks long. The whole expression is
-		/// integer division before it reaches the double, so the Floor only formats the result.
-		/// Example: BS1=6, BS2=1, BRP=75 gives 60000 / (8 * 75) = 100.
+		/// Recomputes the custom baud rate from BS1, BS2 and BRP once all three hold numbers and
+		/// BRP is not zero. A bit spans 1 + BS1 + BS2 time quanta, each BRP clocks long. The whole
+		/// expression is integer division before it reaches the double, so the Floor only formats
+		/// the result. Example: BS1=6, BS2=1, BRP=75 gives 60000 / (8 * 75) = 100.
 		/// </summary>
 		private void txtBS1_Validated(object sender, System.EventArgs e)
 		{
-			if (!string.IsNullOrEmpty(txtBS1.Text) && !string.IsNullOrEmpty(txtBS2.Text) && !string.IsNullOrEmpty(txtBRP.Text))
+			if (int.TryParse(txtBS1.Text, out int num) && int.TryParse(txtBS2.Text, out int bs2) && int.TryParse(txtBRP.Text, out int brp) && brp != 0)
 			{
-				int num = int.Parse(txtBS1.Text);
-				// int.Parse throws if any of the three boxes holds non-numeric text. Validating
-				// normally rewrites such text before Validated runs.
-				double num2 = 60000 / ((1 + num + int.Parse(txtBS2.Text)) * int.Parse(txtBRP.Text));
+				double num2 = 60000 / ((1 + num + bs2) * brp);
 				txtCANBaudcustomize.Text = System.Math.Floor(num2).ToString();
 			}
 		}
@@ -466,7 +463,10 @@ namespace CAN115
 						string devMac = dgv_devices.Rows[index].Cells["MacAddr"].Value.ToString();
 						// The chosen device is looked up by IP, name and MAC together. The result
 						// is null if the list entry has changed since the grid row was added.
-						CurrentDev = lisDevices.Find((DiscoveredDevice tx) => tx.IP == devIp && tx.DevName == devName && tx.MAC == devMac);
+						lock (LocalDevicesLocker)
+						{
+							CurrentDev = lisDevices.Find((DiscoveredDevice tx) => tx.IP == devIp && tx.DevName == devName && tx.MAC == devMac);
+						}
 						if (publicFun.judgeNetSegment(localIp, subNetMask, devIp, netmask))
 						{
 							_array[j] = 1;

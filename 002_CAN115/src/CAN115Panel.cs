@@ -253,14 +253,14 @@ namespace CAN115
                 return;
             }
 
-            SetErrParamNum = 0;
-            // This guard runs after the device check and after the error counter is reset. A query
-            // or set that is still waiting for its reply therefore blocks a new query, but the
-            // counter is still cleared.
+            // This guard runs after the device check and before the error counter is reset, so a
+            // query or set that is still waiting for its reply blocks a new query and keeps its
+            // count.
             if (queryFlag || setFlag)
             {
                 return;
             }
+            SetErrParamNum = 0;
 
             // Raise the flag before clearing the table and sending, so a second click during the
             // network round trip returns at the guard above. It is cleared by CheckDevNotNull or
