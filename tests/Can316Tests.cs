@@ -124,7 +124,7 @@ namespace Tests
             before = device.Received.Length;
             Click("Write");
             Idle();
-            Assert.Equal(new[] { "AT+CANFDCR=1,1,2000", "AT+CANFDBR=1000,0,NDTF", "AT+CANFDFMD=0,2", "AT+SAVES" }, Sent(before));
+            Assert.Equal(new[] { "AT+CANFDCR=1,1,2000", "AT+CANFDBR=1000,0,NDTF", "AT+SAVES" }, Sent(before));
 
             device.Say("reject TMODEPLEN");
             Ui.Run(() => Find<Control>("txtPACKLEN").Text = "256");
@@ -223,6 +223,10 @@ namespace Tests
             Click("Send");
             Ui.WaitFor(() => Traces.Contains("\r\n+SN:0123456789\r\n\r\nOK\r\n"));
             Assert.Contains(device.Received, l => l.Contains("\"MSG\": \"GETPARA\"") && l.Contains("\"CMD\": \"AT+SN?\"") && l.Contains("\"MAC\": \"D8B04CFA0001\""));
+            // The filter list is read over the serial line only; off it the query leaves nothing busy.
+            Ui.Run(() => { Find<TabControl>("tabConn").SelectedIndex = 2; Find<ComboBox>("cmbCANLT").SelectedIndex = 3; });
+            Press("btnQuery");
+            Assert.False(CAN316Panel.queryFlag);
             Click("Close network");
         }
 

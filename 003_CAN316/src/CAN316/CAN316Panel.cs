@@ -326,8 +326,8 @@ namespace CAN316
                         queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CANFDFMD);
                         // Compares the cached filter mode with the end of the new baud string, the
                         // frame-type code. When they match, an extra CANFDFMD "0,2" is queued
-                        // before the filter-mode value further down.
-                        if (str.EndsWith(queryParam.param))
+                        // before the filter-mode value further down; with none cached, none is.
+                        if (queryParam != null && str.EndsWith(queryParam.param))
                         {
                             this.oc.AddSave(Cmd.CANFDFMD, "0,2");
                         }
@@ -403,7 +403,9 @@ namespace CAN316
                         if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
                         {
                             this.oc.AddSave(Cmd.CANFDBR, str);
-                            if (queryParam.param.Substring(queryParam.param.Length - 4) == str.Substring(str.Length - 4))
+                            // The same check as in CAN mode, against the cached filter mode.
+                            queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CANFDFMD);
+                            if (queryParam != null && str.EndsWith(queryParam.param))
                             {
                                 this.oc.AddSave(Cmd.CANFDFMD, "0,2");
                             }
@@ -1527,14 +1529,13 @@ namespace CAN316
         }
 
         /// <summary>
-        /// Restores a tab page that DeletePage stored under its name. The store is emptied
-        /// afterwards, so only the most recently removed page can be restored.
+        /// Restores a tab page that DeletePage stored under its name and takes it out of the store;
+        /// other hidden pages stay there to be restored.
         /// </summary>
         public void AddPage(string strName)
         {
             TabPage tabPage1 = (TabPage)htPages[strName];
-            htPages.Clear();
-            htPages = new Hashtable();
+            htPages.Remove(strName);
             if (tabPage1 != null)
             {
                 this.tabConn.TabPages.Add(tabPage1);
@@ -1855,9 +1856,9 @@ namespace CAN316
                 }
                 int number = int.Parse(this.cmbLocalPort.Text);
                 this.cmbLocalPort.Text = number.ToString();
-                if (number < 0 || number > 65536)
+                if (number < 0 || number > 65535)
                 {
-                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0~65536", LanguageManager.Instance.getLocaltionStr("SERVER_SET_SOCKA_LOCAL_PORT"), "1234"), TraceType.Warning);
+                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0~65535", LanguageManager.Instance.getLocaltionStr("SERVER_SET_SOCKA_LOCAL_PORT"), "1234"), TraceType.Warning);
                     this.cmbLocalPort.Text = 1234.ToString();
                 }
             }
@@ -1866,7 +1867,7 @@ namespace CAN316
             }
             catch
             {
-                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0~65536", LanguageManager.Instance.getLocaltionStr("SERVER_SET_SOCKA_LOCAL_PORT"), "1234"), TraceType.Warning);
+                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0~65535", LanguageManager.Instance.getLocaltionStr("SERVER_SET_SOCKA_LOCAL_PORT"), "1234"), TraceType.Warning);
                 this.cmbLocalPort.Text = 1234.ToString();
             }
         }
@@ -1881,9 +1882,9 @@ namespace CAN316
                 }
                 int number = int.Parse(this.cmbSockBLocalPort.Text);
                 this.cmbSockBLocalPort.Text = number.ToString();
-                if (number < 0 || number > 65536)
+                if (number < 0 || number > 65535)
                 {
-                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0~65536", LanguageManager.Instance.getLocaltionStr("SERVER_SET_SOCKB_LOCAL_PORT"), "1234"), TraceType.Warning);
+                    logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0~65535", LanguageManager.Instance.getLocaltionStr("SERVER_SET_SOCKB_LOCAL_PORT"), "1234"), TraceType.Warning);
                     this.cmbSockBLocalPort.Text = 1234.ToString();
                 }
             }
@@ -1892,7 +1893,7 @@ namespace CAN316
             }
             catch
             {
-                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0~65536", LanguageManager.Instance.getLocaltionStr("SERVER_SET_SOCKB_LOCAL_PORT"), "1234"), TraceType.Warning);
+                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0~65535", LanguageManager.Instance.getLocaltionStr("SERVER_SET_SOCKB_LOCAL_PORT"), "1234"), TraceType.Warning);
                 this.cmbSockBLocalPort.Text = 1234.ToString();
             }
         }
@@ -2127,7 +2128,7 @@ namespace CAN316
                 {
                     if (CANID > 0x7FF | CANID < 0)
                     {
-                        logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("BASIC_SET_REPORTCYCLE"), "0"), TraceType.Warning);
+                        logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CANID"), "0"), TraceType.Warning);
                         this.txtCANID.Text = 0.ToString();
                     }
 
@@ -2136,7 +2137,7 @@ namespace CAN316
                 {
                     if (CANID > 0x1FFFFFFF | CANID < 0)
                     {
-                        logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("BASIC_SET_REPORTCYCLE"), "0"), TraceType.Warning);
+                        logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CANID"), "0"), TraceType.Warning);
                         this.txtCANID.Text = 0.ToString();
                     }
                 }
@@ -2146,7 +2147,7 @@ namespace CAN316
             }
             catch
             {
-                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), cmbFrameType.SelectedIndex == 1 ? "0-1FFFFFFF" : "0-7FF", LanguageManager.Instance.getLocaltionStr("BASIC_SET_REPORTCYCLE"), "0"), TraceType.Warning);
+                logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), cmbFrameType.SelectedIndex == 1 ? "0-1FFFFFFF" : "0-7FF", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CANID"), "0"), TraceType.Warning);
                 this.txtCANID.Text = 0.ToString();
             }
         }
@@ -2311,6 +2312,13 @@ namespace CAN316
             if (OrderCmd.lisSendOrders.Count > 0 && ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
             {
                 tmrSendTimer_Tick(null, null);
+            }
+            else
+            {
+                // Off the serial line nothing sends the query, so it is dropped and the flag
+                // released, as QueryParam does.
+                OrderCmd.lisSendOrders.Clear();
+                queryFlag = false;
             }
         }
 
@@ -2499,7 +2507,7 @@ namespace CAN316
                     int id = GridId(frameId);
                     if (frameType.Contains("标准") | frameType.Contains("Standard"))
                     {
-                        if (id > 0x7FF)
+                        if (id > 0x7FF | id < 0)
                         {
                             logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
                             ResetGridId(dgvADDLIST, e);
@@ -2674,7 +2682,7 @@ namespace CAN316
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            FrmCanCalculator frmCanCalculator =new FrmCanCalculator(this.rdbtnCANFD.Checked,logger);
+            using (FrmCanCalculator frmCanCalculator =new FrmCanCalculator(this.rdbtnCANFD.Checked,logger))
             {
                 if (frmCanCalculator.ShowDialog() == DialogResult.OK)
                 {
