@@ -60,6 +60,41 @@ namespace Tests
             }
         }
 
+        [System.Runtime.InteropServices.DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        /// <summary>The sockets this process holds open.</summary>
+        static int Sockets() => System.IO.Directory.GetFiles("/proc/self/fd").Count(f =>
+        {
+            var link = new byte[64];
+            int length = readlink(f, link, link.Length);
+            return length > 0 && Encoding.ASCII.GetString(link, 0, length).StartsWith("socket:");
+        });
+
+        [Fact]
+        public async System.Threading.Tasks.Task SearchWhoseSendFailsClosesItsSocketWhenItEnds()
+        {
+            int before = Sockets();
+            using (var cts = new System.Threading.CancellationTokenSource(500))
+            {
+                await Assert.ThrowsAsync<FormatException>(() => new BroadcastManager().StartSearch(cts.Token, d => System.Threading.Tasks.Task.CompletedTask, "www.vendor.example:port", 5300));
+            }
+            Assert.Equal(before, Sockets());
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task ConcurrentSearchesEachEndOnTheirOwnToken()
+        {
+            using (var longer = new System.Threading.CancellationTokenSource(3000))
+            using (var shorter = new System.Threading.CancellationTokenSource(500))
+            {
+                var first = new BroadcastManager().StartSearch(longer.Token, d => System.Threading.Tasks.Task.CompletedTask, "www.vendor.example:48899", 5310);
+                await new BroadcastManager().StartSearch(shorter.Token, d => System.Threading.Tasks.Task.CompletedTask, "www.vendor.example:48899", 5311);
+                Assert.False(first.IsCompleted);
+                await first;
+            }
+        }
+
         /// <summary>
         /// With every pool thread taken (as by the searchers of several adapters), the search
         /// still sends and hears the reply within its time.

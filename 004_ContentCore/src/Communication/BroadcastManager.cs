@@ -18,10 +18,6 @@ namespace ContentCore.Communication
     /// </summary>
     public class BroadcastManager : IBroadcastManager
     {
-        /// <summary>
-        /// Static, so concurrent searches on different instances share and clear the same list.
-        /// </summary>
-        static IList<BroadcastClass> broadcastClasses=new List<BroadcastClass>();
         public Task StartSearch(CancellationToken token, Func<DiscoveredDevice, Task> func, string searchPro, int LocalPort)
         {
             return SendBroadcast(token, func, LocalPort,searchPro);
@@ -34,10 +30,12 @@ namespace ContentCore.Communication
 
         /// <summary>
         /// Completes only when every per-address searcher has stopped, which in turn waits for the
-        /// token to be cancelled.
+        /// token to be cancelled. Each search keeps its own list, so concurrent searches never
+        /// wait for or clear each other's searchers.
         /// </summary>
         async Task SendBroadcast(CancellationToken token, Func<DiscoveredDevice, Task> func, int LocalPort, string searchPro = "www.vendor.example:48899")
         {
+            IList<BroadcastClass> broadcastClasses = new List<BroadcastClass>();
             var Broadcasts = BroadcastAllNetwork();
             foreach (var broadcast in Broadcasts)
             {
@@ -147,13 +145,20 @@ namespace ContentCore.Communication
 
         /// <summary>
         /// Must be awaited before the socket is closed, or the receive loop would use a closed
-        /// socket.
+        /// socket. A failed send still waits for the receive loop and closes the socket before its
+        /// error is passed on.
         /// </summary>
         public async Task Stop()
         {
-            await SendTask;
-            await ReceiveTask;
-            socket.Close();
+            try
+            {
+                await SendTask;
+            }
+            finally
+            {
+                await ReceiveTask;
+                socket.Close();
+            }
             SendTask.Dispose();
             ReceiveTask.Dispose();
             SendTask = null;
