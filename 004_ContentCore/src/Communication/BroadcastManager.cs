@@ -42,16 +42,9 @@ namespace ContentCore.Communication
                 BroadcastClass BC =new BroadcastClass(broadcast.adapter.Name,broadcast.unicast.Address, LocalPort, searchPro, token, CreateDiscoveredFunc(func));
                 broadcastClasses.Add(BC);
             }
-            // Stop awaits the receive loop, so this await lasts until the token is cancelled. The
-            // list is emptied even when a searcher faulted, so the next search starts clean.
-            try
-            {
-                await Task.WhenAll(broadcastClasses.Select(i => i.Stop()));
-            }
-            finally
-            {
-                broadcastClasses.Clear();
-            }
+            // Stop awaits the receive loop, so this await lasts until the token is cancelled.
+            await Task.WhenAll(broadcastClasses.Select(i => i.Stop()));
+            broadcastClasses.Clear();
         }
         Func<DiscoveredDevice, Task> CreateDiscoveredFunc(Func<DiscoveredDevice, Task> func)
         {
