@@ -280,16 +280,19 @@ namespace Tests
             Ui.WaitFor(() => device.Received.Contains("AT+CDTS=EDTF,1ABCDEF"));
             Assert.Contains("AT+CDTS=NDTF,123", device.Received);
 
+            // An edit after a Set is what the next Set sends.
             Ui.Run(() => ((DataTable)table.DataSource).Rows[0]["ID"] = "456");
+            Press("btnSet");
+            Ui.WaitFor(() => device.Received.Contains("AT+CDTS=NDTF,456"));
             Press("btnQuery");
-            Ui.WaitFor(() => table.Rows.Count == 2 && table.Rows[0].Cells[1].Value.ToString() == "123");
-            Assert.Equal(new[] { "Standard frame", "123", "Extended frame", "1ABCDEF" },
+            Ui.WaitFor(() => table.Rows.Count == 3 && table.Rows[0].Cells[1].Value.ToString() == "123");
+            Assert.Equal(new[] { "Standard frame", "123", "Extended frame", "1ABCDEF", "Standard frame", "456" },
                 Ui.Run(() => table.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells[0].Value, r.Cells[1].Value }).Select(v => v.ToString()).ToArray()));
 
             Ui.Run(() => { table.ClearSelection(); table.Rows[1].Selected = true; table.Rows[0].Selected = true; });
             Press("btnDelete");
             Ui.WaitFor(() => device.Received.Contains("AT+DelFrame=NDTF,123") && device.Received.Contains("AT+DelFrame=EDTF,1ABCDEF"));
-            Ui.WaitFor(() => table.Rows.Count == 0);
+            Ui.WaitFor(() => table.Rows.Count == 1);
 
             Press("btnAdd");
             Press("btnAdd");
@@ -298,7 +301,7 @@ namespace Tests
             Ui.WaitFor(() => device.Received.Count(l => l == "AT+DelFrame=NDTF,123") == 2);
             Press("btnQuery");
             Ui.WaitFor(() => device.Received.Count(l => l == "AT+CDTS?") == 2);
-            Ui.WaitFor(() => table.Rows.Count == 0);
+            Ui.WaitFor(() => table.Rows.Count == 1 && table.Rows[0].Cells[1].Value.ToString() == "456");
         }
     }
 }

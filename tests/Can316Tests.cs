@@ -138,6 +138,25 @@ namespace Tests
         }
 
         [Fact]
+        public void WriteInUserModeSendsTheListAsEditedAfterAnEarlierWrite()
+        {
+            OpenPort();
+            Read();
+            var table = Find<DataGridView>("dgvADDLIST");
+            Ui.Run(() => { Find<TabControl>("tabConn").SelectedIndex = 2; Find<ComboBox>("cmbCANLT").SelectedIndex = 3; });
+            Press("btnAdd");
+            Press("btnAdd");
+            Ui.Run(() => Ui.FillTwoFilterRows(table));
+            Click("Write");
+            Idle();
+            Ui.Run(() => ((DataTable)table.DataSource).Rows[0]["ID"] = "456");
+            int before = device.Received.Length;
+            Click("Write");
+            Idle();
+            Assert.Equal(new[] { "AT+CANFDCR=0,0", "AT+CANFDFMDLIST=NDTF,456", "AT+CANFDFMDLIST=EDTF,1ABCDEF", "AT+SAVES" }, Sent(before));
+        }
+
+        [Fact]
         public void ReadOfASilentDeviceEndsInSendTimeoutAndWorksAgain()
         {
             OpenPort();
