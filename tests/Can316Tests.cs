@@ -67,6 +67,17 @@ namespace Tests
 
         string[] Sent(int from) => device.Received.Skip(from).ToArray();
 
+        /// <summary>The filter list in ID-list mode with a standard 123 and an extended 1ABCDEF row.</summary>
+        DataGridView TwoFilterRows()
+        {
+            var table = Find<DataGridView>("dgvADDLIST");
+            Ui.Run(() => { Find<TabControl>("tabConn").SelectedIndex = 2; Find<ComboBox>("cmbCANLT").SelectedIndex = 3; });
+            Press("btnAdd");
+            Press("btnAdd");
+            Ui.Run(() => Ui.FillTwoFilterRows(table));
+            return table;
+        }
+
         [Fact]
         public void OpenAndClosePortAndNothingIsSentWhileClosed()
         {
@@ -142,11 +153,7 @@ namespace Tests
         {
             OpenPort();
             Read();
-            var table = Find<DataGridView>("dgvADDLIST");
-            Ui.Run(() => { Find<TabControl>("tabConn").SelectedIndex = 2; Find<ComboBox>("cmbCANLT").SelectedIndex = 3; });
-            Press("btnAdd");
-            Press("btnAdd");
-            Ui.Run(() => Ui.FillTwoFilterRows(table));
+            var table = TwoFilterRows();
             Click("Write");
             Idle();
             Ui.Run(() => ((DataTable)table.DataSource).Rows[0]["ID"] = "456");
@@ -172,11 +179,7 @@ namespace Tests
         public void FilterListQueryAddSetDeleteClear()
         {
             OpenPort();
-            var table = Find<DataGridView>("dgvADDLIST");
-            Ui.Run(() => { Find<TabControl>("tabConn").SelectedIndex = 2; Find<ComboBox>("cmbCANLT").SelectedIndex = 3; });
-            Press("btnAdd");
-            Press("btnAdd");
-            Ui.Run(() => Ui.FillTwoFilterRows(table));
+            var table = TwoFilterRows();
             Press("btnSet");
             Ui.WaitFor(() => device.Received.Contains("AT+CANFDFMDLIST=EDTF,1ABCDEF"));
             Assert.Contains("AT+CANFDFMDLIST=NDTF,123", device.Received);
