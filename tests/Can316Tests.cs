@@ -275,12 +275,12 @@ namespace Tests
             var oc = new OrderCmd(new Logger());
             OrderCmd.lisSendOrders.Clear();
             oc.AddQuery(Cmd.SN);
-            Assert.Equal(orderStatus.ReceiveSuc, oc.GetQueryOrder("\r\n+SN:0123\r\n\r\nOK\r\n", "SN"));
+            Assert.Equal(orderStatus.Success, oc.GetQueryOrder("\r\n+SN:0123\r\n\r\nOK\r\n", "SN"));
             Assert.Equal(orderStatus.ReceiveFail, oc.GetQueryOrder("\r\n+ERR:-2\r\n", "SN"));
             Assert.Equal(orderStatus.Sending, oc.GetQueryOrder("\r\n+SN:01", "SN"));
             OrderCmd.lisSendOrders.Clear();
             oc.AddSaveS(Cmd.SAVES);
-            Assert.Equal(orderStatus.ReceiveSuc, oc.GetQueryOrder("\r\nOK\r\n", "SAVES"));
+            Assert.Equal(orderStatus.Success, oc.GetQueryOrder("\r\nOK\r\n", "SAVES"));
             Assert.Equal(orderStatus.ReceiveFail, oc.GetSaveOrder("\r\n+ERR:-4\r\n", "TMODEPLEN"));
             OrderCmd.lisSendOrders.Clear();
         }

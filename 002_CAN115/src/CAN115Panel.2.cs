@@ -48,7 +48,7 @@ namespace CAN115
                 // Both interface choices are disabled first, and only a recognised product string
                 // re-enables them. An unrecognised product leaves both disabled and the product
                 // type text unchanged, but its version is still recorded.
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     rbNet.Enabled = false;
                     rbSerial.Enabled = false;
@@ -79,7 +79,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -97,13 +97,13 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.EP);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.EP;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     txtFwVer.Text = netCmdPlus1.paramData;
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -118,14 +118,14 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MA);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.MA;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                    
                     txtMacAddr.Text = netCmdPlus1.paramData;
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -140,13 +140,13 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SN);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.SN;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     txtSN.Text = netCmdPlus1.paramData;
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -161,7 +161,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CB);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.CB;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // The answer is comma-separated with at least three fields: baud rate, ID,
                     // frame type. Fewer fields make the indexing throw, which ends in the catch.
@@ -201,7 +201,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -216,7 +216,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CP);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.CP;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
 
                     // Three fields are expected, in the order BS1, BS2, BRP.
@@ -228,7 +228,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -243,7 +243,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.ND);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.ND;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
 
                     // Four fields are expected: address mode, IP, mask, gateway. Any mode other
@@ -263,7 +263,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -279,13 +279,13 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.DN);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.DN;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     txtDNS.Text = netCmdPlus1.paramData;
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -300,7 +300,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.TM);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.TM;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string mode = netCmdPlus1.paramData;
                     // A mode that matches none of these leaves the combo selection unchanged.
@@ -319,7 +319,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -334,7 +334,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.TR);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.TR;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string Dir = netCmdPlus1.paramData;
                     // The combo order is BOTHWAY, CAN-NET, NET-CAN, so NET-CAN maps to 2 and
@@ -354,7 +354,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -369,7 +369,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MR);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.MR;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string[] s1911 = netCmdPlus1.paramData.Split(',');
                     // Only the exact text "1" counts as checked. Anything else unchecks the box.
@@ -378,7 +378,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -393,7 +393,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.FP);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.FP;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string[] s201 = netCmdPlus1.paramData.Split(',');
                     // The first field is used directly as the combo index. The second field is
@@ -404,7 +404,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -419,7 +419,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CDT);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.CDT;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     String cdts = netCmdPlus1.paramData;
                     // cOFF is tested first, so an answer containing it selects index 0 even if it
@@ -449,7 +449,7 @@ namespace CAN115
                         quList.cmd = Cmd.CDTS;
                         // listRcv and quList hold the CDTS request and answer; netCmdPlus1 and qu1
                         // keep CDT's.
-                        if (listRcv.orderStatus == orderStatus.查询成功)
+                        if (listRcv.orderStatus == orderStatus.Success)
                         {
                             // The table is cleared before the answer is checked, so an empty list
                             // still wipes any rows from a previous query.
@@ -488,7 +488,7 @@ namespace CAN115
                             quList.param = listRcv.paramData;
                             publicFun.lisqueryParams.Add(quList);
                         }
-                        else if (listRcv.orderStatus == orderStatus.超时)
+                        else if (listRcv.orderStatus == orderStatus.Timeout)
                         {
                             TimeoutHint();
                             return;
@@ -502,7 +502,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -517,7 +517,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SC);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.SC;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // UDP mode is reset to index 0 first, and only MULT switches it to 1. Without
                     // this reset, a multicast setting from an earlier query would stay selected.
@@ -560,7 +560,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -577,7 +577,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RPP);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RPP;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // The field order is remote port, then local port.
                     string[] s251 = netCmdPlus1.paramData.Split(',');
@@ -586,7 +586,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -601,7 +601,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SL);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.SL;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // This is an exact comparison with cOFF. Any other answer selects index 1.
                     if (netCmdPlus1.paramData == cOFF)
@@ -615,7 +615,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -630,13 +630,13 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.AXS);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.AXS;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     txtTCshtime.Text = netCmdPlus1.paramData;
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -651,7 +651,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.FSBS);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.FSBS;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // This is an exact comparison, as above. Anything other than cOFF selects
                     // index 1.
@@ -666,7 +666,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -681,13 +681,13 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MAX);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.MAX;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     txtTCnumber.Text = netCmdPlus1.paramData;
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -702,7 +702,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.KK);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.KK;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string keep = netCmdPlus1.paramData;
                     // This is an exact match. An answer that is neither KEEP nor KICK leaves the
@@ -718,7 +718,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -733,13 +733,13 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RCTIM);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RCTIM;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     txtRCTIM.Text = netCmdPlus1.paramData;
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -756,7 +756,7 @@ namespace CAN115
                 qu1.cmd = Cmd.RG;
 
 
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string conf = netCmdPlus1.paramData;
                     // This is an exact match against three values. Any other answer leaves the
@@ -776,7 +776,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -791,7 +791,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGT);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RGT;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // The same interval is written to the network heartbeat box and the CAN
                     // heartbeat box.
@@ -800,7 +800,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -815,7 +815,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD0);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RGD0;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string Noent = netCmdPlus1.paramData;
                     // This updates the entry or adds it, so querying again does not throw on a
@@ -832,7 +832,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -847,7 +847,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD1);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RGD1;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // Slot 1 is stored in the dictionary only. No form field shows it.
                     string Noent = netCmdPlus1.paramData;
@@ -862,7 +862,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -877,7 +877,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD2);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RGD2;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
 
                     string Noent = netCmdPlus1.paramData;
@@ -910,7 +910,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -925,7 +925,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RR);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RR;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string conf = netCmdPlus1.paramData;
                     // This is an exact match. Any other answer leaves the registration selection
@@ -945,7 +945,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -960,7 +960,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRT);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RRT;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string conf = netCmdPlus1.paramData;
                     // This is an exact match, as above. An unknown value keeps the previous
@@ -980,7 +980,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -995,7 +995,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRD0);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RRD0;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string Noent = netCmdPlus1.paramData;
                     // This uses the same update-or-add pattern as the heartbeat slots. Slot 0 is
@@ -1012,7 +1012,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1027,7 +1027,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRD1);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RRD1;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string Noent = netCmdPlus1.paramData;
                     if (DicRegistDt.ContainsKey(1))
@@ -1041,7 +1041,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1056,7 +1056,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CNM);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.CNM;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string conf = netCmdPlus1.paramData;
                     // These are substring tests in order. If none matches, the mode radio buttons
@@ -1076,7 +1076,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1091,7 +1091,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CESF);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.CESF;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // Two fields are expected: pack length, then pack time.
                     string[] s1903 = netCmdPlus1.paramData.Split(',');
@@ -1100,7 +1100,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1115,7 +1115,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.ERR);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.ERR;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     // Only an answer containing cOFF selects No. Everything else, including
                     // unexpected text, selects Yes.
@@ -1130,7 +1130,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1145,14 +1145,14 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RYT);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.RYT;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string time = netCmdPlus1.paramData;
                     txtRSTIM.Text = time;
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1167,7 +1167,7 @@ namespace CAN115
                 netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.KI);
                 qu1 = new QueryParam();
                 qu1.cmd = Cmd.KI;
-                if (netCmdPlus1.orderStatus == orderStatus.查询成功)
+                if (netCmdPlus1.orderStatus == orderStatus.Success)
                 {
                     string[] s1911 = netCmdPlus1.paramData.Split(',');
                     // The field order is port first, then keyword, which is the reverse of the
@@ -1177,7 +1177,7 @@ namespace CAN115
                     qu1.param = netCmdPlus1.paramData;
                     publicFun.lisqueryParams.Add(qu1);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.超时)
+                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;

@@ -28,7 +28,7 @@ namespace CAN115
         /// </summary>
         public override async void SendFromUI(string msg, bool hex = false)
         {
-            if (ConnectConfig.Instance.Type == ConnectType.Serial)
+            if (ConnectConfig.Instance.Type == ConnectType.SerialPort)
             {
                 if (CommandSender.Instance == null)
                     return;
@@ -49,7 +49,7 @@ namespace CAN115
                     logger.Trace("", ContentCore.Events.TraceType.Send);
                 }
             }
-            else if (ConnectConfig.Instance.Type == ConnectType.Network)
+            else if (ConnectConfig.Instance.Type == ConnectType.UDP)
             {
                 // The device expects text lines, so hex input is turned back into text and given a
                 // CRLF ending before encoding.
@@ -98,7 +98,7 @@ namespace CAN115
             // The search at SearchDevice and the sends use LocalPort, not this local value.
             int localPort = IPAndPortHelper.GetFirstAvailablePort(5000);
             udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), localPort, IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
-            ConnectConfig.Instance.Type = ConnectType.Network;
+            ConnectConfig.Instance.Type = ConnectType.UDP;
             logger.Trace(LanguageManager.Instance.getLocaltionStr("ConnectNet"), ContentCore.Events.TraceType.Note);
         }
 
@@ -109,11 +109,11 @@ namespace CAN115
         public override void CloseNet()
         {
             udpSocketDeviceManager.CloseConnector();
-            if (ConnectConfig.Instance.Type == ConnectType.Network)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP)
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("CloseNet"), ContentCore.Events.TraceType.Note);
             }
-            ConnectConfig.Instance.Type = ConnectType.New;
+            ConnectConfig.Instance.Type = ConnectType.Default;
         }
 
         /// <summary>
@@ -313,10 +313,10 @@ namespace CAN115
                 orderObject order = OrderCmd.lisSendOrders[0];
                 switch(order.orderstatus)
                 {
-                    case ContentCore.Models.orderStatus.Await:
+                    case ContentCore.Models.orderStatus.Ready:
                         // A new order resets the resend counter before its first write.
                         orderSendNum = 0;
-                        order.orderstatus = ContentCore.Models.orderStatus.Send;
+                        order.orderstatus = ContentCore.Models.orderStatus.Sending;
                         Thread.Sleep(100);
                         CommandSender.Instance.Write(order.SentText, false);
                         break;
@@ -325,7 +325,7 @@ namespace CAN115
                         OrderCmd.lisSendOrders.Clear();
                         break;
 
-                    case ContentCore.Models.orderStatus.Send:
+                    case ContentCore.Models.orderStatus.Sending:
                         // The order is resent until orderSendNum reaches SentNum. For example,
                         // with SentNum 3 there is one first write and three resends, and the next
                         // tick marks it Timeout.

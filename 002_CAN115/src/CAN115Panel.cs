@@ -271,7 +271,7 @@ namespace CAN115
             dtFrameListInfo.Rows.Clear();
             publicFun.lisqueryParams.Clear();
 
-            if (ConnectConfig.Instance.Type == ConnectType.Net)
+            if (ConnectConfig.Instance.Type == ConnectType.UDP)
             {
                 this.NetQuery();
                 // On the network path the flag stays set on purpose. The reply or the timeout is

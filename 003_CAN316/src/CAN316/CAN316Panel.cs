@@ -233,7 +233,7 @@ namespace CAN316
                 // Sends the first query immediately instead of waiting up to one timer interval.
                 tmrSendTimer_Tick(null, null);
             }
-            else if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
+            else if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UDP)
             {
                 NetQuery();
             }
@@ -718,7 +718,7 @@ namespace CAN316
                 }
                 CommandSender.Instance.Write(msg, hex);
             }
-            else if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)   // 网口发送
+            else if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UDP)   // 网口发送
             {
                 string sendCmd = msg;
 
@@ -852,7 +852,7 @@ namespace CAN316
 
                     switch (queryOrder.orderstatus)
                     {
-                        case orderStatus.ReceiveSuc:
+                        case orderStatus.Success:
                             {
                                 sRcv = publicFun.GetString(sRcv, "\r\n", false);
 
@@ -1240,7 +1240,7 @@ namespace CAN316
 
                     switch (queryOrder.orderstatus)
                     {
-                        case orderStatus.ReceiveSuc:
+                        case orderStatus.Success:
                         {
                             // After a successful write, the cached value is replaced with the text
                             // that was sent, with the "AT+<cmd>=" prefix and the line ending
@@ -1284,7 +1284,7 @@ namespace CAN316
                 IPAndPortHelper.GetFirstAvailablePort(10000),
                 IPAddress.Parse(NetConnectForm.currentDev.IP),
                 NetConnectForm.currentDev.DevPort);
-            ConnectConfig.Instance.Type = ContentCore.Models.ConnectType.Socket;
+            ConnectConfig.Instance.Type = ContentCore.Models.ConnectType.UDP;
 
             logger.Trace(LanguageManager.Instance.getLocaltionStr("ConnectNet"), TraceType.Operation);
         }
@@ -1292,7 +1292,7 @@ namespace CAN316
         public override void CloseNet()
         {
             this.udpSocketDeviceManager.CloseConnector();
-            if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
+            if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UDP)
             {
                 logger.Trace(LanguageManager.Instance.getLocaltionStr("CloseNet"), TraceType.Operation);
             }
@@ -1384,7 +1384,7 @@ namespace CAN316
             // The timer is stopped while a tick runs so a periodic tick cannot overlap a direct
             // call from the receive path. The finally block turns it back on.
             tmrSendTimer.Enabled = false;
-            if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.Socket)
+            if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.UDP)
             {
                 return;
             }

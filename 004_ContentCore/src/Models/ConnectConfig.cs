@@ -3,18 +3,13 @@ using System.IO.Ports;
 namespace ContentCore.Models
 {
     /// <summary>
-    /// How the program talks to the device now; names of one way share its value.
+    /// How the program talks to the device now.
     /// </summary>
     public enum ConnectType
     {
-        New,
-        Default = New,
-        Net,
-        Network = Net,
-        UDP = Net,
-        Socket = Net,
-        Serial,
-        SerialPort = Serial
+        Default,
+        UDP,
+        SerialPort
     }
 
     /// <summary>

@@ -48,7 +48,7 @@ namespace ContentCore.Models
             bool valueWanted = lisSendOrders.Count == 0 || lisSendOrders[0].SentText.EndsWith("?\r\n");
             if (reply.Contains("OK") && (!valueWanted || reply.Contains("+" + cmdName + ":")))
             {
-                return orderStatus.ReceiveSuc;
+                return orderStatus.Success;
             }
             return reply.Contains("ERR") ? orderStatus.ReceiveFail : orderStatus.Sending;
         }
@@ -57,7 +57,7 @@ namespace ContentCore.Models
         {
             if (reply.Contains("OK"))
             {
-                return orderStatus.ReceiveSuc;
+                return orderStatus.Success;
             }
             return reply.Contains("ERR") ? orderStatus.ReceiveFail : orderStatus.Sending;
         }
