@@ -39,8 +39,7 @@ namespace ContentCore.Communication
             var Broadcasts = BroadcastAllNetwork();
             foreach (var broadcast in Broadcasts)
             {
-                BroadcastClass BC =new BroadcastClass(broadcast.adapter.Name,broadcast.unicast.Address, LocalPort, searchPro, token, CreateDiscoveredFunc(func));
-                broadcastClasses.Add(BC);
+                broadcastClasses.Add(new BroadcastClass(broadcast.adapter.Name,broadcast.unicast.Address, LocalPort, searchPro, token, CreateDiscoveredFunc(func)));
             }
             // Stop awaits the receive loop, so this await lasts until the token is cancelled.
             await Task.WhenAll(broadcastClasses.Select(i => i.Stop()));
@@ -174,7 +173,7 @@ namespace ContentCore.Communication
                     DiscoveredDevice device;
                     // Reply is a comma-separated text: IP, name, MAC, version; extra fields are
                     // ignored and shorter replies are dropped.
-                    string str = publicFun.ConvertHexToString(publicFun.ByteToHexStr((new ArraySegment<byte>(buffer, 0, count)).ToArray()).Replace(" ", ""));
+                    string str = publicFun.ConvertHexToString(publicFun.ByteToHexStr(new ArraySegment<byte>(buffer, 0, count).ToArray()).Replace(" ", ""));
                     var devs = str.Split(',');
                     if (devs.Length >= 4)
                     {
@@ -219,8 +218,8 @@ namespace ContentCore.Communication
                 return;
             }
             IPEndPoint endPoint = new IPEndPoint(IPAddress.Broadcast, REMOTE_PORT);//255.255.255.255代表全网段均发送广播，除此之外还可以指定子网络
-            byte[] str = encoding.GetBytes(searchPro);
-            socket.SendTo(str, endPoint);
+            byte[] payload = encoding.GetBytes(searchPro);
+            socket.SendTo(payload, endPoint);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace ContentCore.Communication
                 this.sp.DataReceived -= new SerialDataReceivedEventHandler(this.CommandSender_DataReceived);
                 this.thReceive.Abort();
             }
-            this.sp = new SerialPortAP() { PortName = comName, BaudRate = baudrate, Parity = parity, DataBits = dataBits, StopBits = stopBits, RtsEnable = false, DtrEnable = false ,Encoding=System.Text.Encoding.UTF8};
+            this.sp = new SerialPortAP() { PortName = comName, BaudRate = baudrate, Parity = parity, DataBits = dataBits, StopBits = stopBits, RtsEnable = false, DtrEnable = false ,Encoding=Encoding.UTF8};
             RcvDalayTime = GetReadIntervalTimeout(baudrate);
             this.logger = logger;
             this.sp.ErrorReceived += new SerialErrorReceivedEventHandler(this.sp_ErrorReceived);
@@ -113,7 +113,7 @@ namespace ContentCore.Communication
             }
             catch (Exception ex)
             {
-                logger.Error(ex, "Open SerialPort ERROR:" + ex.Message.ToString());
+                logger.Error(ex, "Open SerialPort ERROR:" + ex.Message);
             }
         }
         public void Close()
@@ -126,7 +126,7 @@ namespace ContentCore.Communication
             }
             catch (Exception ex)
             {
-                logger.Error(ex, "Close SerialPort ERROR:" + ex.Message.ToString());
+                logger.Error(ex, "Close SerialPort ERROR:" + ex.Message);
             }
 
         }
@@ -202,7 +202,7 @@ namespace ContentCore.Communication
                         }
                         catch (Exception ex)
                         {
-                            logger.Error(ex, ex.Message.ToString());
+                            logger.Error(ex, ex.Message);
                         }
                     }
                 }
@@ -228,7 +228,7 @@ namespace ContentCore.Communication
                 }
                 if (hex)
                 {
-                    byte[] buffer = (publicFun.HexStringToByteArray(text));
+                    byte[] buffer = publicFun.HexStringToByteArray(text);
                     this.sp.Write(buffer, 0, buffer.Length);
                 }
                 else
@@ -246,7 +246,7 @@ namespace ContentCore.Communication
                     logger.Trace(LanguageManager.Instance.getLocaltionStr("InputHex"), TraceType.Error);
                 }
                 else
-                    MyMessageBox.Show("write:" + ex.Message.ToString());
+                    MyMessageBox.Show("write:" + ex.Message);
             }
         }
         public void WriteByte(byte[] text)
