@@ -63,8 +63,7 @@ namespace CAN112_114
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     OperateIniFile.WriteIniPara("BasicSet", "FwPath", ofd.FileName);
-                    string str = ofd.FileName;
-                    this.txtBinPath.Text = str;
+                    this.txtBinPath.Text = ofd.FileName;
                 }
             }
             catch (Exception ex)
@@ -146,12 +145,12 @@ namespace CAN112_114
             }
             // EOT goes last with listcount equal to SumNum, so acknowledging it leaves the
             // progress bar full.
-            TXModemData txData1 = new TXModemData();
-            txData1.ResizeSendData(1);
-            txData1.SendData[0] = EOT;
-            txData1.listcount = SumNum;
-            txData1.Status = TXMStatus.xmsUnExecuted;
-            FXModemQueue.Enqueue(txData1);
+            TXModemData eotData = new TXModemData();
+            eotData.ResizeSendData(1);
+            eotData.SendData[0] = EOT;
+            eotData.listcount = SumNum;
+            eotData.Status = TXMStatus.xmsUnExecuted;
+            FXModemQueue.Enqueue(eotData);
 
             toolStripProgressBar1.Value = 0;
             toolStripProgressBar1.Maximum = SumNum;
@@ -220,14 +219,14 @@ namespace CAN112_114
             CommandSender.Instance = null;
             // The upgrade link always runs at 230400 baud, 8N1. This replaces the shared
             // CommandSender, so other windows use this port until the form closes.
-            CommandSender.Instance = new CommandSender(cmb_Port.SelectedItem.ToString(), int.Parse("230400"), Parity.None, 8, StopBits.One, logger);
+            CommandSender.Instance = new CommandSender(cmb_Port.SelectedItem.ToString(), 230400, Parity.None, 8, StopBits.One, logger);
             CommandSender.Instance.ReceiveHandel += Instance_ReceiveHandel;
         }
         /// <summary>
         /// Closing restores the connection configured for the rest of the program. If no port or
         /// baud rate is configured, Instance stays null.
         /// </summary>
-        private void frmFwUp_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmFwUpSerial_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (CommandSender.Instance != null) CommandSender.Instance.Close();
             CommandSender.Instance = null;
@@ -235,7 +234,7 @@ namespace CAN112_114
             CommandSender.Instance = new CommandSender(ConnectConfig.Instance.SerialPort, ConnectConfig.Instance.BaduRate, ConnectConfig.Instance.Parity, ConnectConfig.Instance.BbyteBits, ConnectConfig.Instance.StopBits, logger);
         }
 
-        private void frmFwUp_Load(object sender, EventArgs e)
+        private void frmFwUpSerial_Load(object sender, EventArgs e)
         {
             FXModemQueue = new Queue<TXModemData>();
             string iconPath = Path.Combine(Application.StartupPath, "logo.ico");
@@ -529,8 +528,8 @@ namespace CAN112_114
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmFwUpSerial";
-            this.FormClosing += new FormClosingEventHandler(this.frmFwUp_FormClosing);
-            this.Load += new EventHandler(this.frmFwUp_Load);
+            this.FormClosing += new FormClosingEventHandler(this.frmFwUpSerial_FormClosing);
+            this.Load += new EventHandler(this.frmFwUpSerial_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);

@@ -53,7 +53,7 @@ namespace TORMERIX
         private string ReMac;
         private string ReSvrIP;
         #region ip
-        private ContentCore.Abstracts.ISimpleLogger logger;
+        private ISimpleLogger logger;
         private readonly IUdpSocketDeviceManager udpSocketDeviceManager;
 
         public FwUpForm(ISimpleLogger logger, IUdpSocketDeviceManager udpSocketDeviceManager)
@@ -74,8 +74,7 @@ namespace TORMERIX
                 };
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    String path = openFileDialog1.FileName;
-                    txtFw.Text = path;
+                    txtFw.Text = openFileDialog1.FileName;
                 }
             }
             catch (Exception ex)
@@ -236,9 +235,9 @@ namespace TORMERIX
                 };
                 // The same marker wraps the JSON in both directions and is removed from the reply
                 // before parsing.
-                string d = "FENRINIX1566" + JsonConvert.SerializeObject(updateCmd)+ "FENRINIX1566";
+                string cmdJson = "FENRINIX1566" + JsonConvert.SerializeObject(updateCmd)+ "FENRINIX1566";
                 // 发送命令并等待响应
-                var response = await udpSocketDeviceManager.SendWaitRecv(Encoding.UTF8.GetBytes(d), TimeSpan.FromSeconds(3), 3);
+                var response = await udpSocketDeviceManager.SendWaitRecv(Encoding.UTF8.GetBytes(cmdJson), TimeSpan.FromSeconds(3), 3);
                 // 解析响应并检查错误代码
                 ACKCmd ackCmd = JsonConvert.DeserializeObject<ACKCmd>(Encoding.UTF8.GetString(response, 0, response.Length).Replace(@"FENRINIX1566", ""));
                 // A reply that does not parse, or parses to null, lands in the catch below, which
@@ -284,8 +283,8 @@ namespace TORMERIX
                 opcode[0] = 0x00;
                 opcode[1] = 0x03; ;//操作位,数据包
 
-                byte[] blockH = System.BitConverter.GetBytes(num / 256);//发送块号
-                byte[] blockL = System.BitConverter.GetBytes(num % 256);//发送块号
+                byte[] blockH = BitConverter.GetBytes(num / 256);//发送块号
+                byte[] blockL = BitConverter.GetBytes(num % 256);//发送块号
 
                 int sendNum = 0;
                 // The payload skips the first 5 bytes of the file, so block n carries file bytes
@@ -317,7 +316,7 @@ namespace TORMERIX
                 {
                     // The length is divided by 512 as an integer. For example, 1205 bytes gives 2,
                     // so block 1 shows 50%.
-                    double progress = ((double)(num) / (double)(binData.Length / 512)) * 100;
+                    double progress = ((double)num / (binData.Length / 512)) * 100;
                     progressFwUp.Value = (int)progress;
                     lblFwDescript.Text = Localization.LanguageManager.Instance.getLocaltionStr("lang_msg_Uping") + progress.ToString().Split('.')[0] + "%";
                 }
@@ -345,7 +344,7 @@ namespace TORMERIX
             byte[] receive40300Data = null;
             while (!IsClosed)
             {
-                System.Threading.Thread.Sleep(1);
+                Thread.Sleep(1);
                 //通过invoke方法调用UI线程，防止出现跨线程调用窗体控件问题  
                 if (this.IsHandleCreated)
                 {

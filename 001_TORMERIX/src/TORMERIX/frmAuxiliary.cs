@@ -245,7 +245,7 @@ namespace TORMERIX
         /// <summary>
         /// 计算离线判定时间
         /// </summary>
-        private double CalculateOfflineChecked2(double dReport)
+        private double CalculateReportOfflineChecked(double dReport)
         {
             // The offline check is three report cycles.
             return dReport * 3;
@@ -271,7 +271,7 @@ namespace TORMERIX
             return dReportCycle;
         }
 
-        private double CalculateReportCycle2(double dPacket, double dSlot, double nNode)
+        private double CalculateReportCycleWithoutResend(double dPacket, double dSlot, double nNode)
         {
             double dReportCycle = 0;
             try
@@ -313,7 +313,7 @@ namespace TORMERIX
                         if (num < 500 || num > 5000)
                         {
                             MessageBox.Show(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "500~5000ms", LanguageManager.Instance.getLocaltionStr("MSG_WAKEUP_CYCLE"), "2000"));
-                            txtWakeUP.Text = 2000.ToString();
+                            txtWakeUP.Text = "2000";
 
                             return;
                         }
@@ -349,7 +349,7 @@ namespace TORMERIX
                         if (num < 1 || num > 200)
                         {
                             MessageBox.Show(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~200", LanguageManager.Instance.getLocaltionStr("MSG_NODE_NUM"), "10"));
-                            txtNodeNum.Text = 10.ToString();
+                            txtNodeNum.Text = "10";
                             return;
                         }
 
@@ -420,7 +420,7 @@ namespace TORMERIX
                             if (num < 1 || num > 3600)
                             {
                                 MessageBox.Show(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~3600", LanguageManager.Instance.getLocaltionStr("MSG_REPORT_SLOT"), "1"));
-                                txtReportInterval.Text = 1.ToString();
+                                txtReportInterval.Text = "1";
                                 return;
                             }
 
@@ -434,10 +434,10 @@ namespace TORMERIX
                     }
                     else
                     {
-                        dCycle = CalculateReportCycle2(dPacketTime, double.Parse(txtReportInterval.Text), double.Parse(txtNodeNum.Text));
+                        dCycle = CalculateReportCycleWithoutResend(dPacketTime, double.Parse(txtReportInterval.Text), double.Parse(txtNodeNum.Text));
                     }
 
-                    dOfflineCheck = CalculateOfflineChecked2(dCycle);
+                    dOfflineCheck = CalculateReportOfflineChecked(dCycle);
 
                 }
                 txtCollectionCycle.Text = dCollection.ToString();

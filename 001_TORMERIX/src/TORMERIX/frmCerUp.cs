@@ -53,13 +53,12 @@ namespace TORMERIX
         {
             try
             {
-                OpenFileDialog Of = new OpenFileDialog();
-                Of.Multiselect = true;
-                Of.FileName = txtCert.Text;
-                if (Of.ShowDialog() == DialogResult.OK)
+                OpenFileDialog openFileDialog = new OpenFileDialog();
+                openFileDialog.Multiselect = true;
+                openFileDialog.FileName = txtCert.Text;
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string filename = Of.FileName;
-                    txtCert.Text = filename;
+                    txtCert.Text = openFileDialog.FileName;
                 }
             }
             catch (Exception ex)
@@ -96,18 +95,16 @@ namespace TORMERIX
                 return;
             }
             int index = 0;
-            foreach (IPAddress _IPAddress in addressIP)
+            foreach (IPAddress localAddress in addressIP)
             {
-                // "InterNetwork" is the name of AddressFamily.InterNetwork, so only IPv4 addresses
-                // pass.
-                if (_IPAddress.AddressFamily.ToString() == "InterNetwork")// IPV4
+                if (localAddress.AddressFamily == AddressFamily.InterNetwork)// IPV4
                 {
-                    cmbLocalIPAddr.Items.Add(_IPAddress.ToString());
+                    cmbLocalIPAddr.Items.Add(localAddress.ToString());
                     // The last IPv4 address that judge2IP pairs with DevIP is preselected. If none
                     // matches, the first is used.
-                    if (publicFun.judge2IP(DevIP, _IPAddress.ToString()))
+                    if (publicFun.judge2IP(DevIP, localAddress.ToString()))
                     {
-                        index = cmbLocalIPAddr.FindString(_IPAddress.ToString());
+                        index = cmbLocalIPAddr.FindString(localAddress.ToString());
                     }
                 }
             }
@@ -160,7 +157,7 @@ namespace TORMERIX
                 }
 
                 string binFileName = this.txtCert.Text;
-                if (!System.IO.File.Exists(binFileName))
+                if (!File.Exists(binFileName))
                 {
                     MessageBox.Show(LanguageManager.Instance.getLocaltionStr("lang_msg_UpFileNotExist"));
                     return;
@@ -220,9 +217,9 @@ namespace TORMERIX
 
                 // The JSON is wrapped with the same marker at both ends. The marker is removed
                 // from the reply before parsing.
-                string cmdJson1 = "FENRINIX1566" + JsonConvert.SerializeObject(cmdUpdate) + "FENRINIX1566";
+                string cmdJson = "FENRINIX1566" + JsonConvert.SerializeObject(cmdUpdate) + "FENRINIX1566";
 
-                var data = await udpSocketDeviceManager.SendWaitRecv(Encoding.UTF8.GetBytes(cmdJson1), TimeSpan.FromSeconds(3), 3);
+                var data = await udpSocketDeviceManager.SendWaitRecv(Encoding.UTF8.GetBytes(cmdJson), TimeSpan.FromSeconds(3), 3);
 
                 // Only an ACKCmd with Err 0 lets the upload continue. A reply that does not parse
                 // lands in the catch with the same failure state.
@@ -269,14 +266,14 @@ namespace TORMERIX
                 Boolean upIsEnd = false;
                 NowNum = num;
                 byte[] opCode = new byte[2];
-                opCode[0] = (byte)0;
-                opCode[1] = (byte)3;
+                opCode[0] = 0;
+                opCode[1] = 3;
                 byte[] blockNum = new byte[2];
                 // The block number goes out big-endian, high byte then low byte, taking byte [0]
                 // of each little-endian BitConverter result. Block 300 becomes 0x01 0x2C, and the
                 // field holds num modulo 65536.
-                byte[] blockNum1 = BitConverter.GetBytes(num / 256);
-                byte[] blockNum2 = BitConverter.GetBytes(num % 256);
+                byte[] blockHigh = BitConverter.GetBytes(num / 256);
+                byte[] blockLow = BitConverter.GetBytes(num % 256);
                 int bytenum;
                 // Blocks are numbered from 1, so block n covers bytes (n-1)*512 onward. For a
                 // 1300-byte file, block 3 begins at 1024 and carries 276 bytes.
@@ -298,15 +295,15 @@ namespace TORMERIX
 
                 // A 4-byte header precedes the payload: opcode 0,3 for a data block, then the
                 // block number.
-                byte[] revBuffer = new byte[bytenum + 4];
+                byte[] sendBuffer = new byte[bytenum + 4];
 
-                opCode.CopyTo(revBuffer, 0);
-                blockNum[0] = blockNum1[0];
-                blockNum[1] = blockNum2[0];
-                blockNum.CopyTo(revBuffer, 2);
+                opCode.CopyTo(sendBuffer, 0);
+                blockNum[0] = blockHigh[0];
+                blockNum[1] = blockLow[0];
+                blockNum.CopyTo(sendBuffer, 2);
                 if (!upIsEnd)
                 {
-                    publicFun.subBytes(cerData, begin, bytenum).CopyTo(revBuffer, 4);
+                    publicFun.subBytes(cerData, begin, bytenum).CopyTo(sendBuffer, 4);
                 }
 
                 // A block shorter than 512 bytes marks the last one, as TFTP requires. A 1024-byte
@@ -334,8 +331,8 @@ namespace TORMERIX
                 }
 
                 //文件发送目标机器
-                udpClients[0].Send(revBuffer,
-                    revBuffer.Length,
+                udpClients[0].Send(sendBuffer,
+                    sendBuffer.Length,
                 new IPEndPoint(IPAddress.Parse(ReIP), 13633));//指定设备终端
 
                 // Every send rearms a 5 s timer. A tick with no ACK resends NowNum.
@@ -358,7 +355,7 @@ namespace TORMERIX
             byte[] receive40300Data = null;
             while (!IsClosed)
             {
-                System.Threading.Thread.Sleep(1);
+                Thread.Sleep(1);
                 if (this.IsHandleCreated)
                 {
                     // Every socket read and UI update is marshalled to the UI thread. That keeps
@@ -443,7 +440,7 @@ namespace TORMERIX
                                                 int readblock;
                                                 // Each ACK for block n sends block n+1. A repeated
                                                 // ACK sends the same next block again.
-                                                readblock = (int)receive40300Data[2] * 256 + receive40300Data[3];
+                                                readblock = receive40300Data[2] * 256 + receive40300Data[3];
                                                 CertSendData(readblock + 1);
                                             }
                                         }

@@ -10,7 +10,7 @@ namespace TORMERIX.Channel
         private SerialPort comm;
 
         #region 构造函数
-        public UARTChannel(string name, int baudRate, Parity parity, int byteBits, StopBits StopBits, ContentCore.Abstracts.ISimpleLogger logger)
+        public UARTChannel(string name, int baudRate, Parity parity, int byteBits, StopBits StopBits, ISimpleLogger logger)
         {
             // Only configures the port; nothing opens until ConnectAsync.
             comm            = new SerialPort(name, baudRate, parity, byteBits, StopBits);
