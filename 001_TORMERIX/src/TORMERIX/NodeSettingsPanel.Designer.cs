@@ -1,6 +1,6 @@
 namespace TORMERIX
 {
-    partial class UserControl1
+    partial class NodeSettingsPanel
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -72,7 +72,7 @@ namespace TORMERIX
             this.pnlC1EncryTran = new System.Windows.Forms.Panel();
             this.label50 = new System.Windows.Forms.Label();
             this.rdbtnC1LowPowerWakeClose = new System.Windows.Forms.RadioButton();
-            this.rdbtnC2LowPowerWakeOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnC1LowPowerWakeOpen = new System.Windows.Forms.RadioButton();
             this.pnlC1LowPowerWake = new System.Windows.Forms.Panel();
             this.label48 = new System.Windows.Forms.Label();
             this.label45 = new System.Windows.Forms.Label();
@@ -80,7 +80,7 @@ namespace TORMERIX
             this.label46 = new System.Windows.Forms.Label();
             this.txtC1TimeOut = new UserControls.TextBoxUi();
             this.label47 = new System.Windows.Forms.Label();
-            this.rdbtnC2ACKClose = new System.Windows.Forms.RadioButton();
+            this.rdbtnC1ACKClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC1ACKOpen = new System.Windows.Forms.RadioButton();
             this.pnlC1ACK = new System.Windows.Forms.Panel();
             this.label44 = new System.Windows.Forms.Label();
@@ -99,7 +99,7 @@ namespace TORMERIX
             this.pnlC2EncryTran = new System.Windows.Forms.Panel();
             this.label59 = new System.Windows.Forms.Label();
             this.rdbtnC2LowPowerWakeClose = new System.Windows.Forms.RadioButton();
-            this.rdbtnC1LowPowerWakeOpen = new System.Windows.Forms.RadioButton();
+            this.rdbtnC2LowPowerWakeOpen = new System.Windows.Forms.RadioButton();
             this.pnlC2LowPowerWake = new System.Windows.Forms.Panel();
             this.label60 = new System.Windows.Forms.Label();
             this.label61 = new System.Windows.Forms.Label();
@@ -107,7 +107,7 @@ namespace TORMERIX
             this.label62 = new System.Windows.Forms.Label();
             this.txtC2TimeOut = new UserControls.TextBoxUi();
             this.label63 = new System.Windows.Forms.Label();
-            this.rdbtnC1ACKClose = new System.Windows.Forms.RadioButton();
+            this.rdbtnC2ACKClose = new System.Windows.Forms.RadioButton();
             this.rdbtnC2ACKOpen = new System.Windows.Forms.RadioButton();
             this.pnlC2ACK = new System.Windows.Forms.Panel();
             this.label64 = new System.Windows.Forms.Label();
@@ -669,7 +669,7 @@ namespace TORMERIX
             // pnlC1LowPowerWake
             // 
             this.pnlC1LowPowerWake.Controls.Add(this.rdbtnC1LowPowerWakeClose);
-            this.pnlC1LowPowerWake.Controls.Add(this.rdbtnC2LowPowerWakeOpen);
+            this.pnlC1LowPowerWake.Controls.Add(this.rdbtnC1LowPowerWakeOpen);
             this.pnlC1LowPowerWake.Location = new System.Drawing.Point(195, 87);
             this.pnlC1LowPowerWake.Name = "pnlC1LowPowerWake";
             this.pnlC1LowPowerWake.Size = new System.Drawing.Size(94, 17);
@@ -686,17 +686,17 @@ namespace TORMERIX
             this.rdbtnC1LowPowerWakeClose.Text = "关";
             this.rdbtnC1LowPowerWakeClose.UseVisualStyleBackColor = true;
             // 
-            // rdbtnC2LowPowerWakeOpen
+            // rdbtnC1LowPowerWakeOpen
             // 
-            this.rdbtnC2LowPowerWakeOpen.AutoSize = true;
-            this.rdbtnC2LowPowerWakeOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2LowPowerWakeOpen.Location = new System.Drawing.Point(0, 0);
-            this.rdbtnC2LowPowerWakeOpen.Name = "rdbtnC2LowPowerWakeOpen";
-            this.rdbtnC2LowPowerWakeOpen.Size = new System.Drawing.Size(35, 16);
-            this.rdbtnC2LowPowerWakeOpen.TabIndex = 39;
-            this.rdbtnC2LowPowerWakeOpen.TabStop = true;
-            this.rdbtnC2LowPowerWakeOpen.Text = "开";
-            this.rdbtnC2LowPowerWakeOpen.UseVisualStyleBackColor = true;
+            this.rdbtnC1LowPowerWakeOpen.AutoSize = true;
+            this.rdbtnC1LowPowerWakeOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.rdbtnC1LowPowerWakeOpen.Location = new System.Drawing.Point(0, 0);
+            this.rdbtnC1LowPowerWakeOpen.Name = "rdbtnC1LowPowerWakeOpen";
+            this.rdbtnC1LowPowerWakeOpen.Size = new System.Drawing.Size(35, 16);
+            this.rdbtnC1LowPowerWakeOpen.TabIndex = 39;
+            this.rdbtnC1LowPowerWakeOpen.TabStop = true;
+            this.rdbtnC1LowPowerWakeOpen.Text = "开";
+            this.rdbtnC1LowPowerWakeOpen.UseVisualStyleBackColor = true;
             // 
             // label48
             // 
@@ -754,23 +754,23 @@ namespace TORMERIX
             // 
             // pnlC1ACK
             // 
-            this.pnlC1ACK.Controls.Add(this.rdbtnC2ACKClose);
+            this.pnlC1ACK.Controls.Add(this.rdbtnC1ACKClose);
             this.pnlC1ACK.Controls.Add(this.rdbtnC1ACKOpen);
             this.pnlC1ACK.Location = new System.Drawing.Point(195, 52);
             this.pnlC1ACK.Name = "pnlC1ACK";
             this.pnlC1ACK.Size = new System.Drawing.Size(94, 17);
             // 
-            // rdbtnC2ACKClose
+            // rdbtnC1ACKClose
             // 
-            this.rdbtnC2ACKClose.AutoSize = true;
-            this.rdbtnC2ACKClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC2ACKClose.Location = new System.Drawing.Point(59, 1);
-            this.rdbtnC2ACKClose.Name = "rdbtnC2ACKClose";
-            this.rdbtnC2ACKClose.Size = new System.Drawing.Size(35, 16);
-            this.rdbtnC2ACKClose.TabIndex = 29;
-            this.rdbtnC2ACKClose.TabStop = true;
-            this.rdbtnC2ACKClose.Text = "关";
-            this.rdbtnC2ACKClose.UseVisualStyleBackColor = true;
+            this.rdbtnC1ACKClose.AutoSize = true;
+            this.rdbtnC1ACKClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.rdbtnC1ACKClose.Location = new System.Drawing.Point(59, 1);
+            this.rdbtnC1ACKClose.Name = "rdbtnC1ACKClose";
+            this.rdbtnC1ACKClose.Size = new System.Drawing.Size(35, 16);
+            this.rdbtnC1ACKClose.TabIndex = 29;
+            this.rdbtnC1ACKClose.TabStop = true;
+            this.rdbtnC1ACKClose.Text = "关";
+            this.rdbtnC1ACKClose.UseVisualStyleBackColor = true;
             // 
             // rdbtnC1ACKOpen
             // 
@@ -960,7 +960,7 @@ namespace TORMERIX
             // pnlC2LowPowerWake
             // 
             this.pnlC2LowPowerWake.Controls.Add(this.rdbtnC2LowPowerWakeClose);
-            this.pnlC2LowPowerWake.Controls.Add(this.rdbtnC1LowPowerWakeOpen);
+            this.pnlC2LowPowerWake.Controls.Add(this.rdbtnC2LowPowerWakeOpen);
             this.pnlC2LowPowerWake.Location = new System.Drawing.Point(198, 80);
             this.pnlC2LowPowerWake.Name = "pnlC2LowPowerWake";
             this.pnlC2LowPowerWake.Size = new System.Drawing.Size(94, 17);
@@ -977,17 +977,17 @@ namespace TORMERIX
             this.rdbtnC2LowPowerWakeClose.Text = "关";
             this.rdbtnC2LowPowerWakeClose.UseVisualStyleBackColor = true;
             // 
-            // rdbtnC1LowPowerWakeOpen
+            // rdbtnC2LowPowerWakeOpen
             // 
-            this.rdbtnC1LowPowerWakeOpen.AutoSize = true;
-            this.rdbtnC1LowPowerWakeOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1LowPowerWakeOpen.Location = new System.Drawing.Point(0, 0);
-            this.rdbtnC1LowPowerWakeOpen.Name = "rdbtnC1LowPowerWakeOpen";
-            this.rdbtnC1LowPowerWakeOpen.Size = new System.Drawing.Size(35, 16);
-            this.rdbtnC1LowPowerWakeOpen.TabIndex = 59;
-            this.rdbtnC1LowPowerWakeOpen.TabStop = true;
-            this.rdbtnC1LowPowerWakeOpen.Text = "开";
-            this.rdbtnC1LowPowerWakeOpen.UseVisualStyleBackColor = true;
+            this.rdbtnC2LowPowerWakeOpen.AutoSize = true;
+            this.rdbtnC2LowPowerWakeOpen.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.rdbtnC2LowPowerWakeOpen.Location = new System.Drawing.Point(0, 0);
+            this.rdbtnC2LowPowerWakeOpen.Name = "rdbtnC2LowPowerWakeOpen";
+            this.rdbtnC2LowPowerWakeOpen.Size = new System.Drawing.Size(35, 16);
+            this.rdbtnC2LowPowerWakeOpen.TabIndex = 59;
+            this.rdbtnC2LowPowerWakeOpen.TabStop = true;
+            this.rdbtnC2LowPowerWakeOpen.Text = "开";
+            this.rdbtnC2LowPowerWakeOpen.UseVisualStyleBackColor = true;
             // 
             // label60
             // 
@@ -1045,23 +1045,23 @@ namespace TORMERIX
             // 
             // pnlC2ACK
             // 
-            this.pnlC2ACK.Controls.Add(this.rdbtnC1ACKClose);
+            this.pnlC2ACK.Controls.Add(this.rdbtnC2ACKClose);
             this.pnlC2ACK.Controls.Add(this.rdbtnC2ACKOpen);
             this.pnlC2ACK.Location = new System.Drawing.Point(198, 45);
             this.pnlC2ACK.Name = "pnlC2ACK";
             this.pnlC2ACK.Size = new System.Drawing.Size(94, 17);
             // 
-            // rdbtnC1ACKClose
+            // rdbtnC2ACKClose
             // 
-            this.rdbtnC1ACKClose.AutoSize = true;
-            this.rdbtnC1ACKClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.rdbtnC1ACKClose.Location = new System.Drawing.Point(59, 1);
-            this.rdbtnC1ACKClose.Name = "rdbtnC1ACKClose";
-            this.rdbtnC1ACKClose.Size = new System.Drawing.Size(35, 16);
-            this.rdbtnC1ACKClose.TabIndex = 52;
-            this.rdbtnC1ACKClose.TabStop = true;
-            this.rdbtnC1ACKClose.Text = "关";
-            this.rdbtnC1ACKClose.UseVisualStyleBackColor = true;
+            this.rdbtnC2ACKClose.AutoSize = true;
+            this.rdbtnC2ACKClose.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.rdbtnC2ACKClose.Location = new System.Drawing.Point(59, 1);
+            this.rdbtnC2ACKClose.Name = "rdbtnC2ACKClose";
+            this.rdbtnC2ACKClose.Size = new System.Drawing.Size(35, 16);
+            this.rdbtnC2ACKClose.TabIndex = 52;
+            this.rdbtnC2ACKClose.TabStop = true;
+            this.rdbtnC2ACKClose.Text = "关";
+            this.rdbtnC2ACKClose.UseVisualStyleBackColor = true;
             // 
             // rdbtnC2ACKOpen
             // 
@@ -1200,7 +1200,7 @@ namespace TORMERIX
             this.label113.Text = "打包时间：";
             this.label113.Visible = false;
             // 
-            // UserControl1
+            // NodeSettingsPanel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -1214,7 +1214,7 @@ namespace TORMERIX
             this.Controls.Add(this.grbChannel2);
             this.Controls.Add(this.gbParaSet);
             this.Controls.Add(this.gbFunSet);
-            this.Name = "UserControl1";
+            this.Name = "NodeSettingsPanel";
             this.Size = new System.Drawing.Size(1283, 939);
             this.gbParaSet.ResumeLayout(false);
             this.gbParaSet.PerformLayout();
@@ -1281,7 +1281,7 @@ namespace TORMERIX
         private System.Windows.Forms.Panel pnlC1EncryTran;
         private System.Windows.Forms.Label label50;
         private System.Windows.Forms.RadioButton rdbtnC1LowPowerWakeClose;
-        private System.Windows.Forms.RadioButton rdbtnC2LowPowerWakeOpen;
+        private System.Windows.Forms.RadioButton rdbtnC1LowPowerWakeOpen;
         private System.Windows.Forms.Panel pnlC1LowPowerWake;
         private System.Windows.Forms.Label label48;
         private System.Windows.Forms.Label label45;
@@ -1289,7 +1289,7 @@ namespace TORMERIX
         private System.Windows.Forms.Label label46;
         private UserControls.TextBoxUi txtC1TimeOut;
         private System.Windows.Forms.Label label47;
-        private System.Windows.Forms.RadioButton rdbtnC2ACKClose;
+        private System.Windows.Forms.RadioButton rdbtnC1ACKClose;
         private System.Windows.Forms.RadioButton rdbtnC1ACKOpen;
         private System.Windows.Forms.Panel pnlC1ACK;
         private System.Windows.Forms.Label label44;
@@ -1308,7 +1308,7 @@ namespace TORMERIX
         private System.Windows.Forms.Panel pnlC2EncryTran;
         private System.Windows.Forms.Label label59;
         private System.Windows.Forms.RadioButton rdbtnC2LowPowerWakeClose;
-        private System.Windows.Forms.RadioButton rdbtnC1LowPowerWakeOpen;
+        private System.Windows.Forms.RadioButton rdbtnC2LowPowerWakeOpen;
         private System.Windows.Forms.Panel pnlC2LowPowerWake;
         private System.Windows.Forms.Label label60;
         private System.Windows.Forms.Label label61;
@@ -1316,7 +1316,7 @@ namespace TORMERIX
         private System.Windows.Forms.Label label62;
         private UserControls.TextBoxUi txtC2TimeOut;
         private System.Windows.Forms.Label label63;
-        private System.Windows.Forms.RadioButton rdbtnC1ACKClose;
+        private System.Windows.Forms.RadioButton rdbtnC2ACKClose;
         private System.Windows.Forms.RadioButton rdbtnC2ACKOpen;
         private System.Windows.Forms.Panel pnlC2ACK;
         private System.Windows.Forms.Label label64;

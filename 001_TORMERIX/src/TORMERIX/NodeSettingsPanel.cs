@@ -2,11 +2,11 @@ using System.Windows.Forms;
 
 namespace TORMERIX
 {
-    public partial class UserControl1 : UserControl
+    public partial class NodeSettingsPanel : UserControl
     {
 
 
-        public UserControl1()
+        public NodeSettingsPanel()
         {
 
 
