@@ -41,45 +41,45 @@ namespace CAN115
                 udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), this.LocalPort,IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
                 // Every step in this sequence uses the same 6-second span and the value 3. If they
                 // are changed here, change them in every later step too.
-                byte[] cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.NV), TimeSpan.FromSeconds(6), 3);
-                NetRcv netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.NV);
-                QueryParam qu1 = new QueryParam();
-                qu1.cmd = Cmd.NV;
+                byte[] replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.NV), TimeSpan.FromSeconds(6), 3);
+                NetRcv reply = oc.ParseQueryRcvData(replyBytes, Cmd.NV);
+                QueryParam queryParam = new QueryParam();
+                queryParam.cmd = Cmd.NV;
                 // Both interface choices are disabled first, and only a recognised product string
                 // re-enables them. An unrecognised product leaves both disabled and the product
                 // type text unchanged, but its version is still recorded.
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     rbNet.Enabled = false;
                     rbSerial.Enabled = false;
-                    txtProductVer.Text = netCmdPlus1.paramData;
+                    txtProductVer.Text = reply.paramData;
                     // These are substring tests checked in order, so a version string that
                     // contains more than one of these names takes the first branch. Only the
                     // CAN518 branch enables the serial choice. It does not select either option.
-                    if (netCmdPlus1.paramData.Contains("CAN115"))
+                    if (reply.paramData.Contains("CAN115"))
                     {
                         txtProductType.Text = "CAN转以太网";
                         rbNet.Enabled = true;
                         rbNet.Checked = true;
                         
                     }
-                    else if (netCmdPlus1.paramData.Contains("CAN315"))
+                    else if (reply.paramData.Contains("CAN315"))
                     {
                         txtProductType.Text = "CANFD转以太网";
                         rbNet.Enabled = true;
                         rbNet.Checked = true;
                        
                     }
-                    else if (netCmdPlus1.paramData.Contains("CAN518"))
+                    else if (reply.paramData.Contains("CAN518"))
                     {
                         txtProductType.Text = "CANFD转RS232/RS485/以太网";
                         rbSerial.Enabled = true;
                         rbNet.Enabled = true;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -93,17 +93,17 @@ namespace CAN115
                 
                 // Each later step repeats the same pattern: send, parse, record on success, stop
                 // on timeout or failure. Whatever was filled before a stop stays on the form.
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.EP), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.EP);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.EP;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.EP), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.EP);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.EP;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    txtFwVer.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtFwVer.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -114,18 +114,18 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MA), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MA);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.MA;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MA), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.MA);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.MA;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                    
-                    txtMacAddr.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtMacAddr.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -136,17 +136,17 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SN), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SN);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.SN;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SN), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.SN);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.SN;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    txtSN.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtSN.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -157,22 +157,22 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CB), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CB);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.CB;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CB), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.CB);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.CB;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // The answer is comma-separated with at least three fields: baud rate, ID,
                     // frame type. Fewer fields make the indexing throw, which ends in the catch.
-                    string[] s1211 = netCmdPlus1.paramData.Split(',');
+                    string[] canFields = reply.paramData.Split(',');
                     // A custom rate comes as text containing "custom" with the value in
                     // parentheses. The lazy match takes the text inside the first pair, so
                     // "custom(123)" puts "123" in the box.
-                    if (s1211[0].Contains("custom"))
+                    if (canFields[0].Contains("custom"))
                     {
                         rbCANBaudcustomize.Checked = true;
-                        Match match = Regex.Match(s1211[0], @"\((.*?)\)");
+                        Match match = Regex.Match(canFields[0], @"\((.*?)\)");
                         // If there are no parentheses, the custom option is still checked but the
                         // text box keeps its old value.
                         if (match.Success)
@@ -185,12 +185,12 @@ namespace CAN115
                         rbCANBaud.Checked = true;
                         // A fixed rate comes as a bare number, and the "K" suffix is added to
                         // match the combo items. For example, "500" becomes "500K".
-                        cmbCANBaud.Text = s1211[0] + "K";
+                        cmbCANBaud.Text = canFields[0] + "K";
                     }
-                    txtCANID.Text = s1211[1];
+                    txtCANID.Text = canFields[1];
                     // This is an exact match. Any frame type other than NDTF, including an
                     // unexpected value, selects index 1.
-                    if (s1211[2] == "NDTF")
+                    if (canFields[2] == "NDTF")
                     {
                         cmbFrameType.SelectedIndex = 0;
                     }
@@ -198,10 +198,10 @@ namespace CAN115
                     { 
                         cmbFrameType.SelectedIndex = 1; 
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -212,23 +212,23 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CP), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CP);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.CP;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CP), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.CP);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.CP;
+                if (reply.orderStatus == orderStatus.Success)
                 {
 
                     // Three fields are expected, in the order BS1, BS2, BRP.
-                    string[] s121 = netCmdPlus1.paramData.Split(',');
+                    string[] bitTimingFields = reply.paramData.Split(',');
                   
-                    txtBS1.Text = s121[0];
-                    txtBS2.Text = s121[1];
-                    txtBRP.Text = s121[2];
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtBS1.Text = bitTimingFields[0];
+                    txtBS2.Text = bitTimingFields[1];
+                    txtBRP.Text = bitTimingFields[2];
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -239,17 +239,17 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ND), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.ND);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.ND;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ND), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.ND);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.ND;
+                if (reply.orderStatus == orderStatus.Success)
                 {
 
                     // Four fields are expected: address mode, IP, mask, gateway. Any mode other
                     // than exactly "DHCP" selects the static option.
-                    string[] s131 = netCmdPlus1.paramData.Split(',');
-                    if (s131[0] == "DHCP")
+                    string[] ipFields = reply.paramData.Split(',');
+                    if (ipFields[0] == "DHCP")
                     {
                         cmbIPAddrType.SelectedIndex = 0;
                     }
@@ -257,13 +257,13 @@ namespace CAN115
                     {
                         cmbIPAddrType.SelectedIndex = 1;
                     }
-                    txtStaticIP.Text = s131[1];
-                    txtSubnetMask.Text = s131[2];
-                    txtGateWayAddr.Text = s131[3];
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtStaticIP.Text = ipFields[1];
+                    txtSubnetMask.Text = ipFields[2];
+                    txtGateWayAddr.Text = ipFields[3];
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -275,17 +275,17 @@ namespace CAN115
                 }
 
                
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.DN), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.DN);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.DN;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.DN), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.DN);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.DN;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    txtDNS.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtDNS.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -296,13 +296,13 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.TM), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.TM);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.TM;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.TM), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.TM);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.TM;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string mode = netCmdPlus1.paramData;
+                    string mode = reply.paramData;
                     // A mode that matches none of these leaves the combo selection unchanged.
                     if(mode.Contains("TRANS"))
                     {
@@ -316,10 +316,10 @@ namespace CAN115
                     {
                         cmbTMODE.SelectedIndex = 2;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -330,13 +330,13 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.TR), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.TR);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.TR;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.TR), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.TR);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.TR;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string Dir = netCmdPlus1.paramData;
+                    string Dir = reply.paramData;
                     // The combo order is BOTHWAY, CAN-NET, NET-CAN, so NET-CAN maps to 2 and
                     // CAN-NET maps to 1 even though they are tested the other way round.
                     if (Dir.Contains("BOTHWAY"))
@@ -351,10 +351,10 @@ namespace CAN115
                     {
                         cmbTRDIR.SelectedIndex = 1;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -365,20 +365,20 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MR), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MR);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.MR;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MR), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.MR);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.MR;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string[] s1911 = netCmdPlus1.paramData.Split(',');
+                    string[] flagFields = reply.paramData.Split(',');
                     // Only the exact text "1" counts as checked. Anything else unchecks the box.
-                    cbMSGID.Checked = s1911[0] == "1";
-                    cbMSG.Checked = s1911[1] == "1";
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    cbMSGID.Checked = flagFields[0] == "1";
+                    cbMSG.Checked = flagFields[1] == "1";
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -389,22 +389,22 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.FP), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.FP);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.FP;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.FP), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.FP);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.FP;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string[] s201 = netCmdPlus1.paramData.Split(',');
+                    string[] markFields = reply.paramData.Split(',');
                     // The first field is used directly as the combo index. The second field is
                     // 1-based, so "3" selects index 2. A non-numeric field or an index out of
                     // range throws into the catch.
-                    cmbMARKlocation.SelectedIndex = int.Parse(s201[0]);
-                    cmbMARKLength.SelectedIndex = int.Parse(s201[1]) - 1;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    cmbMARKlocation.SelectedIndex = int.Parse(markFields[0]);
+                    cmbMARKLength.SelectedIndex = int.Parse(markFields[1]) - 1;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -415,13 +415,13 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CDT), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CDT);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.CDT;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CDT), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.CDT);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.CDT;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    String cdts = netCmdPlus1.paramData;
+                    String cdts = reply.paramData;
                     // cOFF is tested first, so an answer containing it selects index 0 even if it
                     // also contains a frame type name.
                     if (cdts.Contains(cOFF))
@@ -443,35 +443,35 @@ namespace CAN115
                         // outer steps.
                         cmbCANLT.SelectedIndex = 3;
 
-                        cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CDTS), TimeSpan.FromSeconds(6), 3);
-                        NetRcv listRcv = oc.ParseQueryRcvData(cmdRcv1, Cmd.CDTS);
-                        QueryParam quList = new QueryParam();
-                        quList.cmd = Cmd.CDTS;
-                        // listRcv and quList hold the CDTS request and answer; netCmdPlus1 and qu1
+                        replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CDTS), TimeSpan.FromSeconds(6), 3);
+                        NetRcv listReply = oc.ParseQueryRcvData(replyBytes, Cmd.CDTS);
+                        QueryParam listQueryParam = new QueryParam();
+                        listQueryParam.cmd = Cmd.CDTS;
+                        // listReply and listQueryParam hold the CDTS request and answer; reply and queryParam
                         // keep CDT's.
-                        if (listRcv.orderStatus == orderStatus.Success)
+                        if (listReply.orderStatus == orderStatus.Success)
                         {
                             // The table is cleared before the answer is checked, so an empty list
                             // still wipes any rows from a previous query.
                             dtFrameListInfo.Rows.Clear();
-                            cdts = listRcv.paramData;
+                            cdts = listReply.paramData;
                             // A "NULL" list has no rows. Entries are separated by CR or CRLF.
                             // Removing LF and then splitting on CR handles both. For example,
                             // "NDTF,123\r\nEDTF,456" gives two rows, and the empty piece after a
                             // trailing separator is skipped below.
-                            string[] s2211 = cdts.Contains("NULL") ? new string[0] : cdts.Replace("\n", "").Split('\r');
+                            string[] frameEntries = cdts.Contains("NULL") ? new string[0] : cdts.Replace("\n", "").Split('\r');
 
-                            int count = s2211.Count();
+                            int count = frameEntries.Count();
                             for (int i = 0; i < count; i++)
                             {
-                                if (!String.IsNullOrEmpty(s2211[i]))
+                                if (!String.IsNullOrEmpty(frameEntries[i]))
                                 {
                                     // Each entry is "type,value". Any type other than NDTF is
                                     // shown as an extended frame. An entry without a comma throws
                                     // on the second index.
-                                    string[] s2212 = s2211[i].Split(',');
+                                    string[] entryFields = frameEntries[i].Split(',');
                                     string value = "";
-                                    if (s2212[0] == "NDTF")
+                                    if (entryFields[0] == "NDTF")
                                     {
                                         value = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_STANDARD_FRAMES");
                                     }
@@ -479,16 +479,16 @@ namespace CAN115
                                     {
                                         value = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_EXTENDED_FRAMES");
                                     }
-                                    dtFrameListInfo.Rows.Add(value, s2212[1]);
+                                    dtFrameListInfo.Rows.Add(value, entryFields[1]);
 
                                 }
                             }
                             // The grid is refreshed only after all rows have been added.
                             RefreshDataTable();
-                            quList.param = listRcv.paramData;
-                            publicFun.lisqueryParams.Add(quList);
+                            listQueryParam.param = listReply.paramData;
+                            publicFun.lisqueryParams.Add(listQueryParam);
                         }
-                        else if (listRcv.orderStatus == orderStatus.Timeout)
+                        else if (listReply.orderStatus == orderStatus.Timeout)
                         {
                             TimeoutHint();
                             return;
@@ -499,10 +499,10 @@ namespace CAN115
                             return;
                         }
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -513,54 +513,54 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SC), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SC);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.SC;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SC), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.SC);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.SC;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // UDP mode is reset to index 0 first, and only MULT switches it to 1. Without
                     // this reset, a multicast setting from an earlier query would stay selected.
                     cmbUDP.SelectedIndex = 0;
-                    string[] s2411 = netCmdPlus1.paramData.Split(',');
+                    string[] socketFields = reply.paramData.Split(',');
                     // An unknown mode matches no case. The radio buttons and address fields then
                     // keep their earlier values, but the answer is still recorded.
-                    switch (s2411[0])
+                    switch (socketFields[0])
                     {
                         // Client modes put the second field in the remote port box, and server
                         // modes put it in the local port box. MULT is shown as a UDP client with
                         // multicast selected.
                         case "TCPC":
                             rdbtnTcpclient.Checked = true;
-                            txtServerIp.Text = s2411[1];
-                            txtRemotPort.Text = s2411[2];
+                            txtServerIp.Text = socketFields[1];
+                            txtRemotPort.Text = socketFields[2];
                             break;
                         case "TCPS":
                             rdbtnTcpServer.Checked = true;
-                            txtServerIp.Text = s2411[1];
-                            txtSockALocalPort.Text = s2411[2];
+                            txtServerIp.Text = socketFields[1];
+                            txtSockALocalPort.Text = socketFields[2];
                             break;
                         case "UDPC":
                             rdbtnUdpClient.Checked = true;
-                            txtServerIp.Text = s2411[1];
-                            txtRemotPort.Text = s2411[2];
+                            txtServerIp.Text = socketFields[1];
+                            txtRemotPort.Text = socketFields[2];
                             break;
                         case "UDPS":
                             rdbtnUdpServer.Checked = true;
-                            txtServerIp.Text = s2411[1];
-                            txtSockALocalPort.Text = s2411[2];
+                            txtServerIp.Text = socketFields[1];
+                            txtSockALocalPort.Text = socketFields[2];
                             break;
                         case "MULT":
                             rdbtnUdpClient.Checked = true;
                             cmbUDP.SelectedIndex = 1;
-                            txtServerIp.Text = s2411[1];
-                            txtRemotPort.Text = s2411[2];
+                            txtServerIp.Text = socketFields[1];
+                            txtRemotPort.Text = socketFields[2];
                             break;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -573,20 +573,20 @@ namespace CAN115
 
                 // This step writes both port boxes again, so it must run after SC. Its values
                 // override the port that SC wrote.
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RPP), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RPP);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RPP;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RPP), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RPP);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RPP;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // The field order is remote port, then local port.
-                    string[] s251 = netCmdPlus1.paramData.Split(',');
-                    txtRemotPort.Text = s251[0];
-                    txtSockALocalPort.Text = s251[1];
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    string[] portFields = reply.paramData.Split(',');
+                    txtRemotPort.Text = portFields[0];
+                    txtSockALocalPort.Text = portFields[1];
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -597,14 +597,14 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SL), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.SL);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.SL;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.SL), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.SL);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.SL;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // This is an exact comparison with cOFF. Any other answer selects index 1.
-                    if (netCmdPlus1.paramData == cOFF)
+                    if (reply.paramData == cOFF)
                     {
                         cmbShortLink.SelectedIndex = 0;
                     }
@@ -612,10 +612,10 @@ namespace CAN115
                     {
                         cmbShortLink.SelectedIndex = 1;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -626,17 +626,17 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.AXS), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.AXS);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.AXS;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.AXS), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.AXS);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.AXS;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    txtTCshtime.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtTCshtime.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -647,15 +647,15 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.FSBS), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.FSBS);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.FSBS;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.FSBS), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.FSBS);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.FSBS;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // This is an exact comparison, as above. Anything other than cOFF selects
                     // index 1.
-                    if (netCmdPlus1.paramData == cOFF)
+                    if (reply.paramData == cOFF)
                     {
                         cmbUdpdatafrom.SelectedIndex = 0;
                     }
@@ -663,10 +663,10 @@ namespace CAN115
                     {
                         cmbUdpdatafrom.SelectedIndex = 1;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -677,17 +677,17 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MAX), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.MAX);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.MAX;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.MAX), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.MAX);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.MAX;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    txtTCnumber.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtTCnumber.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -698,13 +698,13 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.KK), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.KK);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.KK;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.KK), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.KK);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.KK;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string keep = netCmdPlus1.paramData;
+                    string keep = reply.paramData;
                     // This is an exact match. An answer that is neither KEEP nor KICK leaves the
                     // selection unchanged.
                     if(keep =="KEEP")
@@ -715,10 +715,10 @@ namespace CAN115
                     {
                         cmbKickKeep.SelectedIndex = 1;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -729,17 +729,17 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RCTIM), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RCTIM);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RCTIM;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RCTIM), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RCTIM);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RCTIM;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    txtRCTIM.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtRCTIM.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -750,15 +750,15 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RG), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RG);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RG;
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RG), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RG);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RG;
 
 
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string conf = netCmdPlus1.paramData;
+                    string conf = reply.paramData;
                     // This is an exact match against three values. Any other answer leaves the
                     // heartbeat selection unchanged.
                     if (conf == cOFF)
@@ -773,10 +773,10 @@ namespace CAN115
                     {
                         cmbHeartbeatEn.SelectedIndex = 2;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -787,20 +787,20 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGT), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGT);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RGT;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGT), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RGT);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RGT;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // The same interval is written to the network heartbeat box and the CAN
                     // heartbeat box.
-                    txtHeartbeatTime.Text = netCmdPlus1.paramData;
-                    txtHeartbeatCAN.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtHeartbeatTime.Text = reply.paramData;
+                    txtHeartbeatCAN.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -811,28 +811,28 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD0), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD0);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RGD0;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD0), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RGD0);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RGD0;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string Noent = netCmdPlus1.paramData;
+                    string heartbeatData = reply.paramData;
                     // This updates the entry or adds it, so querying again does not throw on a
                     // duplicate key. Slot 0 comes from RGD0 and slot 1 from RGD1.
                     if (DicHeartDt.ContainsKey(0))
                     {
-                        DicHeartDt[0] = Noent;
+                        DicHeartDt[0] = heartbeatData;
                     }
                     else
                     {
-                        DicHeartDt.Add(0, Noent);
+                        DicHeartDt.Add(0, heartbeatData);
                     }
-                    txtHeartbeatData.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtHeartbeatData.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -843,26 +843,26 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD1), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD1);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RGD1;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD1), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RGD1);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RGD1;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // Slot 1 is stored in the dictionary only. No form field shows it.
-                    string Noent = netCmdPlus1.paramData;
+                    string heartbeatData = reply.paramData;
                     if (DicHeartDt.ContainsKey(1))
                     {
-                        DicHeartDt[1] = Noent;
+                        DicHeartDt[1] = heartbeatData;
                     }
                     else
                     {
-                        DicHeartDt.Add(1, Noent);
+                        DicHeartDt.Add(1, heartbeatData);
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -873,20 +873,20 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD2), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RGD2);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RGD2;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RGD2), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RGD2);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RGD2;
+                if (reply.orderStatus == orderStatus.Success)
                 {
 
-                    string Noent = netCmdPlus1.paramData;
+                    string heartFrame = reply.paramData;
                     // The answer is a hex string. Its first two characters form a flag byte. Bit 7
                     // picks the heartbeat frame option and bit 6 picks the frame type. For
                     // example, "C0" has both bits set, so both combos select index 1, while "00"
                     // selects index 0 for both.
-                    Byte b = Convert.ToByte(Noent.Substring(0, 2),16);
-                    if (publicFun.GetBitValue(b ,7) == 1)
+                    Byte frameFlags = Convert.ToByte(heartFrame.Substring(0, 2),16);
+                    if (publicFun.GetBitValue(frameFlags ,7) == 1)
                     {
                         cmbHeartFrame.SelectedIndex = 1;
                     }
@@ -894,7 +894,7 @@ namespace CAN115
                     {
                         cmbHeartFrame.SelectedIndex =0;
                     }
-                    if (publicFun.GetBitValue(b, 6) == 1)
+                    if (publicFun.GetBitValue(frameFlags, 6) == 1)
                     {
                         cmbHeartFrameType.SelectedIndex = 1;
                     }
@@ -905,12 +905,12 @@ namespace CAN115
                     // The 8 characters after the flag byte are the ID, and the next 16 are the
                     // data. The answer therefore needs at least 26 characters. A shorter answer,
                     // or non-hex flag characters, throws into the catch.
-                    txtHeartFrameID.Text = Noent.Substring(2, 8);
-                    txtHeartFrameData.Text = Noent.Substring(10, 16);
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtHeartFrameID.Text = heartFrame.Substring(2, 8);
+                    txtHeartFrameData.Text = heartFrame.Substring(10, 16);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -921,13 +921,13 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RR), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RR);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RR;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RR), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RR);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RR;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string conf = netCmdPlus1.paramData;
+                    string conf = reply.paramData;
                     // This is an exact match. Any other answer leaves the registration selection
                     // unchanged.
                     if (conf == cOFF)
@@ -942,10 +942,10 @@ namespace CAN115
                     {
                         cmbRegisterEn.SelectedIndex = 2;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -956,13 +956,13 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRT), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRT);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RRT;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRT), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RRT);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RRT;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string conf = netCmdPlus1.paramData;
+                    string conf = reply.paramData;
                     // This is an exact match, as above. An unknown value keeps the previous
                     // selection.
                     if (conf == "FIRST")
@@ -977,10 +977,10 @@ namespace CAN115
                     {
                         cmbRegisterSend.SelectedIndex = 2;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -991,28 +991,28 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRD0), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRD0);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RRD0;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRD0), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RRD0);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RRD0;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string Noent = netCmdPlus1.paramData;
+                    string registerData = reply.paramData;
                     // This uses the same update-or-add pattern as the heartbeat slots. Slot 0 is
                     // also shown in the text box; slot 1 is stored only.
                     if (DicRegistDt.ContainsKey(0))
                     {
-                        DicRegistDt[0] = Noent;
+                        DicRegistDt[0] = registerData;
                     }
                     else
                     {
-                        DicRegistDt.Add(0, Noent);
+                        DicRegistDt.Add(0, registerData);
                     }
-                    txtRegisterDt.Text = netCmdPlus1.paramData;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtRegisterDt.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1023,25 +1023,25 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRD1), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RRD1);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RRD1;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RRD1), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RRD1);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RRD1;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string Noent = netCmdPlus1.paramData;
+                    string registerData = reply.paramData;
                     if (DicRegistDt.ContainsKey(1))
                     {
-                        DicRegistDt[1] = Noent;
+                        DicRegistDt[1] = registerData;
                     }
                     else
                     {
-                        DicRegistDt.Add(1, Noent);
+                        DicRegistDt.Add(1, registerData);
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1052,13 +1052,13 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CNM), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CNM);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.CNM;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CNM), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.CNM);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.CNM;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string conf = netCmdPlus1.paramData;
+                    string conf = reply.paramData;
                     // These are substring tests in order. If none matches, the mode radio buttons
                     // keep their previous state.
                     if(conf.Contains("NORMAL"))
@@ -1073,10 +1073,10 @@ namespace CAN115
                     {
                         rbLoop.Checked = true;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1087,20 +1087,20 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CESF), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.CESF);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.CESF;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CESF), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.CESF);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.CESF;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // Two fields are expected: pack length, then pack time.
-                    string[] s1903 = netCmdPlus1.paramData.Split(',');
-                    txtPackLenth.Text = s1903[0];
-                    txtPackTime.Text = s1903[1]; 
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    string[] packFields = reply.paramData.Split(',');
+                    txtPackLenth.Text = packFields[0];
+                    txtPackTime.Text = packFields[1]; 
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1111,15 +1111,15 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ERR), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.ERR);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.ERR;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.ERR), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.ERR);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.ERR;
+                if (reply.orderStatus == orderStatus.Success)
                 {
                     // Only an answer containing cOFF selects No. Everything else, including
                     // unexpected text, selects Yes.
-                    if (netCmdPlus1.paramData.Contains(cOFF))
+                    if (reply.paramData.Contains(cOFF))
                     {
                         rbN.Checked = true;
                     }
@@ -1127,10 +1127,10 @@ namespace CAN115
                     {
                         rbY.Checked = true;
                     }
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1141,18 +1141,17 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RYT), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.RYT);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.RYT;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.RYT), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.RYT);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.RYT;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string time = netCmdPlus1.paramData;
-                    txtRSTIM.Text = time;
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtRSTIM.Text = reply.paramData;
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
@@ -1163,21 +1162,21 @@ namespace CAN115
                     return;
                 }
 
-                cmdRcv1 = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.KI), TimeSpan.FromSeconds(6), 3);
-                netCmdPlus1 = oc.ParseQueryRcvData(cmdRcv1, Cmd.KI);
-                qu1 = new QueryParam();
-                qu1.cmd = Cmd.KI;
-                if (netCmdPlus1.orderStatus == orderStatus.Success)
+                replyBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.KI), TimeSpan.FromSeconds(6), 3);
+                reply = oc.ParseQueryRcvData(replyBytes, Cmd.KI);
+                queryParam = new QueryParam();
+                queryParam.cmd = Cmd.KI;
+                if (reply.orderStatus == orderStatus.Success)
                 {
-                    string[] s1911 = netCmdPlus1.paramData.Split(',');
+                    string[] searchFields = reply.paramData.Split(',');
                     // The field order is port first, then keyword, which is the reverse of the
                     // assignment order here.
-                    txtKeyWord.Text = s1911[1];
-                    txtsearhport.Text = s1911[0];
-                    qu1.param = netCmdPlus1.paramData;
-                    publicFun.lisqueryParams.Add(qu1);
+                    txtKeyWord.Text = searchFields[1];
+                    txtsearhport.Text = searchFields[0];
+                    queryParam.param = reply.paramData;
+                    publicFun.lisqueryParams.Add(queryParam);
                 }
-                else if (netCmdPlus1.orderStatus == orderStatus.Timeout)
+                else if (reply.orderStatus == orderStatus.Timeout)
                 {
                     TimeoutHint();
                     return;
