@@ -23,7 +23,7 @@ namespace CAN115
 
         /// <summary>
         /// Logs the raw reply as spaced hex and clears setFlag. Nothing past the null check parses
-        /// or dispatches the data, and the computed length is not used.
+        /// or dispatches the data.
         /// </summary>
         private async void ReceiveData(string receiveDataHex, byte[] recieveData)
         {
@@ -33,7 +33,6 @@ namespace CAN115
             }
             logger.Trace(publicFun.byteToHexStrAddSpace(recieveData), TraceType.Receive);
             setFlag = false;
-            int num = recieveData.Length;
         }
 
         /// <summary>
@@ -96,7 +95,6 @@ namespace CAN115
                     // The status is stored on the order itself, so a later reply for the same head
                     // order re-evaluates it from scratch.
                     curorder.orderstatus = oc.GetQueryOrder(sRcv, curorder.ordercmd.ToString());
-                    publicFun.DelRN(curorder.ordercmd.ToString());
                     switch (curorder.orderstatus)
                     {
                         // Error and TimeOut leave the order at the head of the queue and do not
@@ -126,9 +124,8 @@ namespace CAN115
                                     if (curorder.ordercmd != Cmd.WSEC)
                                     {
                                         QueryParam qp = new QueryParam();
-                                        string param1 = ParseQueryRcv(sRcv, "+" + curorder.ordercmd.ToString() + ":");
                                         qp.cmd = curorder.ordercmd;
-                                        qp.param = param1;
+                                        qp.param = ParseQueryRcv(sRcv, "+" + curorder.ordercmd.ToString() + ":");
                                         publicFun.lisqueryParams.Add(qp);
                                     }
                                     else
@@ -139,7 +136,7 @@ namespace CAN115
                                         // suppresses every later success message.
                                         if (SetErrParamNum == 0)
                                         {
-                                            logger.Trace((LanguageManager.Instance.getLocaltionStr("SetSuc")), TraceType.Info);
+                                            logger.Trace(LanguageManager.Instance.getLocaltionStr("SetSuc"), TraceType.Info);
                                         }
                                     }
                                     // The parameter is the text after "+<CMD>:" in the reply, for
@@ -197,13 +194,13 @@ namespace CAN115
                                             }
                                             break;
                                         case Cmd.VER:
-                                            txtFwVer.Text=(param);
+                                            txtFwVer.Text = param;
                                             break;
                                         case Cmd.MAC:
-                                            txtMacAddr.Text=(param);
+                                            txtMacAddr.Text = param;
                                             break;
                                         case Cmd.SN:
-                                            txtSN.Text=(param);
+                                            txtSN.Text = param;
                                             break;
                                         case Cmd.WSC:
                                             // The reply is "baud,canid,frametype". Fewer than
@@ -221,7 +218,7 @@ namespace CAN115
                                                 Match match = Regex.Match(str[0], @"\((.*?)\)");
                                                 if (match.Success)
                                                 {
-                                                    txtCANBaudcustomize.Text=(match.Groups[1].Value);
+                                                    txtCANBaudcustomize.Text = match.Groups[1].Value;
                                                 }
                                             }
                                             else
@@ -230,9 +227,9 @@ namespace CAN115
                                                 // A standard baud is reported without its unit, for
                                                 // example "500" shows as "500K". Setting Text on the
                                                 // combo only selects an item if one matches.
-                                                cmbCANBaud.Text=(str[0] + "K");
+                                                cmbCANBaud.Text = str[0] + "K";
                                             }
-                                            txtCANID.Text=(str[1]);
+                                            txtCANID.Text = str[1];
                                             // Any value other than "NDTF" is shown as the second
                                             // frame type.
                                             if (str[2] == "NDTF")
@@ -246,9 +243,9 @@ namespace CAN115
                                             // Field order is BS1, BS2, BRP, which differs from the
                                             // field declaration order.
                                             str = param.Split(',');
-                                            txtBS1.Text=(str[0]);
-                                            txtBS2.Text= (str[1]);
-                                            txtBRP.Text=(str[2]);
+                                            txtBS1.Text = str[0];
+                                            txtBS2.Text = str[1];
+                                            txtBRP.Text = str[2];
                                             break;
                                         case Cmd.WUA:
                                             str = param.Split(',');
@@ -274,9 +271,9 @@ namespace CAN115
                                             }
                                             else
                                                 cmbIPAddrType.SelectedIndex = 1;
-                                            txtStaticIP.Text=(str[1]);
-                                            txtSubnetMask.Text=(str[2]);
-                                            txtGateWayAddr.Text=(str[3]);
+                                            txtStaticIP.Text = str[1];
+                                            txtSubnetMask.Text = str[2];
+                                            txtGateWayAddr.Text = str[3];
                                             break;
                                         case Cmd.WMODE:
                                             // The indices follow the combo's item order. An
@@ -323,8 +320,8 @@ namespace CAN115
                                             str = param.Split(',');
                                             // Only "1" counts as enabled. Any other value unchecks
                                             // the box.
-                                            cbMSGID.Checked = (str[0] == "1" ? true : false);
-                                            cbMSG.Checked = (str[1] == "1" ? true : false);
+                                            cbMSGID.Checked = str[0] == "1";
+                                            cbMSG.Checked = str[1] == "1";
                                             break;
                                         case Cmd.WUDMS:
                                             str = param.Split(',');
@@ -338,8 +335,8 @@ namespace CAN115
                                             break;
                                         case Cmd.WUDMHT:
                                             str = param.Split(',');
-                                            txtUDMHT1.Text = (str[0]);
-                                            txtUDMHT2.Text = (str[1]);
+                                            txtUDMHT1.Text = str[0];
+                                            txtUDMHT2.Text = str[1];
                                             break;
                                         case Cmd.WCLT:
                                             // The "USER" list mode queues a WCLTR query so the
@@ -373,22 +370,22 @@ namespace CAN115
                                                 // Entries are separated by CRLF. LF is removed and
                                                 // then the text is split on CR, and blank pieces are
                                                 // skipped. Each entry is "frametype,id".
-                                                string[] strArray = param.Replace("\n","").Split('\r');
-                                                var length = strArray.Count();
+                                                string[] entries = param.Replace("\n","").Split('\r');
+                                                var length = entries.Count();
                                                 for (int i = 0; i < length; i++)
                                                 {
-                                                    if (!String.IsNullOrEmpty(strArray[i]))
+                                                    if (!String.IsNullOrEmpty(entries[i]))
                                                     {
-                                                        var strArray1 = strArray[i].Split(',');
+                                                        var entryFields = entries[i].Split(',');
                                                         string strFrameType;
                                                         // Any frame type other than "NDTF" is listed as an
                                                         // extended frame.
-                                                        if (strArray1[0] == "NDTF")
+                                                        if (entryFields[0] == "NDTF")
                                                             strFrameType = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_STANDARD_FRAMES");
                                                         else
                                                             strFrameType = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_EXTENDED_FRAMES");
 
-                                                        this.dtFrameListInfo.Rows.Add(strFrameType, strArray1[1]);
+                                                        this.dtFrameListInfo.Rows.Add(strFrameType, entryFields[1]);
                                                     }
                                                 }
                                                 RefreshDataTable();
@@ -431,10 +428,10 @@ namespace CAN115
                             // replaced with the value just sent. It is taken from SentText by
                             // removing "AT+<CMD>=" and CRLF, for example "AT+WBS=1,2,3\r\n" gives
                             // "1,2,3". If nothing was cached for that command, no entry is added.
-                            QueryParam param = publicFun.lisqueryParams.Find(tx => tx.cmd == curorder.ordercmd);
-                            if (param != null)
+                            QueryParam cachedParam = publicFun.lisqueryParams.Find(tx => tx.cmd == curorder.ordercmd);
+                            if (cachedParam != null)
                             {
-                                param.param = curorder.SentText.Replace("AT+" + curorder.ordercmd.ToString() + "=", "").Replace("\r\n", "");
+                                cachedParam.param = curorder.SentText.Replace("AT+" + curorder.ordercmd.ToString() + "=", "").Replace("\r\n", "");
                             }
                             OrderCmd.lisSendOrders.Remove(curorder);
                             tmrSendTimer_Tick(null, null);

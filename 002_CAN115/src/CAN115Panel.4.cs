@@ -42,28 +42,28 @@ namespace CAN115
         {
           // Cached value from the last query; null means nothing cached for this command, and then
           // the value is always sent.
-          QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CB));
-          string str1;
+          QueryParam cachedCanParams = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CB);
+          string baudText;
           if (this.rbCANBaud.Checked)
-            str1 = this.cmbCANBaud.Text.Replace("K", "");
+            baudText = this.cmbCANBaud.Text.Replace("K", "");
           else
-            str1 = "custom";
+            baudText = "custom";
           // The CAN value is "rate,ID,frame", for example "250,1,NDTF" for standard frames; with
           // any other frame index it stays "0" and is compared and sent as is.
           if (this.cmbFrameType.SelectedIndex == 0)
-            strSetValue = string.Format("{0},{1},{2}", str1, (object) this.txtCANID.Text, (object) "NDTF");
+            strSetValue = string.Format("{0},{1},{2}", baudText, this.txtCANID.Text, "NDTF");
           else if (this.cmbFrameType.SelectedIndex == 1)
-            strSetValue = string.Format("{0},{1},{2}", str1, (object) this.txtCANID.Text, (object) "EDTF");
+            strSetValue = string.Format("{0},{1},{2}", baudText, this.txtCANID.Text, "EDTF");
           // Sending happens only over a UDP connection; other connection types skip every send in
           // this method but still run the checks and early returns.
-          if (qp == null || qp.param != strSetValue)
+          if (cachedCanParams == null || cachedCanParams.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP)
             {
               // Compares the last four characters of the cached and new strings, the frame-type
-              // suffix; if they match, or nothing is cached, a follow-up DifferentialCfg of "0,2"
+              // suffix; if they match, or nothing is cached, a follow-up FP of "0,2"
               // is sent. The comparison is made before the send, which overwrites the cache.
-              bool sameFrame = qp == null || qp.param.Substring(qp.param.Length - 4) == strSetValue.Substring(strSetValue.Length - 4);
+              bool sameFrame = cachedCanParams == null || cachedCanParams.param.Substring(cachedCanParams.param.Length - 4) == strSetValue.Substring(strSetValue.Length - 4);
               if (await this.SendSetParam(Cmd.CB, strSetValue) == orderStatus.Timeout)
                 return;
               if (sameFrame)
@@ -79,39 +79,37 @@ namespace CAN115
         // whole set with an error trace, so nothing after this block is sent.
         if (this.rbCANBaudcustomize.Checked)
         {
-          QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CP));
+          QueryParam cachedBitTiming = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CP);
           if (string.IsNullOrEmpty(this.txtBS1.Text) || string.IsNullOrEmpty(this.txtBS2.Text) || string.IsNullOrEmpty(this.txtBRP.Text))
           {
-            string error = LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_BS") + LanguageManager.Instance.getLocaltionStr("ControlNull");
-            this.logger.Trace(error, TraceType.Error);
+            this.logger.Trace(LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_BS") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
             return;
           }
-          strSetValue = string.Format("{0},{1},{2}", (object) this.txtBS1.Text, (object) this.txtBS2.Text, (object) this.txtBRP.Text);
-          if (qp == null || qp.param != strSetValue)
+          strSetValue = string.Format("{0},{1},{2}", this.txtBS1.Text, this.txtBS2.Text, this.txtBRP.Text);
+          if (cachedBitTiming == null || cachedBitTiming.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CP, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
-        QueryParam qp1 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ND));
+        QueryParam cachedIpSettings = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.ND);
         // Empty IP, mask or gateway aborts the remaining settings as well; the address fields are
         // sent even in DHCP mode.
         if (string.IsNullOrEmpty(this.txtStaticIP.Text) || string.IsNullOrEmpty(this.txtSubnetMask.Text) || string.IsNullOrEmpty(this.txtGateWayAddr.Text))
         {
-          string error = LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_WANN") + LanguageManager.Instance.getLocaltionStr("ControlNull");
-          this.logger.Trace(error, TraceType.Error);
+          this.logger.Trace(LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_WANN") + LanguageManager.Instance.getLocaltionStr("ControlNull"), TraceType.Error);
           return;
         }
         if (this.cmbIPAddrType.SelectedIndex == 0)
-          strSetValue = string.Format("{0},{1},{2},{3}", (object) "DHCP", (object) this.txtStaticIP.Text, (object) this.txtSubnetMask.Text, (object) this.txtGateWayAddr.Text);
+          strSetValue = string.Format("{0},{1},{2},{3}", "DHCP", this.txtStaticIP.Text, this.txtSubnetMask.Text, this.txtGateWayAddr.Text);
         else
-          strSetValue = string.Format("{0},{1},{2},{3}", (object) "STATIC", (object) this.txtStaticIP.Text, (object) this.txtSubnetMask.Text, (object) this.txtGateWayAddr.Text);
-        if (qp1 == null || qp1.param != strSetValue)
+          strSetValue = string.Format("{0},{1},{2},{3}", "STATIC", this.txtStaticIP.Text, this.txtSubnetMask.Text, this.txtGateWayAddr.Text);
+        if (cachedIpSettings == null || cachedIpSettings.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ND, strSetValue) == orderStatus.Timeout)
             return;
         }
-        // Transfer mode is sent under the KeepInTime command. If the index is none of 0 to 2,
+        // Transfer mode is sent under the TM command. If the index is none of 0 to 2,
         // strSetValue still holds the previous setting's value and that is what is compared and
         // sent.
         if (this.cmbTMODE.SelectedIndex == 0)
@@ -120,8 +118,8 @@ namespace CAN115
           strSetValue = "TPRTL";
         else if (this.cmbTMODE.SelectedIndex == 2)
           strSetValue = "PROTOL";
-        QueryParam qp2 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.TM));
-        if (qp2 == null || qp2.param != strSetValue)
+        QueryParam cachedTransferMode = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.TM);
+        if (cachedTransferMode == null || cachedTransferMode.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.TM, strSetValue) == orderStatus.Timeout)
             return;
@@ -130,11 +128,11 @@ namespace CAN115
         // and length only in the second.
         if (this.cmbTMODE.SelectedIndex == 0)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.MR));
-          string str1 = this.cbMSGID.Checked ? "1" : "0";
-          string str2 = this.cbMSG.Checked ? "1" : "0";
-          strSetValue = string.Format("{0},{1}", (object) str1, (object) str2);
-          if (qp3 == null || qp3.param != strSetValue)
+          QueryParam cachedDataFlags = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.MR);
+          string addIdFlag = this.cbMSGID.Checked ? "1" : "0";
+          string addInfoFlag = this.cbMSG.Checked ? "1" : "0";
+          strSetValue = string.Format("{0},{1}", addIdFlag, addInfoFlag);
+          if (cachedDataFlags == null || cachedDataFlags.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.MR, strSetValue) == orderStatus.Timeout)
               return;
@@ -142,9 +140,9 @@ namespace CAN115
         }
         if (this.cmbTMODE.SelectedIndex == 1)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.FP));
-          strSetValue = string.Format("{0},{1}", (object) this.cmbMARKlocation.Text, (object) this.cmbMARKLength.Text);
-          if (qp3 == null || qp3.param != strSetValue)
+          QueryParam cachedIdMark = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.FP);
+          strSetValue = string.Format("{0},{1}", this.cmbMARKlocation.Text, this.cmbMARKLength.Text);
+          if (cachedIdMark == null || cachedIdMark.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.FP, strSetValue) == orderStatus.Timeout)
               return;
@@ -160,8 +158,8 @@ namespace CAN115
           strSetValue = "EDTF";
         else if (this.cmbCANLT.SelectedIndex == 3)
           strSetValue = "USER";
-        QueryParam qp3_1 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CDT));
-        if (qp3_1 == null || qp3_1.param != strSetValue)
+        QueryParam cachedFilterMode = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CDT);
+        if (cachedFilterMode == null || cachedFilterMode.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CDT, strSetValue) == orderStatus.Timeout)
             return;
@@ -179,23 +177,23 @@ namespace CAN115
           this.RefreshDataTable();
           for (int index = 0; index < this.dtFrameListInfo.Rows.Count; ++index)
           {
-            string str1 = this.dtFrameListInfo.Rows[index]["Type"].ToString();
-            string str2 = this.dtFrameListInfo.Rows[index]["ID"].ToString();
-            if (!string.IsNullOrEmpty(str1) && !string.IsNullOrEmpty(str2))
+            string typeText = this.dtFrameListInfo.Rows[index]["Type"].ToString();
+            string idText = this.dtFrameListInfo.Rows[index]["ID"].ToString();
+            if (!string.IsNullOrEmpty(typeText) && !string.IsNullOrEmpty(idText))
             {
               // Type text is matched in both Chinese and English, so rows work in either UI
               // language; a row matching neither, or with an empty cell, is skipped.
-              if (str1.Contains("标准") || str1.Contains("Standard"))
+              if (typeText.Contains("标准") || typeText.Contains("Standard"))
               {
-                strSetValue = "NDTF," + str2;
+                strSetValue = "NDTF," + idText;
               }
               else
               {
-                if (!str1.Contains("扩展") && !str1.Contains("Extended"))
+                if (!typeText.Contains("扩展") && !typeText.Contains("Extended"))
                 {
                   continue;
                 }
-                strSetValue = "EDTF," + str2;
+                strSetValue = "EDTF," + idText;
               }
               // Each ID is sent with no cache comparison and no UDP-type check, so the whole list
               // goes out on every set.
@@ -206,42 +204,42 @@ namespace CAN115
         }
         if (this.rdbtnTcpclient.Checked)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SC));
+          QueryParam cachedSocket = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.SC);
           // TCP client mode takes the server IP and remote port; TCP server mode below uses DevIp
           // and the local port instead.
-          strSetValue = string.Format("{0},{1},{2}", (object) "TCPC", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text);
-          if (qp3 == null || qp3.param != strSetValue)
+          strSetValue = string.Format("{0},{1},{2}", "TCPC", this.txtServerIp.Text, this.txtRemotPort.Text);
+          if (cachedSocket == null || cachedSocket.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SC, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RPP));
-          // The LocalPort value is "remote,local", the same layout in TCP client, UDP client and
+          QueryParam cachedPorts = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RPP);
+          // The RPP value is "remote,local", the same layout in TCP client, UDP client and
           // UDP server modes.
-          strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
-          if (qp4 == null || qp4.param != strSetValue)
+          strSetValue = string.Format("{0},{1}", this.txtRemotPort.Text, this.txtSockALocalPort.Text);
+          if (cachedPorts == null || cachedPorts.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RPP, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SL));
+          QueryParam cachedShortLink = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.SL);
           // Index 0 turns keep-alive off; any other index turns it on.
           strSetValue = this.cmbShortLink.SelectedIndex != 0 ? cON : cOFF;
-          if (qp5 == null || qp5.param != strSetValue)
+          if (cachedShortLink == null || cachedShortLink.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SL, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp6 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.AXS));
+          QueryParam cachedShortConnTime = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.AXS);
           strSetValue = this.txtTCshtime.Text;
-          if (qp6 == null || qp6.param != strSetValue)
+          if (cachedShortConnTime == null || cachedShortConnTime.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.AXS, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp7 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RCTIM));
+          QueryParam cachedReconnectTime = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RCTIM);
           strSetValue = this.txtRCTIM.Text;
-          if (qp7 == null || qp7.param != strSetValue)
+          if (cachedReconnectTime == null || cachedReconnectTime.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RCTIM, strSetValue) == orderStatus.Timeout)
               return;
@@ -249,23 +247,23 @@ namespace CAN115
         }
         else if (this.rdbtnTcpServer.Checked)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SC));
-          strSetValue = string.Format("{0},{1},{2}", (object) "TCPS", (object) this.DevIp, (object) this.txtSockALocalPort.Text);
-          if (qp3 == null || qp3.param != strSetValue)
+          QueryParam cachedSocket = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.SC);
+          strSetValue = string.Format("{0},{1},{2}", "TCPS", this.DevIp, this.txtSockALocalPort.Text);
+          if (cachedSocket == null || cachedSocket.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SC, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.MAX));
+          QueryParam cachedMaxClients = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.MAX);
           strSetValue = this.txtTCnumber.Text;
-          if (qp4 == null || qp4.param != strSetValue)
+          if (cachedMaxClients == null || cachedMaxClients.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.MAX, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.KK));
+          QueryParam cachedKickKeep = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.KK);
           strSetValue = this.cmbKickKeep.Text;
-          if (qp5 == null || qp5.param != strSetValue)
+          if (cachedKickKeep == null || cachedKickKeep.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.KK, strSetValue) == orderStatus.Timeout)
               return;
@@ -275,28 +273,28 @@ namespace CAN115
         {
           // UDP index 0 sends "UDPC", any other index sends "MULT", both with the server IP and
           // remote port.
-          strSetValue = this.cmbUDP.SelectedIndex != 0 ? string.Format("{0},{1},{2}", (object) "MULT", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text) : string.Format("{0},{1},{2}", (object) "UDPC", (object) this.txtServerIp.Text, (object) this.txtRemotPort.Text);
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SC));
-          if (qp3 == null || qp3.param != strSetValue)
+          strSetValue = this.cmbUDP.SelectedIndex != 0 ? string.Format("{0},{1},{2}", "MULT", this.txtServerIp.Text, this.txtRemotPort.Text) : string.Format("{0},{1},{2}", "UDPC", this.txtServerIp.Text, this.txtRemotPort.Text);
+          QueryParam cachedSocket = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.SC);
+          if (cachedSocket == null || cachedSocket.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SC, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RPP));
-          strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
-          if (qp4 == null || qp4.param != strSetValue)
+          QueryParam cachedPorts = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RPP);
+          strSetValue = string.Format("{0},{1}", this.txtRemotPort.Text, this.txtSockALocalPort.Text);
+          if (cachedPorts == null || cachedPorts.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RPP, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.FSBS));
-          // With an index other than 0 or 1, the LocalPort string left over from above would be
+          QueryParam cachedReplyToSender = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.FSBS);
+          // With an index other than 0 or 1, the RPP string left over from above would be
           // sent as the replay mode.
           if (this.cmbUdpdatafrom.SelectedIndex == 0)
             strSetValue = cOFF;
           else if (this.cmbUdpdatafrom.SelectedIndex == 1)
             strSetValue = cON;
-          if (qp5 == null || qp5.param != strSetValue)
+          if (cachedReplyToSender == null || cachedReplyToSender.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.FSBS, strSetValue) == orderStatus.Timeout)
               return;
@@ -304,28 +302,28 @@ namespace CAN115
         }
         else
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.SC));
-          strSetValue = string.Format("{0},{1},{2}", (object) "UDPS", (object) this.txtServerIp.Text, (object) this.txtSockALocalPort.Text);
-          if (qp3 == null || qp3.param != strSetValue)
+          QueryParam cachedSocket = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.SC);
+          strSetValue = string.Format("{0},{1},{2}", "UDPS", this.txtServerIp.Text, this.txtSockALocalPort.Text);
+          if (cachedSocket == null || cachedSocket.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.SC, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RPP));
-          strSetValue = string.Format("{0},{1}", (object) this.txtRemotPort.Text, (object) this.txtSockALocalPort.Text);
-          if (qp4 == null || qp4.param != strSetValue)
+          QueryParam cachedPorts = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RPP);
+          strSetValue = string.Format("{0},{1}", this.txtRemotPort.Text, this.txtSockALocalPort.Text);
+          if (cachedPorts == null || cachedPorts.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RPP, strSetValue) == orderStatus.Timeout)
               return;
           }
         }
-        // Index 0 only disables the heartbeat; the other indexes set the type, period and data
-        // without sending HeartEnableSet.
+        // Index 0 only turns the heartbeat off; the other indexes set its type, then its period
+        // and data.
         if (this.cmbHeartbeatEn.SelectedIndex == 0)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RG));
+          QueryParam cachedHeartbeatMode = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RG);
           strSetValue = cOFF;
-          if (qp3 == null || qp3.param != strSetValue)
+          if (cachedHeartbeatMode == null || cachedHeartbeatMode.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RG, strSetValue) == orderStatus.Timeout)
               return;
@@ -333,16 +331,16 @@ namespace CAN115
         }
         else if (this.cmbHeartbeatEn.SelectedIndex == 1)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RG));
+          QueryParam cachedHeartbeatMode = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RG);
           strSetValue = "NET";
-          if (qp3 == null || qp3.param != strSetValue)
+          if (cachedHeartbeatMode == null || cachedHeartbeatMode.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RG, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGT));
+          QueryParam cachedHeartbeatInterval = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RGT);
           strSetValue = this.txtHeartbeatTime.Text;
-          if (qp4 == null || qp4.param != strSetValue)
+          if (cachedHeartbeatInterval == null || cachedHeartbeatInterval.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGT, strSetValue) == orderStatus.Timeout)
               return;
@@ -351,9 +349,9 @@ namespace CAN115
           // type, and the command chosen is what the cache is compared against.
           if (this.cmbHeartbeatDtType.SelectedIndex == 0)
           {
-            QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGD0));
+            QueryParam cachedHeartbeatData = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RGD0);
             strSetValue = this.txtHeartbeatData.Text;
-            if (qp5 == null || qp5.param != strSetValue)
+            if (cachedHeartbeatData == null || cachedHeartbeatData.param != strSetValue)
             {
               if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGD0, strSetValue) == orderStatus.Timeout)
                 return;
@@ -361,9 +359,9 @@ namespace CAN115
           }
           else
           {
-            QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGD1));
+            QueryParam cachedHeartbeatData = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RGD1);
             strSetValue = this.txtHeartbeatData.Text;
-            if (qp5 == null || qp5.param != strSetValue)
+            if (cachedHeartbeatData == null || cachedHeartbeatData.param != strSetValue)
             {
               if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGD1, strSetValue) == orderStatus.Timeout)
                 return;
@@ -372,16 +370,16 @@ namespace CAN115
         }
         else if (this.cmbHeartbeatEn.SelectedIndex == 2)
         {
-          QueryParam qp3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RG));
+          QueryParam cachedHeartbeatMode = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RG);
           strSetValue = "CAN";
-          if (qp3 == null || qp3.param != strSetValue)
+          if (cachedHeartbeatMode == null || cachedHeartbeatMode.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RG, strSetValue) == orderStatus.Timeout)
               return;
           }
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGT));
+          QueryParam cachedHeartbeatInterval = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RGT);
           strSetValue = this.txtHeartbeatCAN.Text;
-          if (qp4 == null || qp4.param != strSetValue)
+          if (cachedHeartbeatInterval == null || cachedHeartbeatInterval.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGT, strSetValue) == orderStatus.Timeout)
               return;
@@ -389,24 +387,24 @@ namespace CAN115
           // Frame flag byte: bit 7 for the frame choice, bit 6 for the type choice, and the low
           // bits for the data length in bytes, taken as half the hex text length. For example,
           // index 1 and type 0 with 8 hex digits gives 0x80 | 4 = 0x84.
-          byte num1 = 0;
+          byte frameFlags = 0;
           if (this.cmbHeartFrame.SelectedIndex == 0)
-            num1 &= (byte) 127;
+            frameFlags &= 127;
           else
-            num1 |= (byte) 128;
+            frameFlags |= 128;
           if (this.cmbHeartFrameType.SelectedIndex == 0)
-            num1 &= (byte) 191;
+            frameFlags &= 191;
           else
-            num1 |= (byte) 64;
+            frameFlags |= 64;
           // Data of 32 or more hex characters would run into bits 4 and up and change the flags,
           // since length/2 is OR-ed in without a mask.
-          byte num2 = (byte) (num1 | this.txtHeartFrameData.Text.Length / 2);
-          QueryParam qp5 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RGD2));
+          byte flagByte = (byte) (frameFlags | this.txtHeartFrameData.Text.Length / 2);
+          QueryParam cachedHeartbeatData = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RGD2);
           // Frame string is 2 flag digits, the ID left-padded to 8 and the data right-padded to
           // 16; for example flag 84, ID "123" and data "AABB" give "8400000123AABB000000000000".
           // Longer inputs are not cut.
-          strSetValue = Convert.ToString(num2, 16).PadLeft(2, '0') + this.txtHeartFrameID.Text.PadLeft(8, '0') + this.txtHeartFrameData.Text.PadRight(16, '0');
-          if (qp5 == null || qp5.param != strSetValue)
+          strSetValue = Convert.ToString(flagByte, 16).PadLeft(2, '0') + this.txtHeartFrameID.Text.PadLeft(8, '0') + this.txtHeartFrameData.Text.PadRight(16, '0');
+          if (cachedHeartbeatData == null || cachedHeartbeatData.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RGD2, strSetValue) == orderStatus.Timeout)
               return;
@@ -418,8 +416,8 @@ namespace CAN115
           strSetValue = "MAC";
         else if (this.cmbRegisterEn.SelectedIndex == 2)
           strSetValue = "USR";
-        QueryParam qp3_2 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RR));
-        if (qp3_2 == null || qp3_2.param != strSetValue)
+        QueryParam cachedRegisterMode = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RR);
+        if (cachedRegisterMode == null || cachedRegisterMode.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RR, strSetValue) == orderStatus.Timeout)
             return;
@@ -434,8 +432,8 @@ namespace CAN115
             strSetValue = "EVERY";
           else if (this.cmbRegisterSend.SelectedIndex == 2)
             strSetValue = "ALL";
-          QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RRT));
-          if (qp4 == null || qp4.param != strSetValue)
+          QueryParam cachedRegisterSend = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RRT);
+          if (cachedRegisterSend == null || cachedRegisterSend.param != strSetValue)
           {
             if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RRT, strSetValue) == orderStatus.Timeout)
               return;
@@ -445,9 +443,9 @@ namespace CAN115
         {
           if (this.cmbRegisterType.SelectedIndex == 0)
           {
-            QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RRD0));
+            QueryParam cachedRegisterData = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RRD0);
             strSetValue = this.txtRegisterDt.Text;
-            if (qp4 == null || qp4.param != strSetValue)
+            if (cachedRegisterData == null || cachedRegisterData.param != strSetValue)
             {
               if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RRD0, strSetValue) == orderStatus.Timeout)
                 return;
@@ -455,9 +453,9 @@ namespace CAN115
           }
           else
           {
-            QueryParam qp4 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RRD1));
+            QueryParam cachedRegisterData = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RRD1);
             strSetValue = this.txtRegisterDt.Text;
-            if (qp4 == null || qp4.param != strSetValue)
+            if (cachedRegisterData == null || cachedRegisterData.param != strSetValue)
             {
               if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RRD1, strSetValue) == orderStatus.Timeout)
                 return;
@@ -471,15 +469,15 @@ namespace CAN115
           strSetValue = "SILENT";
         else if (this.rbLoop.Checked)
           strSetValue = "LOOPBACK";
-        QueryParam qp3_3 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CNM));
-        if (qp3_3 == null || qp3_3.param != strSetValue)
+        QueryParam cachedCanMode = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CNM);
+        if (cachedCanMode == null || cachedCanMode.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CNM, strSetValue) == orderStatus.Timeout)
             return;
         }
-        QueryParam qp8 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.CESF));
-        strSetValue = string.Format("{0},{1}", (object) this.txtPackLenth.Text, (object) this.txtPackTime.Text);
-        if (qp8 == null || qp8.param != strSetValue)
+        QueryParam cachedPacking = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CESF);
+        strSetValue = string.Format("{0},{1}", this.txtPackLenth.Text, this.txtPackTime.Text);
+        if (cachedPacking == null || cachedPacking.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.CESF, strSetValue) == orderStatus.Timeout)
             return;
@@ -488,25 +486,25 @@ namespace CAN115
           strSetValue = cON;
         else if (this.rbN.Checked)
           strSetValue = cOFF;
-        QueryParam qp9 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.ERR));
-        if (qp9 == null || qp9.param != strSetValue)
+        QueryParam cachedTimedReset = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.ERR);
+        if (cachedTimedReset == null || cachedTimedReset.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.ERR, strSetValue) == orderStatus.Timeout)
             return;
         }
-        QueryParam qp10 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.RYT));
+        QueryParam cachedResetInterval = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.RYT);
         strSetValue = this.txtRSTIM.Text;
-        if (qp10 == null || qp10.param != strSetValue)
+        if (cachedResetInterval == null || cachedResetInterval.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP && await this.SendSetParam(Cmd.RYT, strSetValue) == orderStatus.Timeout)
             return;
         }
-        QueryParam qp11 = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == Cmd.KI));
+        QueryParam cachedSearch = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.KI);
         // Search settings are saved to the ini file only after the device confirms them, so the
         // local file matches what the device accepted; a failure other than a timeout leaves the
         // file unchanged and goes on.
-        strSetValue = string.Format("{0},{1}", (object) this.txtsearhport.Text, (object) this.txtKeyWord.Text);
-        if (qp11 == null || qp11.param != strSetValue)
+        strSetValue = string.Format("{0},{1}", this.txtsearhport.Text, this.txtKeyWord.Text);
+        if (cachedSearch == null || cachedSearch.param != strSetValue)
         {
           if (ConnectConfig.Instance.Type == ConnectType.UDP)
           {
@@ -538,14 +536,14 @@ namespace CAN115
     /// </summary>
     private async Task<orderStatus> SendSetParam(Cmd cmd, string strSetValue)
     {
-      byte[] data = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(cmd, strSetValue), TimeSpan.FromSeconds(6.0), 3U);
+      byte[] data = await this.udpSocketDeviceManager.SendWaitRecv(this.oc.NetSet(cmd, strSetValue), TimeSpan.FromSeconds(6), 3);
       NetRcv rcv = this.oc.ParseSetRcvData(data);
       if (rcv.orderStatus == orderStatus.Success)
       {
         // A command with no cache entry is sent but never cached, so it is sent on every call.
-        QueryParam qp = publicFun.lisqueryParams.Find((Predicate<QueryParam>) (tx => tx.cmd == cmd));
-        if (qp != null)
-          qp.param = strSetValue;
+        QueryParam cachedParam = publicFun.lisqueryParams.Find(tx => tx.cmd == cmd);
+        if (cachedParam != null)
+          cachedParam.param = strSetValue;
       }
       else if (rcv.orderStatus == orderStatus.Timeout)
       {
