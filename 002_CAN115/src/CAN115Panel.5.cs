@@ -76,8 +76,7 @@ namespace CAN115
                 var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(sendBytes, TimeSpan.FromSeconds(6), 1u);
                 if(rcvBytes != null)
                 {
-                    string str = Encoding.UTF8.GetString(rcvBytes, 0, rcvBytes.Length);
-                    logger.Trace(str, ContentCore.Events.TraceType.Receive);
+                    logger.Trace(Encoding.UTF8.GetString(rcvBytes, 0, rcvBytes.Length), ContentCore.Events.TraceType.Receive);
                 }
                 else
                 {
@@ -138,7 +137,7 @@ namespace CAN115
             try
             {
                 // The broadcast search runs for at most 2000 ms before the token cancels it.
-                var cts = new System.Threading.CancellationTokenSource(TimeSpan.FromMilliseconds(2000));
+                var cts = new CancellationTokenSource(TimeSpan.FromMilliseconds(2000));
                 LocalPort = IPAndPortHelper.GetFirstAvailablePort(5000);
                 string Keyword = OperateIniFile.ReadInIPara("Search", "Keyword");
                 // The search keyword and port come from the ini file. A missing or non-numeric
@@ -313,25 +312,25 @@ namespace CAN115
                 orderObject order = OrderCmd.lisSendOrders[0];
                 switch(order.orderstatus)
                 {
-                    case ContentCore.Models.orderStatus.Ready:
+                    case orderStatus.Ready:
                         // A new order resets the resend counter before its first write.
                         orderSendNum = 0;
-                        order.orderstatus = ContentCore.Models.orderStatus.Sending;
+                        order.orderstatus = orderStatus.Sending;
                         Thread.Sleep(100);
                         CommandSender.Instance.Write(order.SentText, false);
                         break;
 
-                    case ContentCore.Models.orderStatus.Received:
+                    case orderStatus.Received:
                         OrderCmd.lisSendOrders.Clear();
                         break;
 
-                    case ContentCore.Models.orderStatus.Sending:
+                    case orderStatus.Sending:
                         // The order is resent until orderSendNum reaches SentNum. For example,
                         // with SentNum 3 there is one first write and three resends, and the next
                         // tick marks it Timeout.
                         if (orderSendNum >= order.SentNum)
                         {
-                            order.orderstatus = ContentCore.Models.orderStatus.Timeout;
+                            order.orderstatus = orderStatus.Timeout;
                         }
                         else
                         {
@@ -341,7 +340,7 @@ namespace CAN115
                         }                            
                         break;
 
-                    case ContentCore.Models.orderStatus.Timeout:
+                    case orderStatus.Timeout:
                         OrderCmd.lisSendOrders.Clear();
                         queryFlag = false;
                         setFlag = false;
@@ -409,13 +408,13 @@ namespace CAN115
         }
         #region 界面事件
         //主界面加载
-        private void LG210PanelNew_Load(object sender, EventArgs e)
+        private void CAN115Panel_Load(object sender, EventArgs e)
         {
             UIinit();
             tabConn.SelectedIndex = 0;
         }
 
-        private void txtWakeup_KeyPress(object sender, KeyPressEventArgs e)
+        private void DigitsOnly_KeyPress(object sender, KeyPressEventArgs e)
         {
             // 禁止按键与字符输入
             if (char.IsNumber(e.KeyChar) == true || e.KeyChar == 8)
@@ -431,7 +430,7 @@ namespace CAN115
         private void ChinaNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             //禁止中文输入
-            if ((int)e.KeyChar >= 0x4E00 && (int)e.KeyChar <= 0x9FA5)
+            if (e.KeyChar >= 0x4E00 && e.KeyChar <= 0x9FA5)
             {
                 e.Handled = true;
             }
@@ -527,7 +526,7 @@ namespace CAN115
             }
         }
         //TCP客户端连接远程端口控件验证 
-        private void txtServerPort_Validating(object sender, CancelEventArgs e)
+        private void txtRemotPort_Validating(object sender, CancelEventArgs e)
         {
             try
             {
@@ -538,7 +537,7 @@ namespace CAN115
                 if (i > 65535 || i <= 0)
                 {
                     logger.Trace(String.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~65535", LanguageManager.Instance.getLocaltionStr("SERVER_SET_Remoteport"), "1883"), ContentCore.Events.TraceType.Error);
-                    txtRemotPort.Text = (1883).ToString("0");
+                    txtRemotPort.Text = "1883";
                 }
             }
             catch (SEHException ex)
@@ -548,7 +547,7 @@ namespace CAN115
             catch
             {
                 logger.Trace(String.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~65535", LanguageManager.Instance.getLocaltionStr("SERVER_SET_Remoteport"), "1883"), ContentCore.Events.TraceType.Error);
-                txtRemotPort.Text = (1883).ToString("0");
+                txtRemotPort.Text = "1883";
             }
         }
         //TCP客户端绑定本地端口控件验证 
@@ -562,7 +561,7 @@ namespace CAN115
                 if (i < 1 || i > 65535)
                 {
                     logger.Trace(String.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~65535", LanguageManager.Instance.getLocaltionStr("SERVER_SET_Localport"), "1234"), ContentCore.Events.TraceType.Error);
-                    txtSockALocalPort.Text = (1234).ToString("0");
+                    txtSockALocalPort.Text = "1234";
                 }
             }
             catch (SEHException ex)
@@ -572,7 +571,7 @@ namespace CAN115
             catch
             {
                 logger.Trace(String.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~65535", LanguageManager.Instance.getLocaltionStr("SERVER_SET_Localport"), "1234"), ContentCore.Events.TraceType.Error);
-                txtSockALocalPort.Text = (1234).ToString("0");
+                txtSockALocalPort.Text = "1234";
             }
         }
         //静态IP地址 验证 
@@ -598,7 +597,7 @@ namespace CAN115
             }
         }
         //网关 验证
-        private void txtGateWayAddr_Validating_1(object sender, CancelEventArgs e)
+        private void txtGateWayAddr_Validating(object sender, CancelEventArgs e)
         {
             try
             {
@@ -679,7 +678,7 @@ namespace CAN115
                     if (canid > 2047 | canid < 0)
                     {
                         logger.Trace(String.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CANID"), "0"), ContentCore.Events.TraceType.Error);
-                        txtCANID.Text = (0).ToString();
+                        txtCANID.Text = "0";
 
                     }
                 }
@@ -691,7 +690,7 @@ namespace CAN115
                         if (canid > 536870911 | canid < 0)
                         {
                             logger.Trace(String.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CANID"), "0"), ContentCore.Events.TraceType.Error);
-                            txtCANID.Text = (0).ToString();
+                            txtCANID.Text = "0";
 
                         }
                     }
@@ -704,7 +703,7 @@ namespace CAN115
             catch
             {
                 logger.Trace(String.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), this.cmbFrameType.SelectedIndex == 0 ? "0-7FF" : "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_CANID"), "0"), ContentCore.Events.TraceType.Error);
-                txtCANID.Text = (0).ToString();
+                txtCANID.Text = "0";
             }
 
         }
@@ -795,17 +794,17 @@ namespace CAN115
                 for (int i = dtFrameListInfo.Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow dr = dtFrameListInfo.Rows[i];
-                    bool temp = true;
+                    bool isEmptyRow = true;
 
                     foreach (DataColumn column in dtFrameListInfo.Columns)
                     {
                         if (!string.IsNullOrEmpty(dr[column].ToString()) && !string.IsNullOrEmpty(dr[column].ToString()))
                         {
-                            temp = false;
+                            isEmptyRow = false;
                             break;
                         }
                     }
-                    if (temp)
+                    if (isEmptyRow)
                     {
                         dtFrameListInfo.Rows.RemoveAt(i);
                     }
@@ -831,7 +830,7 @@ namespace CAN115
                     strSetValue = "EDTF," + sID;
                 }
 
-                var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.DelFrame, strSetValue), TimeSpan.FromSeconds(6), 3u);
+                var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(Cmd.DelFrame, strSetValue), TimeSpan.FromSeconds(6), 3u);
                 var rcv = oc.ParseSetRcvData(rcvBytes);
                 if (rcv.orderStatus == orderStatus.Success)
                 {
@@ -861,8 +860,8 @@ namespace CAN115
             // Resets the failure count that the send timer reports at the end of a batch.
             SetErrParamNum = 0;
             udpSocketDeviceManager.InitConnector(IPAddress.Parse(CurrentDev.LocalIP), LocalPort, IPAddress.Parse(CurrentDev.IP), CurrentDev.DevPort);
-            var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(ContentCore.Models.Cmd.CDTS), TimeSpan.FromSeconds(6), 3u);
-            var rcv = oc.ParseQueryRcvData(rcvBytes, ContentCore.Models.Cmd.CDTS);
+            var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetQuery(Cmd.CDTS), TimeSpan.FromSeconds(6), 3u);
+            var rcv = oc.ParseQueryRcvData(rcvBytes, Cmd.CDTS);
             if (rcv.orderStatus == orderStatus.Success)
             {
                 // The table is cleared only after a successful reply. A reply containing "NULL"
@@ -876,7 +875,7 @@ namespace CAN115
                 // splitting on "\r" gives empty items, which are skipped. For example,
                 // "NDTF,123\r\n\r\n" gives "NDTF,123" plus empty items.
                 string[] strIDTypeArr = rcv.paramData.Replace("\n", "").Split('\r');  //注意：一个转换规则后面带空行
-                int num = strIDTypeArr.Count<string>();
+                int num = strIDTypeArr.Count();
                 for (int i = 0; i < num; i++)
                 {
                     if (!string.IsNullOrEmpty(strIDTypeArr[i]))
@@ -941,7 +940,7 @@ namespace CAN115
                 {
                     strSetValue = "EDTF," + sID;
                 }
-                var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.CDTS, strSetValue), TimeSpan.FromSeconds(6), 3u);
+                var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(Cmd.CDTS, strSetValue), TimeSpan.FromSeconds(6), 3u);
                 var rcv = oc.ParseSetRcvData(rcvBytes);
                 if (rcv.orderStatus == orderStatus.Success)
                 {
@@ -992,7 +991,7 @@ namespace CAN115
                     {
                         strSetValue = "EDTF," + sID;
                     }
-                    var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(ContentCore.Models.Cmd.DelFrame, strSetValue), TimeSpan.FromSeconds(6), 3u);
+                    var rcvBytes = await udpSocketDeviceManager.SendWaitRecv(oc.NetSet(Cmd.DelFrame, strSetValue), TimeSpan.FromSeconds(6), 3u);
                     var rcv = oc.ParseSetRcvData(rcvBytes);
                     if (rcv.orderStatus == orderStatus.Success)
                     {

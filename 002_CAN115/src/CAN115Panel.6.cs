@@ -28,7 +28,7 @@ namespace CAN115
 		/// and a warning is logged. Parsed text is written back, so " 07" becomes "7". An
 		/// SEHException leaves the text as typed.
 		/// </summary>
-		private void txtBS1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtBS1_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -53,7 +53,7 @@ namespace CAN115
 		/// <summary>
 		/// Accepts 1..8; anything else, including unparsable text, is reset to 1 with a warning.
 		/// </summary>
-		private void txtBS2_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtBS2_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -79,7 +79,7 @@ namespace CAN115
 		/// Accepts 1..1024; anything else, including unparsable text, is reset to 75 with a
 		/// warning.
 		/// </summary>
-		private void txtBRP_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtBRP_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -109,27 +109,27 @@ namespace CAN115
 			{
 				return;
 			}
-			string text = dtFrameListInfo.Rows[e.RowIndex]["Type"].ToString();
-			string text2 = e.FormattedValue.ToString();
-			if (!string.IsNullOrEmpty(text2))
+			string typeText = dtFrameListInfo.Rows[e.RowIndex]["Type"].ToString();
+			string idText = e.FormattedValue.ToString();
+			if (!string.IsNullOrEmpty(idText))
 			{
-				int num = GridId(text2);
+				int id = GridId(idText);
 				// The type is matched by substring in both Chinese and English, so either UI
 				// language's type text works. Standard IDs are 11-bit (0..0x7FF = 2047); larger
 				// values are reset to "1", in the edit that is then stored.
-				if (text.Contains("标准") | text.Contains("Standard"))
+				if (typeText.Contains("标准") | typeText.Contains("Standard"))
 				{
-					if (num > 2047 || num < 0)
+					if (id > 2047 || id < 0)
 					{
 						logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-7FF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
 						ResetGridId(dgvADDLIST, e);
 					}
 				}
-				else if (text.Contains("扩展") | text.Contains("Extend"))
+				else if (typeText.Contains("扩展") | typeText.Contains("Extend"))
 				{
 					// Extended IDs are 29-bit (0..0x1FFFFFFF = 536870911). A negative value can
 					// appear when the hex has the top bit set, e.g. "FFFFFFFF" parses to -1.
-					if (num > 536870911 || num < 0)
+					if (id > 536870911 || id < 0)
 					{
 						logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "0-1FFFFFFF", LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_RECEIVE_ID"), 1), TraceType.Warning);
 						ResetGridId(dgvADDLIST, e);
@@ -144,12 +144,12 @@ namespace CAN115
 		/// expression is integer division before it reaches the double, so the Floor only formats
 		/// the result. Example: BS1=6, BS2=1, BRP=75 gives 60000 / (8 * 75) = 100.
 		/// </summary>
-		private void txtBS1_Validated(object sender, System.EventArgs e)
+		private void txtBS1_Validated(object sender, EventArgs e)
 		{
-			if (int.TryParse(txtBS1.Text, out int num) && int.TryParse(txtBS2.Text, out int bs2) && int.TryParse(txtBRP.Text, out int brp) && brp != 0)
+			if (int.TryParse(txtBS1.Text, out int bs1) && int.TryParse(txtBS2.Text, out int bs2) && int.TryParse(txtBRP.Text, out int brp) && brp != 0)
 			{
-				double num2 = 60000 / ((1 + num + bs2) * brp);
-				txtCANBaudcustomize.Text = System.Math.Floor(num2).ToString();
+				double baudRate = 60000 / ((1 + bs1 + bs2) * brp);
+				txtCANBaudcustomize.Text = Math.Floor(baudRate).ToString();
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace CAN115
 		/// Index 0 hides both heartbeat panels, 1 shows only the network panel, and 2 shows only
 		/// the CAN panel.
 		/// </summary>
-		private void cmbHeartbeatEn_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cmbHeartbeatEn_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (cmbHeartbeatEn.SelectedIndex == 0)
 			{
@@ -176,7 +176,7 @@ namespace CAN115
 			}
 		}
 
-		private void cmbRegisterEn_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cmbRegisterEn_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// Register send is enabled for any mode except 0. The data and type fields are enabled
 			// only in mode 2.
@@ -190,7 +190,7 @@ namespace CAN115
 		/// EVEN/ODD/MARK/SPACE, any other index offers NONE/EVEN/ODD. The previous selection is
 		/// lost when the items are cleared.
 		/// </summary>
-		private void cmbData_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cmbData_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			cmbCheck.Items.Clear();
 			if (cmbData.SelectedIndex == 0)
@@ -211,7 +211,7 @@ namespace CAN115
 		/// <summary>
 		/// Accepts 1..254; anything else, including unparsable text, is reset to 10.
 		/// </summary>
-		private void txtPackTime_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtPackTime_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -236,7 +236,7 @@ namespace CAN115
 		/// <summary>
 		/// Accepts 1..100; anything else, including unparsable text, is reset to 100.
 		/// </summary>
-		private void txtPackLenth_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtPackLenth_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -261,7 +261,7 @@ namespace CAN115
 		/// <summary>
 		/// Accepts 2..255; anything else, including unparsable text, is reset to 10.
 		/// </summary>
-		private void txtTCshtime_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtTCshtime_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -286,7 +286,7 @@ namespace CAN115
 		/// <summary>
 		/// Accepts 1..4; anything else, including unparsable text, is reset to 2.
 		/// </summary>
-		private void txtTCnumber_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtTCnumber_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -311,7 +311,7 @@ namespace CAN115
 		/// <summary>
 		/// Accepts 1..65535; anything else, including unparsable text, is reset to 30.
 		/// </summary>
-		private void txtHeartbeatTime_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtHeartbeatTime_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -337,7 +337,7 @@ namespace CAN115
 		/// Frame ID is hex. Index 0 (standard) allows 0..0x7FF and index 1 (extended) allows
 		/// 0..0x1FFFFFFF. Out-of-range values, and text that is not hex, reset to "0".
 		/// </summary>
-		private void txtHeartFrameID_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtHeartFrameID_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -389,9 +389,9 @@ namespace CAN115
 						lisDevices.Remove(discoveredDevice);
 						lisDevices.Add(device);
 					}
-					Trace.WriteLine(System.DateTime.Now.ToString());
+					Trace.WriteLine(DateTime.Now.ToString());
 					// The grid is a UI control, so its refresh is marshalled to the UI thread.
-					BeginInvoke(new System.Action(delegate
+					BeginInvoke(new Action(delegate
 					{
 						if (dtDevice.Rows.Count > 0)
 						{
@@ -408,16 +408,16 @@ namespace CAN115
 		/// </summary>
 		private static IPAddress GetSubnetMask(IPAddress localIP)
 		{
-			NetworkInterface networkInterface = System.Linq.Enumerable.FirstOrDefault(NetworkInterface.GetAllNetworkInterfaces(), (NetworkInterface nic) => System.Linq.Enumerable.Any(nic.GetIPProperties().UnicastAddresses, (UnicastIPAddressInformation address) => address.Address.Equals(localIP)));
+			NetworkInterface networkInterface = NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(nic => nic.GetIPProperties().UnicastAddresses.Any(address => address.Address.Equals(localIP)));
 			if (networkInterface != null)
 			{
-				IPAddress iPAddress = System.Linq.Enumerable.FirstOrDefault(networkInterface.GetIPProperties().UnicastAddresses, (UnicastIPAddressInformation x) => x.Address.Equals(localIP))?.IPv4Mask;
-				if (iPAddress != null)
+				IPAddress mask = networkInterface.GetIPProperties().UnicastAddresses.FirstOrDefault(x => x.Address.Equals(localIP))?.IPv4Mask;
+				if (mask != null)
 				{
-					return iPAddress;
+					return mask;
 				}
 			}
-			throw new System.Exception("Subnet Mask Not Found!");
+			throw new Exception("Subnet Mask Not Found!");
 		}
 
 		/// <summary>
@@ -439,25 +439,25 @@ namespace CAN115
 				// The device side is always compared with a fixed /24 mask; the local side uses
 				// its real mask.
 				string netmask = "255.255.255.0";
-				List<IPAddress> list = new List<IPAddress>();
+				List<IPAddress> localAddresses = new List<IPAddress>();
 				IPAddress[] hostAddresses = Dns.GetHostAddresses(Dns.GetHostName());
-				foreach (IPAddress iPAddress in hostAddresses)
+				foreach (IPAddress address in hostAddresses)
 				{
-					if (iPAddress.AddressFamily == AddressFamily.InterNetwork)
+					if (address.AddressFamily == AddressFamily.InterNetwork)
 					{
-						list.Add(iPAddress);
+						localAddresses.Add(address);
 					}
 				}
 				// One flag per local IPv4 address, with 1 meaning the device shares that address's
 				// segment. With no local IPv4 address the array is empty, All() is true, and the
 				// warning is shown.
-				byte[] _array = new byte[list.Count];
-				for (int j = 0; j < list.Count; j++)
+				byte[] sameSegment = new byte[localAddresses.Count];
+				for (int j = 0; j < localAddresses.Count; j++)
 				{
 					try
 					{
-						IPAddress subnetMask = GetSubnetMask(list[j]);
-						string localIp = list[j].ToString();
+						IPAddress subnetMask = GetSubnetMask(localAddresses[j]);
+						string localIp = localAddresses[j].ToString();
 						string subNetMask = subnetMask.ToString();
 						string devName = dgv_devices.Rows[index].Cells["DeviceName"].Value.ToString();
 						string devMac = dgv_devices.Rows[index].Cells["MacAddr"].Value.ToString();
@@ -469,26 +469,26 @@ namespace CAN115
 						}
 						if (publicFun.judgeNetSegment(localIp, subNetMask, devIp, netmask))
 						{
-							_array[j] = 1;
+							sameSegment[j] = 1;
 						}
 						else
 						{
-							_array[j] = 0;
+							sameSegment[j] = 0;
 						}
 					}
-					catch (System.Exception ex2)
+					catch (Exception ex)
 					{
-						MessageBox.Show(ex2.Message);
+						MessageBox.Show(ex.Message);
 					}
 				}
-				if (System.Linq.Enumerable.All(_array, (byte b) => b == 0))
+				if (sameSegment.All(b => b == 0))
 				{
 					MessageBox.Show(LanguageManager.Instance.getLocaltionStr("NetSegment_INFO"));
 				}
 			}
-			catch (System.Exception ex3)
+			catch (Exception ex)
 			{
-				logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("lang_msg_SelectDevErr"), ex3.Message), TraceType.Warning);
+				logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("lang_msg_SelectDevErr"), ex.Message), TraceType.Warning);
 			}
 		}
 
@@ -496,7 +496,7 @@ namespace CAN115
 		/// Shows the stored heartbeat data for the chosen type: key 0 for index 0, key 1 for any
 		/// other index. The box is blank when nothing is stored.
 		/// </summary>
-		private void cmbHeartbeatDtType_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cmbHeartbeatDtType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (cmbHeartbeatDtType.SelectedIndex == 0)
 			{
@@ -522,7 +522,7 @@ namespace CAN115
 		/// <summary>
 		/// Same lookup as for heartbeat data, using the registration dictionary.
 		/// </summary>
-		private void cmbRegisterType_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void cmbRegisterType_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (cmbRegisterType.SelectedIndex == 0)
 			{
@@ -549,7 +549,7 @@ namespace CAN115
 		/// 0 is accepted as a special value outside the 60..65535 range. Other out-of-range or
 		/// unparsable values reset to 3600.
 		/// </summary>
-		private void txtRSTIM_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtRSTIM_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{
@@ -571,14 +571,14 @@ namespace CAN115
 			}
 		}
 
-		private void rdbtnTcpclient_Click(object sender, System.EventArgs e)
+		private void rdbtnTcpclient_Click(object sender, EventArgs e)
 		{
 		}
 
 		/// <summary>
 		/// Accepts ports 1..65535; anything else, including unparsable text, is reset to 48899.
 		/// </summary>
-		private void txtsearhport_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void txtsearhport_Validating(object sender, CancelEventArgs e)
 		{
 			try
 			{

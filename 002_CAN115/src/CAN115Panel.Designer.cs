@@ -43,10 +43,10 @@ namespace CAN115
             this.cmbCANBaud = new System.Windows.Forms.ComboBox();
             this.rbCANBaud = new System.Windows.Forms.RadioButton();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.comboBox6 = new System.Windows.Forms.ComboBox();
-            this.radioButton2 = new System.Windows.Forms.RadioButton();
-            this.comboBox5 = new System.Windows.Forms.ComboBox();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.cmbFDDataRate = new System.Windows.Forms.ComboBox();
+            this.rbFDDataRate = new System.Windows.Forms.RadioButton();
+            this.cmbFDArbitrationRate = new System.Windows.Forms.ComboBox();
+            this.rbFDArbitration = new System.Windows.Forms.RadioButton();
             this.pnlCANBAUD = new System.Windows.Forms.Panel();
             this.lblBRP = new System.Windows.Forms.Label();
             this.txtBRP = new System.Windows.Forms.TextBox();
@@ -54,7 +54,7 @@ namespace CAN115
             this.txtBS2 = new System.Windows.Forms.TextBox();
             this.lblBS1 = new System.Windows.Forms.Label();
             this.txtBS1 = new System.Windows.Forms.TextBox();
-            this.comboBox4 = new System.Windows.Forms.ComboBox();
+            this.cmbFDSpeedUp = new System.Windows.Forms.ComboBox();
             this.label58 = new System.Windows.Forms.Label();
             this.lblCANID = new System.Windows.Forms.Label();
             this.cmbFrameType = new System.Windows.Forms.ComboBox();
@@ -63,9 +63,9 @@ namespace CAN115
             this.rdbtnCAN = new System.Windows.Forms.RadioButton();
             this.lblProtocol = new System.Windows.Forms.Label();
             this.lblFrameType = new System.Windows.Forms.Label();
-            this.lblLoraParams = new System.Windows.Forms.Label();
+            this.lblCANParams = new System.Windows.Forms.Label();
             this.gbSerial = new System.Windows.Forms.GroupBox();
-            this.comboBox2 = new System.Windows.Forms.ComboBox();
+            this.cmbSerialInterface = new System.Windows.Forms.ComboBox();
             this.label51 = new System.Windows.Forms.Label();
             this.lblStop = new System.Windows.Forms.Label();
             this.lblCheck = new System.Windows.Forms.Label();
@@ -397,7 +397,7 @@ namespace CAN115
             this.gbCANParams.Controls.Add(this.pnlOTTA);
             this.gbCANParams.Controls.Add(this.panel2);
             this.gbCANParams.Controls.Add(this.pnlCANBAUD);
-            this.gbCANParams.Controls.Add(this.comboBox4);
+            this.gbCANParams.Controls.Add(this.cmbFDSpeedUp);
             this.gbCANParams.Controls.Add(this.label58);
             this.gbCANParams.Controls.Add(this.lblCANID);
             this.gbCANParams.Controls.Add(this.cmbFrameType);
@@ -406,7 +406,7 @@ namespace CAN115
             this.gbCANParams.Controls.Add(this.rdbtnCAN);
             this.gbCANParams.Controls.Add(this.lblProtocol);
             this.gbCANParams.Controls.Add(this.lblFrameType);
-            this.gbCANParams.Controls.Add(this.lblLoraParams);
+            this.gbCANParams.Controls.Add(this.lblCANParams);
             resources.ApplyResources(this.gbCANParams, "gbCANParams");
             this.gbCANParams.Name = "gbCANParams";
             this.gbCANParams.TabStop = false;
@@ -471,44 +471,44 @@ namespace CAN115
             // 
             // panel2
             // 
-            this.panel2.Controls.Add(this.comboBox6);
-            this.panel2.Controls.Add(this.radioButton2);
-            this.panel2.Controls.Add(this.comboBox5);
-            this.panel2.Controls.Add(this.radioButton1);
+            this.panel2.Controls.Add(this.cmbFDDataRate);
+            this.panel2.Controls.Add(this.rbFDDataRate);
+            this.panel2.Controls.Add(this.cmbFDArbitrationRate);
+            this.panel2.Controls.Add(this.rbFDArbitration);
             resources.ApplyResources(this.panel2, "panel2");
             this.panel2.Name = "panel2";
             // 
-            // comboBox6
+            // cmbFDDataRate
             // 
-            this.comboBox6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox6.FormattingEnabled = true;
-            this.comboBox6.Items.AddRange(new object[] {
-            resources.GetString("comboBox6.Items"),
-            resources.GetString("comboBox6.Items1")});
-            resources.ApplyResources(this.comboBox6, "comboBox6");
-            this.comboBox6.Name = "comboBox6";
+            this.cmbFDDataRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbFDDataRate.FormattingEnabled = true;
+            this.cmbFDDataRate.Items.AddRange(new object[] {
+            resources.GetString("cmbFDDataRate.Items"),
+            resources.GetString("cmbFDDataRate.Items1")});
+            resources.ApplyResources(this.cmbFDDataRate, "cmbFDDataRate");
+            this.cmbFDDataRate.Name = "cmbFDDataRate";
             // 
-            // radioButton2
+            // rbFDDataRate
             // 
-            resources.ApplyResources(this.radioButton2, "radioButton2");
-            this.radioButton2.Name = "radioButton2";
-            this.radioButton2.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.rbFDDataRate, "rbFDDataRate");
+            this.rbFDDataRate.Name = "rbFDDataRate";
+            this.rbFDDataRate.UseVisualStyleBackColor = true;
             // 
-            // comboBox5
+            // cmbFDArbitrationRate
             // 
-            this.comboBox5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox5.FormattingEnabled = true;
-            this.comboBox5.Items.AddRange(new object[] {
-            resources.GetString("comboBox5.Items"),
-            resources.GetString("comboBox5.Items1")});
-            resources.ApplyResources(this.comboBox5, "comboBox5");
-            this.comboBox5.Name = "comboBox5";
+            this.cmbFDArbitrationRate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbFDArbitrationRate.FormattingEnabled = true;
+            this.cmbFDArbitrationRate.Items.AddRange(new object[] {
+            resources.GetString("cmbFDArbitrationRate.Items"),
+            resources.GetString("cmbFDArbitrationRate.Items1")});
+            resources.ApplyResources(this.cmbFDArbitrationRate, "cmbFDArbitrationRate");
+            this.cmbFDArbitrationRate.Name = "cmbFDArbitrationRate";
             // 
-            // radioButton1
+            // rbFDArbitration
             // 
-            resources.ApplyResources(this.radioButton1, "radioButton1");
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.rbFDArbitration, "rbFDArbitration");
+            this.rbFDArbitration.Name = "rbFDArbitration";
+            this.rbFDArbitration.UseVisualStyleBackColor = true;
             // 
             // pnlCANBAUD
             // 
@@ -530,7 +530,7 @@ namespace CAN115
             // 
             resources.ApplyResources(this.txtBRP, "txtBRP");
             this.txtBRP.Name = "txtBRP";
-            this.txtBRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtBRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtBRP.Validating += new System.ComponentModel.CancelEventHandler(this.txtBRP_Validating);
             this.txtBRP.Validated += new System.EventHandler(this.txtBS1_Validated);
             // 
@@ -543,7 +543,7 @@ namespace CAN115
             // 
             resources.ApplyResources(this.txtBS2, "txtBS2");
             this.txtBS2.Name = "txtBS2";
-            this.txtBS2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtBS2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtBS2.Validating += new System.ComponentModel.CancelEventHandler(this.txtBS2_Validating);
             this.txtBS2.Validated += new System.EventHandler(this.txtBS1_Validated);
             // 
@@ -556,19 +556,19 @@ namespace CAN115
             // 
             resources.ApplyResources(this.txtBS1, "txtBS1");
             this.txtBS1.Name = "txtBS1";
-            this.txtBS1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtBS1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtBS1.Validating += new System.ComponentModel.CancelEventHandler(this.txtBS1_Validating);
             this.txtBS1.Validated += new System.EventHandler(this.txtBS1_Validated);
             // 
-            // comboBox4
+            // cmbFDSpeedUp
             // 
-            this.comboBox4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox4.FormattingEnabled = true;
-            this.comboBox4.Items.AddRange(new object[] {
-            resources.GetString("comboBox4.Items"),
-            resources.GetString("comboBox4.Items1")});
-            resources.ApplyResources(this.comboBox4, "comboBox4");
-            this.comboBox4.Name = "comboBox4";
+            this.cmbFDSpeedUp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbFDSpeedUp.FormattingEnabled = true;
+            this.cmbFDSpeedUp.Items.AddRange(new object[] {
+            resources.GetString("cmbFDSpeedUp.Items"),
+            resources.GetString("cmbFDSpeedUp.Items1")});
+            resources.ApplyResources(this.cmbFDSpeedUp, "cmbFDSpeedUp");
+            this.cmbFDSpeedUp.Name = "cmbFDSpeedUp";
             // 
             // label58
             // 
@@ -622,15 +622,15 @@ namespace CAN115
             resources.ApplyResources(this.lblFrameType, "lblFrameType");
             this.lblFrameType.Name = "lblFrameType";
             // 
-            // lblLoraParams
+            // lblCANParams
             // 
-            resources.ApplyResources(this.lblLoraParams, "lblLoraParams");
-            this.lblLoraParams.Name = "lblLoraParams";
+            resources.ApplyResources(this.lblCANParams, "lblCANParams");
+            this.lblCANParams.Name = "lblCANParams";
             // 
             // gbSerial
             // 
             this.gbSerial.BackColor = System.Drawing.SystemColors.MenuBar;
-            this.gbSerial.Controls.Add(this.comboBox2);
+            this.gbSerial.Controls.Add(this.cmbSerialInterface);
             this.gbSerial.Controls.Add(this.label51);
             this.gbSerial.Controls.Add(this.lblStop);
             this.gbSerial.Controls.Add(this.lblCheck);
@@ -645,15 +645,15 @@ namespace CAN115
             this.gbSerial.Name = "gbSerial";
             this.gbSerial.TabStop = false;
             // 
-            // comboBox2
+            // cmbSerialInterface
             // 
-            this.comboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox2.FormattingEnabled = true;
-            this.comboBox2.Items.AddRange(new object[] {
-            resources.GetString("comboBox2.Items"),
-            resources.GetString("comboBox2.Items1")});
-            resources.ApplyResources(this.comboBox2, "comboBox2");
-            this.comboBox2.Name = "comboBox2";
+            this.cmbSerialInterface.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSerialInterface.FormattingEnabled = true;
+            this.cmbSerialInterface.Items.AddRange(new object[] {
+            resources.GetString("cmbSerialInterface.Items"),
+            resources.GetString("cmbSerialInterface.Items1")});
+            resources.ApplyResources(this.cmbSerialInterface, "cmbSerialInterface");
+            this.cmbSerialInterface.Name = "cmbSerialInterface";
             // 
             // label51
             // 
@@ -780,7 +780,7 @@ namespace CAN115
             resources.ApplyResources(this.txtGateWayAddr, "txtGateWayAddr");
             this.txtGateWayAddr.Name = "txtGateWayAddr";
             this.txtGateWayAddr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ChinaNo_KeyPress);
-            this.txtGateWayAddr.Validating += new System.ComponentModel.CancelEventHandler(this.txtGateWayAddr_Validating_1);
+            this.txtGateWayAddr.Validating += new System.ComponentModel.CancelEventHandler(this.txtGateWayAddr_Validating);
             // 
             // label72
             // 
@@ -1122,7 +1122,7 @@ namespace CAN115
             resources.ApplyResources(this.txtRCTIM, "txtRCTIM");
             this.txtRCTIM.Name = "txtRCTIM";
             this.txtRCTIM.ShortcutsEnabled = false;
-            this.txtRCTIM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtRCTIM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             // 
             // lblRCTIM
             // 
@@ -1169,7 +1169,7 @@ namespace CAN115
             resources.ApplyResources(this.txtTCnumber, "txtTCnumber");
             this.txtTCnumber.Name = "txtTCnumber";
             this.txtTCnumber.ShortcutsEnabled = false;
-            this.txtTCnumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtTCnumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtTCnumber.Validating += new System.ComponentModel.CancelEventHandler(this.txtTCnumber_Validating);
             // 
             // lblTCnumber
@@ -1197,7 +1197,7 @@ namespace CAN115
             resources.ApplyResources(this.txtTCshtime, "txtTCshtime");
             this.txtTCshtime.Name = "txtTCshtime";
             this.txtTCshtime.ShortcutsEnabled = false;
-            this.txtTCshtime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtTCshtime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtTCshtime.Validating += new System.ComponentModel.CancelEventHandler(this.txtTCshtime_Validating);
             // 
             // lblTCshtime
@@ -1239,7 +1239,7 @@ namespace CAN115
             resources.ApplyResources(this.txtSockALocalPort, "txtSockALocalPort");
             this.txtSockALocalPort.Name = "txtSockALocalPort";
             this.txtSockALocalPort.ShortcutsEnabled = false;
-            this.txtSockALocalPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtSockALocalPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtSockALocalPort.Validating += new System.ComponentModel.CancelEventHandler(this.txtSockALocalPort_Validating);
             // 
             // txtRemotPort
@@ -1247,8 +1247,8 @@ namespace CAN115
             resources.ApplyResources(this.txtRemotPort, "txtRemotPort");
             this.txtRemotPort.Name = "txtRemotPort";
             this.txtRemotPort.ShortcutsEnabled = false;
-            this.txtRemotPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
-            this.txtRemotPort.Validating += new System.ComponentModel.CancelEventHandler(this.txtServerPort_Validating);
+            this.txtRemotPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
+            this.txtRemotPort.Validating += new System.ComponentModel.CancelEventHandler(this.txtRemotPort_Validating);
             // 
             // lblRemotPort
             // 
@@ -1417,7 +1417,7 @@ namespace CAN115
             resources.ApplyResources(this.txtHeartbeatTime, "txtHeartbeatTime");
             this.txtHeartbeatTime.Name = "txtHeartbeatTime";
             this.txtHeartbeatTime.ShortcutsEnabled = false;
-            this.txtHeartbeatTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtHeartbeatTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtHeartbeatTime.Validating += new System.ComponentModel.CancelEventHandler(this.txtHeartbeatTime_Validating);
             // 
             // cmbHeartbeatDtType
@@ -1607,7 +1607,7 @@ namespace CAN115
             // 
             resources.ApplyResources(this.txtPackLenth, "txtPackLenth");
             this.txtPackLenth.Name = "txtPackLenth";
-            this.txtPackLenth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtPackLenth.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtPackLenth.Validating += new System.ComponentModel.CancelEventHandler(this.txtPackLenth_Validating);
             // 
             // lblPackLenth
@@ -1624,7 +1624,7 @@ namespace CAN115
             // 
             resources.ApplyResources(this.txtPackTime, "txtPackTime");
             this.txtPackTime.Name = "txtPackTime";
-            this.txtPackTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtPackTime.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtPackTime.Validating += new System.ComponentModel.CancelEventHandler(this.txtPackTime_Validating);
             // 
             // lblPackTime
@@ -1685,7 +1685,7 @@ namespace CAN115
             // 
             resources.ApplyResources(this.txtRSTIM, "txtRSTIM");
             this.txtRSTIM.Name = "txtRSTIM";
-            this.txtRSTIM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtRSTIM.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtRSTIM.Validating += new System.ComponentModel.CancelEventHandler(this.txtRSTIM_Validating);
             // 
             // label12
@@ -1814,7 +1814,7 @@ namespace CAN115
             this.Controls.Add(this.tabConn);
             this.Controls.Add(this.dgv_devices);
             this.Name = "CAN115Panel";
-            this.Load += new System.EventHandler(this.LG210PanelNew_Load);
+            this.Load += new System.EventHandler(this.CAN115Panel_Load);
             this.tabConn.ResumeLayout(false);
             this.tbInfoAll.ResumeLayout(false);
             this.tbInfoAll.PerformLayout();
@@ -1922,7 +1922,7 @@ namespace CAN115
         private System.Windows.Forms.TextBox txtBS2;
         private System.Windows.Forms.Label lblBS1;
         private System.Windows.Forms.TextBox txtBS1;
-        private System.Windows.Forms.ComboBox comboBox4;
+        private System.Windows.Forms.ComboBox cmbFDSpeedUp;
         private System.Windows.Forms.Label label58;
         private System.Windows.Forms.Label lblCANID;
         private System.Windows.Forms.ComboBox cmbFrameType;
@@ -1931,7 +1931,7 @@ namespace CAN115
         private System.Windows.Forms.RadioButton rdbtnCAN;
         private System.Windows.Forms.Label lblProtocol;
         private System.Windows.Forms.Label lblFrameType;
-        private System.Windows.Forms.Label lblLoraParams;
+        private System.Windows.Forms.Label lblCANParams;
         private System.Windows.Forms.FlowLayoutPanel fl_SystemSet;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.ComboBox cmbTRDIR;
@@ -1961,7 +1961,7 @@ namespace CAN115
         private System.Windows.Forms.ComboBox cmbCANLT;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label lblFilteringParams;
-        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.ComboBox cmbSerialInterface;
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.TabPage tb_TransforSet;
         private System.Windows.Forms.TabPage tb_ServerSet;
@@ -2061,10 +2061,10 @@ namespace CAN115
         private System.Windows.Forms.ComboBox cmbCANBaud;
         private System.Windows.Forms.RadioButton rbCANBaud;
         private System.Windows.Forms.Panel panel2;
-        private System.Windows.Forms.ComboBox comboBox6;
-        private System.Windows.Forms.RadioButton radioButton2;
-        private System.Windows.Forms.ComboBox comboBox5;
-        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.ComboBox cmbFDDataRate;
+        private System.Windows.Forms.RadioButton rbFDDataRate;
+        private System.Windows.Forms.ComboBox cmbFDArbitrationRate;
+        private System.Windows.Forms.RadioButton rbFDArbitration;
         private System.Windows.Forms.Panel pnlOTTA;
         private System.Windows.Forms.DataGridViewTextBoxColumn deviceIP;
         private System.Windows.Forms.DataGridViewTextBoxColumn DeviceName;

@@ -183,25 +183,25 @@ namespace CAN115
             dtFrameListInfo.Columns.Add("Type", typeof(String));
             dtFrameListInfo.Columns.Add("ID", typeof(String));
 
-            DataGridViewComboBoxColumn col = new DataGridViewComboBoxColumn();
-            col.Items.Add(LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_STANDARD_FRAMES"));
-            col.Items.Add(LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_EXTENDED_FRAMES"));
-            col.HeaderText = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_Type");
+            DataGridViewComboBoxColumn typeColumn = new DataGridViewComboBoxColumn();
+            typeColumn.Items.Add(LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_STANDARD_FRAMES"));
+            typeColumn.Items.Add(LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_EXTENDED_FRAMES"));
+            typeColumn.HeaderText = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_Type");
             // DataPropertyName ties each grid column to a table column of the same name. With
             // AutoGenerateColumns off, only these two columns are shown.
-            col.DataPropertyName = "Type";
-            col.Name = "cType";
-            col.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
-            this.dgvADDLIST.Columns.Add(col);
-            DataGridViewTextBoxColumn coL = new DataGridViewTextBoxColumn();
-            coL.HeaderText = "ID";
-            coL.DataPropertyName = "ID";
-            coL.Name = "cId";
+            typeColumn.DataPropertyName = "Type";
+            typeColumn.Name = "cType";
+            typeColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+            this.dgvADDLIST.Columns.Add(typeColumn);
+            DataGridViewTextBoxColumn idColumn = new DataGridViewTextBoxColumn();
+            idColumn.HeaderText = "ID";
+            idColumn.DataPropertyName = "ID";
+            idColumn.Name = "cId";
             // The ID cell is limited to 8 characters, enough for a 29-bit extended CAN ID written
             // in hex (for example 1FFFFFFF).
-            coL.MaxInputLength = 8;
-            coL.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
-            this.dgvADDLIST.Columns.Add(coL);
+            idColumn.MaxInputLength = 8;
+            idColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+            this.dgvADDLIST.Columns.Add(idColumn);
             this.dgvADDLIST.AutoGenerateColumns = false;
             this.dgvADDLIST.DataSource = dtFrameListInfo;
             // Mono's DataGridView loses or mixes bound rows changed while a cell edits itself on entry.
