@@ -81,7 +81,7 @@ namespace CAN316
             this.rbCANBaudcustomize = new System.Windows.Forms.RadioButton();
             this.cmbCANBaud = new System.Windows.Forms.ComboBox();
             this.rbCANBaud = new System.Windows.Forms.RadioButton();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnCalculator = new System.Windows.Forms.Button();
             this.cmbCANFDSpeed = new System.Windows.Forms.ComboBox();
             this.lblCANFDSpeed = new System.Windows.Forms.Label();
             this.lblCANID = new System.Windows.Forms.Label();
@@ -91,7 +91,7 @@ namespace CAN316
             this.rdbtnCAN = new System.Windows.Forms.RadioButton();
             this.lblProtocol = new System.Windows.Forms.Label();
             this.lblFrameType = new System.Windows.Forms.Label();
-            this.lblLoraParams = new System.Windows.Forms.Label();
+            this.lblCANParams = new System.Windows.Forms.Label();
             this.gbSerial = new System.Windows.Forms.GroupBox();
             this.cmbUARTRS = new System.Windows.Forms.ComboBox();
             this.label51 = new System.Windows.Forms.Label();
@@ -387,7 +387,7 @@ namespace CAN316
             this.gbCANParams.Controls.Add(this.pnlCANFD);
             this.gbCANParams.Controls.Add(this.pnlCANBAUD);
             this.gbCANParams.Controls.Add(this.pnlCAN);
-            this.gbCANParams.Controls.Add(this.button1);
+            this.gbCANParams.Controls.Add(this.btnCalculator);
             this.gbCANParams.Controls.Add(this.cmbCANFDSpeed);
             this.gbCANParams.Controls.Add(this.lblCANFDSpeed);
             this.gbCANParams.Controls.Add(this.lblCANID);
@@ -397,7 +397,7 @@ namespace CAN316
             this.gbCANParams.Controls.Add(this.rdbtnCAN);
             this.gbCANParams.Controls.Add(this.lblProtocol);
             this.gbCANParams.Controls.Add(this.lblFrameType);
-            this.gbCANParams.Controls.Add(this.lblLoraParams);
+            this.gbCANParams.Controls.Add(this.lblCANParams);
             resources.ApplyResources(this.gbCANParams, "gbCANParams");
             this.gbCANParams.Name = "gbCANParams";
             this.gbCANParams.TabStop = false;
@@ -787,12 +787,12 @@ namespace CAN316
             this.rbCANBaud.UseVisualStyleBackColor = true;
             this.rbCANBaud.CheckedChanged += new System.EventHandler(this.rbCANBaud_CheckedChanged);
             // 
-            // button1
+            // btnCalculator
             // 
-            resources.ApplyResources(this.button1, "button1");
-            this.button1.Name = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            resources.ApplyResources(this.btnCalculator, "btnCalculator");
+            this.btnCalculator.Name = "btnCalculator";
+            this.btnCalculator.UseVisualStyleBackColor = true;
+            this.btnCalculator.Click += new System.EventHandler(this.btnCalculator_Click);
             // 
             // cmbCANFDSpeed
             // 
@@ -856,10 +856,10 @@ namespace CAN316
             resources.ApplyResources(this.lblFrameType, "lblFrameType");
             this.lblFrameType.Name = "lblFrameType";
             // 
-            // lblLoraParams
+            // lblCANParams
             // 
-            resources.ApplyResources(this.lblLoraParams, "lblLoraParams");
-            this.lblLoraParams.Name = "lblLoraParams";
+            resources.ApplyResources(this.lblCANParams, "lblCANParams");
+            this.lblCANParams.Name = "lblCANParams";
             // 
             // gbSerial
             // 
@@ -988,7 +988,7 @@ namespace CAN316
             resources.ApplyResources(this.txtGateWayAddr, "txtGateWayAddr");
             this.txtGateWayAddr.Name = "txtGateWayAddr";
             this.txtGateWayAddr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ChinaNo_KeyPress);
-            this.txtGateWayAddr.Validating += new System.ComponentModel.CancelEventHandler(this.txtGateWayAddr_Validating_1);
+            this.txtGateWayAddr.Validating += new System.ComponentModel.CancelEventHandler(this.txtGateWayAddr_Validating);
             // 
             // label72
             // 
@@ -1425,7 +1425,7 @@ namespace CAN316
             resources.ApplyResources(this.txtSockALocalPort, "txtSockALocalPort");
             this.txtSockALocalPort.Name = "txtSockALocalPort";
             this.txtSockALocalPort.ShortcutsEnabled = false;
-            this.txtSockALocalPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtSockALocalPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtSockALocalPort.Validating += new System.ComponentModel.CancelEventHandler(this.txtSockALocalPort_Validating);
             // 
             // label59
@@ -1438,7 +1438,7 @@ namespace CAN316
             resources.ApplyResources(this.txtSockbHeartCycle, "txtSockbHeartCycle");
             this.txtSockbHeartCycle.Name = "txtSockbHeartCycle";
             this.txtSockbHeartCycle.ShortcutsEnabled = false;
-            this.txtSockbHeartCycle.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtSockbHeartCycle.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtSockbHeartCycle.Validating += new System.ComponentModel.CancelEventHandler(this.txtSockbHeartCycle_Validating);
             // 
             // lblSockbHeartCycle
@@ -1473,7 +1473,7 @@ namespace CAN316
             resources.ApplyResources(this.txtSockaHeartCycle, "txtSockaHeartCycle");
             this.txtSockaHeartCycle.Name = "txtSockaHeartCycle";
             this.txtSockaHeartCycle.ShortcutsEnabled = false;
-            this.txtSockaHeartCycle.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtSockaHeartCycle.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtSockaHeartCycle.Validating += new System.ComponentModel.CancelEventHandler(this.txtSockaHeartCycle_Validating);
             // 
             // lblSockAHeartCycle
@@ -1498,7 +1498,7 @@ namespace CAN316
             resources.ApplyResources(this.txtSockBNoDataReConnectTimeout, "txtSockBNoDataReConnectTimeout");
             this.txtSockBNoDataReConnectTimeout.Name = "txtSockBNoDataReConnectTimeout";
             this.txtSockBNoDataReConnectTimeout.ShortcutsEnabled = false;
-            this.txtSockBNoDataReConnectTimeout.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtSockBNoDataReConnectTimeout.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtSockBNoDataReConnectTimeout.Validating += new System.ComponentModel.CancelEventHandler(this.txtSockBNoDataReConnectTimeout_Validating);
             // 
             // label15
@@ -1553,7 +1553,7 @@ namespace CAN316
             resources.ApplyResources(this.txtSockBServerPort, "txtSockBServerPort");
             this.txtSockBServerPort.Name = "txtSockBServerPort";
             this.txtSockBServerPort.ShortcutsEnabled = false;
-            this.txtSockBServerPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtSockBServerPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtSockBServerPort.Validating += new System.ComponentModel.CancelEventHandler(this.txtSockBServerPort_Validating);
             // 
             // label21
@@ -1619,7 +1619,7 @@ namespace CAN316
             resources.ApplyResources(this.txtNoDataReConnectTimeout, "txtNoDataReConnectTimeout");
             this.txtNoDataReConnectTimeout.Name = "txtNoDataReConnectTimeout";
             this.txtNoDataReConnectTimeout.ShortcutsEnabled = false;
-            this.txtNoDataReConnectTimeout.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtNoDataReConnectTimeout.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtNoDataReConnectTimeout.Validating += new System.ComponentModel.CancelEventHandler(this.txtNoDataReConnectTimeout_Validating);
             // 
             // label12
@@ -1674,7 +1674,7 @@ namespace CAN316
             resources.ApplyResources(this.txtServerPort, "txtServerPort");
             this.txtServerPort.Name = "txtServerPort";
             this.txtServerPort.ShortcutsEnabled = false;
-            this.txtServerPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWakeup_KeyPress);
+            this.txtServerPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DigitsOnly_KeyPress);
             this.txtServerPort.Validating += new System.ComponentModel.CancelEventHandler(this.txtServerPort_Validating);
             // 
             // lblServerPort
@@ -1768,7 +1768,7 @@ namespace CAN316
             this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Controls.Add(this.tabConn);
             this.Name = "CAN316Panel";
-            this.Load += new System.EventHandler(this.LG210PanelNew_Load);
+            this.Load += new System.EventHandler(this.CAN316Panel_Load);
             this.tabConn.ResumeLayout(false);
             this.tbInfoAll.ResumeLayout(false);
             this.tbInfoAll.PerformLayout();
@@ -1841,7 +1841,7 @@ namespace CAN316
         private System.Windows.Forms.GroupBox gbSerial;
         private System.Windows.Forms.GroupBox gbNet;
         private System.Windows.Forms.GroupBox groupBox4;
-        private System.Windows.Forms.Label lblLoraParams;
+        private System.Windows.Forms.Label lblCANParams;
         private System.Windows.Forms.Label lblFrameType;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.ComboBox cmbBaudRate;
@@ -2014,7 +2014,7 @@ namespace CAN316
         private System.Windows.Forms.Label lblBS1Z;
         private System.Windows.Forms.TextBox txtBS1Z;
         private System.Windows.Forms.TextBox txtRadomBaud;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnCalculator;
         private System.Windows.Forms.Label label25;
     }
 }

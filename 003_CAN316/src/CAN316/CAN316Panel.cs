@@ -73,7 +73,7 @@ namespace CAN316
             InitializeComponent();
         }
 
-        #region Fade-out-and-fade-in
+        #region Flicker-free painting
         protected override CreateParams CreateParams
         {
             get
@@ -355,47 +355,47 @@ namespace CAN316
             }
             else
             {
-                string forDataBaud = "1";
+                string fdFlag = "1";
                 if (cmbCANFDSpeed.SelectedIndex == 0)
                 {
                     // CANFDCR format is "1,<speed index>[,<data baud>]". Speed index 0 sends no
                     // data baud, so for example it produces "1,0".
-                    str = $"{forDataBaud},{cmbCANFDSpeed.SelectedIndex}";
+                    str = $"{fdFlag},{cmbCANFDSpeed.SelectedIndex}";
                 }
                 else
                 {
-                    string forDataBaud1;
+                    string dataBaud;
                     if (rbCANFDBaud.Checked)
                     {
-                        forDataBaud1 = cmbDataBaud.Text.Replace("K", "");
-                        str = $"{forDataBaud},{cmbCANFDSpeed.SelectedIndex},{forDataBaud1}";
+                        dataBaud = cmbDataBaud.Text.Replace("K", "");
+                        str = $"{fdFlag},{cmbCANFDSpeed.SelectedIndex},{dataBaud}";
                     }
                     else
                     {
-                        forDataBaud1 = "custom" + "(" + txtRandomData.Text + ")";
-                        str = $"{forDataBaud},{cmbCANFDSpeed.SelectedIndex},{forDataBaud1}";
+                        dataBaud = "custom" + "(" + txtRandomData.Text + ")";
+                        str = $"{fdFlag},{cmbCANFDSpeed.SelectedIndex},{dataBaud}";
                     }
                 }
                 this.oc.AddSave(Cmd.CANFDCR, str);
                 if (rbCANFDBaud.Checked)
                 {
                     queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.CANFDBR);
-                    string quicklyBaud;
+                    string nominalBaud;
                     if (rbCANFDBaud.Checked)
                     {
-                        quicklyBaud = cmbZHBaud.Text.Replace("K", "");
+                        nominalBaud = cmbZHBaud.Text.Replace("K", "");
                     }
                     else
                     {
-                        quicklyBaud = "custom" + "(" + txtBS1Z.Text + ")";
+                        nominalBaud = "custom" + "(" + txtBS1Z.Text + ")";
                     }
                     if (cmbFrameType.SelectedIndex == 0)
                     {
-                        str = $"{quicklyBaud},{txtCANID.Text},{"NDTF"}";
+                        str = $"{nominalBaud},{txtCANID.Text},{"NDTF"}";
                     }
                     else if (cmbFrameType.SelectedIndex == 1)
                     {
-                        str = $"{quicklyBaud},{txtCANID.Text},{"EDTF"}";
+                        str = $"{nominalBaud},{txtCANID.Text},{"EDTF"}";
                     }
 
                     if (queryParam == null || queryParam.param != str)
@@ -520,25 +520,25 @@ namespace CAN316
             if (cmbTMODE.SelectedIndex == 0 || cmbTMODE.SelectedIndex == 4)
             {
                 queryParam = publicFun.lisqueryParams.Find(tx => tx.cmd == Cmd.TMODEPMH);
-                string fm;
-                string uh;
+                string addIdFlag;
+                string addInfoFlag;
                 if (this.cbMSGID.Checked)
                 {
-                    fm = "1";
+                    addIdFlag = "1";
                 }
                 else
                 {
-                    fm = "0";
+                    addIdFlag = "0";
                 }
                 if (this.cbMSG.Checked)
                 {
-                    uh = "1";
+                    addInfoFlag = "1";
                 }
                 else
                 {
-                    uh = "0";
+                    addInfoFlag = "0";
                 }
-                str = $"{fm},{uh}";
+                str = $"{addIdFlag},{addInfoFlag}";
                 if (queryParam == null || queryParam.param != str)
                 {
                     if (ConnectConfig.Instance.Type == ContentCore.Models.ConnectType.SerialPort)
@@ -727,17 +727,17 @@ namespace CAN316
                     sendCmd = publicFun.ConvertHexToString(sendCmd);
                 }
 
-                string Msg = "SETPARA";
+                string msgType = "SETPARA";
                 // A command containing "?" is treated as a read request, and anything else as a
                 // write.
                 if (sendCmd.Contains("?"))
                 {
-                    Msg = "GETPARA";
+                    msgType = "GETPARA";
                 }
 
                 ContentCore.Models.CommonCmd commonCmd = new ContentCore.Models.CommonCmd();
                 commonCmd.Ver = "1.0";
-                commonCmd.Msg = Msg;
+                commonCmd.Msg = msgType;
                 commonCmd.ParamType = "AT";
                 commonCmd.Cmd = sendCmd;
                 commonCmd.User = "admin";
@@ -749,10 +749,9 @@ namespace CAN316
 
                 byte[] sendBytes = Encoding.UTF8.GetBytes(sendCmd);
 
-                byte[] npRcv = (await this.udpSocketDeviceManager.SendWaitRecv(sendBytes, TimeSpan.FromSeconds(6), 1));
+                byte[] replyBytes = await this.udpSocketDeviceManager.SendWaitRecv(sendBytes, TimeSpan.FromSeconds(6), 1);
 
-                string tempRcv = Encoding.UTF8.GetString(npRcv, 0, npRcv.Length);
-                logger.Trace(tempRcv, TraceType.Receive);
+                logger.Trace(Encoding.UTF8.GetString(replyBytes, 0, replyBytes.Length), TraceType.Receive);
             }
         }
 
@@ -767,11 +766,6 @@ namespace CAN316
                 return;
             }
             obj = publicFun.ConvertHexToString(obj); //  串口返回为Hex，统一不进行换行符处理
-            if (OrderCmd.lisSendOrders.Count > 0)
-            {
-                _ = OrderCmd.lisSendOrders[0];
-            }
-
             // While a write batch is running, each "ERR" reply is counted. The timer tick reports
             // failure at the end of the batch if the count is above zero.
             if (obj.Contains("ERR"))
@@ -838,8 +832,7 @@ namespace CAN316
 
             // 参数读取的通用解析
             orderObject queryOrder = OrderCmd.lisSendOrders[0];
-            orderType fLg210OrderType = queryOrder.ordertype;
-            switch (fLg210OrderType)
+            switch (queryOrder.ordertype)
             {
                 case orderType.Query:            //读取
 
@@ -989,12 +982,12 @@ namespace CAN316
                                             break;
                                         case Cmd.CANFDCR:              //AT+CANFDCR
                                             // Reply form: "<fd flag>,<speed flag>[,<data baud>]".
-                                            // The guard only checks for two fields, yet sendAr1[2]
+                                            // The guard only checks for two fields, yet canfdcrFields[2]
                                             // is read below, so a two-field reply throws here.
-                                            string[] sendAr1 = tempStr.Split(new char[] { ',' });   //解析
-                                            if(sendAr1.Count()>1)
+                                            string[] canfdcrFields = tempStr.Split(new char[] { ',' });   //解析
+                                            if(canfdcrFields.Count()>1)
                                             {
-                                                if (sendAr1[0] == "0")
+                                                if (canfdcrFields[0] == "0")
                                                 {
                                                     rdbtnCAN.Checked = true;
                                                     ckbDataBaud.Checked = false;
@@ -1013,7 +1006,7 @@ namespace CAN316
                                                     }
                                                 }
 
-                                                if (sendAr1[1] == "0")
+                                                if (canfdcrFields[1] == "0")
                                                 {
                                                     cmbCANFDSpeed.SelectedIndex = 0;
                                                 }
@@ -1022,21 +1015,21 @@ namespace CAN316
                                                     cmbCANFDSpeed.SelectedIndex = 1;
                                                 }
 
-                                                if (sendAr1.Count() > 2 && sendAr1[2].Contains("custom"))
+                                                if (canfdcrFields.Count() > 2 && canfdcrFields[2].Contains("custom"))
                                                 {
                                                     rbCANFDRandomBaud.Checked = true;
                                                     ckbRandomData.Checked = true;
-                                                    Match matches = Regex.Match(sendAr1[2], @"\((.*?)\)");
+                                                    Match matches = Regex.Match(canfdcrFields[2], @"\((.*?)\)");
                                                     if (matches.Success)
                                                     {
                                                         this.txtRandomData.Text = matches.Groups[1].Value;
                                                     }
                                                 }
-                                                else if (sendAr1.Count() > 2)
+                                                else if (canfdcrFields.Count() > 2)
                                                 {
                                                     rbCANFDBaud.Checked = true;
                                                     ckbDataBaud.Checked = true;
-                                                    this.cmbDataBaud.SelectedIndex = this.cmbDataBaud.FindString(sendAr1[2]);
+                                                    this.cmbDataBaud.SelectedIndex = this.cmbDataBaud.FindString(canfdcrFields[2]);
                                                 }
                                                
                                             }                                                                                
@@ -1067,12 +1060,12 @@ namespace CAN316
                                             // baud, data bits, stop bits, parity, interface type.
                                             // Parity is trimmed because it may carry trailing
                                             // whitespace from the reply.
-                                            string[] sendAr = tempStr.Split(new char[] { ',' });   //解析
-                                            this.cmbBaudRate.SelectedIndex = this.cmbBaudRate.FindString(sendAr[0]);
-                                            this.cmbData.SelectedIndex = this.cmbData.FindString(sendAr[1]);
-                                            this.cmbStop.SelectedIndex = this.cmbStop.FindString(sendAr[2]);
-                                            this.cmbCheck.SelectedIndex = this.cmbCheck.FindString(sendAr[3].Trim());
-                                            this.cmbUARTRS.SelectedIndex = this.cmbUARTRS.FindString(sendAr[4]);
+                                            string[] uartmrFields = tempStr.Split(new char[] { ',' });   //解析
+                                            this.cmbBaudRate.SelectedIndex = this.cmbBaudRate.FindString(uartmrFields[0]);
+                                            this.cmbData.SelectedIndex = this.cmbData.FindString(uartmrFields[1]);
+                                            this.cmbStop.SelectedIndex = this.cmbStop.FindString(uartmrFields[2]);
+                                            this.cmbCheck.SelectedIndex = this.cmbCheck.FindString(uartmrFields[3].Trim());
+                                            this.cmbUARTRS.SelectedIndex = this.cmbUARTRS.FindString(uartmrFields[4]);
                                             break;
                                         case Cmd.TRDIR:              //AT+TRDIR
                                             // "UART-CAN" is tested before "CAN-UART". Both strings
@@ -1172,17 +1165,17 @@ namespace CAN316
                                                 // Dropping "\n" and splitting on "\r" turns
                                                 // "NDTF,1\r\nEDTF,2" into two entries, with empty
                                                 // pieces skipped.
-                                                string[] sendfmArrary = tempStr.Replace("\n", "").Split(new char[] { '\r' });
-                                                int fmNum = sendfmArrary.Count();
-                                                for (int i = 0; i < fmNum; i++)
+                                                string[] filterEntries = tempStr.Replace("\n", "").Split(new char[] { '\r' });
+                                                int entryCount = filterEntries.Count();
+                                                for (int i = 0; i < entryCount; i++)
                                                 {
-                                                    if (!string.IsNullOrEmpty(sendfmArrary[i]))
+                                                    if (!string.IsNullOrEmpty(filterEntries[i]))
                                                     {
-                                                        string[] sendfmListArrary = sendfmArrary[i].Split(new char[] { ',' });
+                                                        string[] entryFields = filterEntries[i].Split(new char[] { ',' });
                                                         string fmType;
                                                         // Any type other than "NDTF" is shown as an extended
                                                         // frame.
-                                                        if (sendfmListArrary[0] == "NDTF")
+                                                        if (entryFields[0] == "NDTF")
                                                         {
                                                             fmType = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_STANDARD_FRAMES");
                                                         }
@@ -1190,7 +1183,7 @@ namespace CAN316
                                                         {
                                                             fmType = LanguageManager.Instance.getLocaltionStr("CONVERSION_SET_EXTENDED_FRAMES");
                                                         }
-                                                        dtFrameListInfo.Rows.Add(fmType, sendfmListArrary[1]);
+                                                        dtFrameListInfo.Rows.Add(fmType, entryFields[1]);
                                                     }
                                                 }
                                                 RefreshDataTable();
@@ -1534,11 +1527,11 @@ namespace CAN316
         /// </summary>
         public void AddPage(string strName)
         {
-            TabPage tabPage1 = (TabPage)htPages[strName];
+            TabPage page = (TabPage)htPages[strName];
             htPages.Remove(strName);
-            if (tabPage1 != null)
+            if (page != null)
             {
-                this.tabConn.TabPages.Add(tabPage1);
+                this.tabConn.TabPages.Add(page);
             }
         }
 
@@ -1548,24 +1541,24 @@ namespace CAN316
         /// </summary>
         public void DeletePage(string strName)
         {
-            foreach (TabPage tabPage1 in tabConn.TabPages)         //删除“网络设置”页
+            foreach (TabPage page in tabConn.TabPages)         //删除“网络设置”页
             {
-                if (tabPage1.Name == strName)
+                if (page.Name == strName)
                 {
-                    tabConn.TabPages.Remove(tabPage1);
-                    htPages.Add(strName, tabPage1);     //用字典进行存储
+                    tabConn.TabPages.Remove(page);
+                    htPages.Add(strName, page);     //用字典进行存储
                     return;
                 }
             }
         }
 
-        private void LG210PanelNew_Load(object sender, EventArgs e)          //载入页面
+        private void CAN316Panel_Load(object sender, EventArgs e)          //载入页面
         {
             UIinit();
             tabConn.SelectedIndex = 0;
         }
 
-        private void txtWakeup_KeyPress(object sender, KeyPressEventArgs e)
+        private void DigitsOnly_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)8)   // KeyChar的(char)8表示退格符  
             {
@@ -2021,7 +2014,7 @@ namespace CAN316
             }
         }
 
-        private void txtGateWayAddr_Validating_1(object sender, System.ComponentModel.CancelEventArgs e)
+        private void txtGateWayAddr_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             try
             {
@@ -2105,12 +2098,12 @@ namespace CAN316
                 this.pnlCANBAUD.Visible = true;
                 if (!string.IsNullOrEmpty(txtBS1.Text) && !string.IsNullOrEmpty(txtBS2.Text) && !string.IsNullOrEmpty(txtBRP.Text))
                 {
-                    int sj1 = int.Parse(txtBS1.Text);
-                    int sj2 = int.Parse(txtBS2.Text);
-                    int bcf = int.Parse(txtBRP.Text);
-                    double jby = 60000 / ((2 + sj1 + sj2 + 1) * (bcf + 1));
-                    Math.Floor(jby);
-                    this.txtCANBaudcustomize.Text = Math.Floor(jby).ToString();
+                    int bs1 = int.Parse(txtBS1.Text);
+                    int bs2 = int.Parse(txtBS2.Text);
+                    int brp = int.Parse(txtBRP.Text);
+                    double rate = 60000 / ((2 + bs1 + bs2 + 1) * (brp + 1));
+                    Math.Floor(rate);
+                    this.txtCANBaudcustomize.Text = Math.Floor(rate).ToString();
                 }
             }
         }
@@ -2237,9 +2230,9 @@ namespace CAN316
         /// </summary>
         private void btnClear_Click(object sender, EventArgs e)
         {
-            DataView dv1 = new DataView(this.dtFrameListInfo);
+            DataView view = new DataView(this.dtFrameListInfo);
             //指定不重複的欄位
-            this.dtFrameListInfo = dv1.ToTable(true, "Type", "ID");
+            this.dtFrameListInfo = view.ToTable(true, "Type", "ID");
             RefreshDataTable();
             if (dtFrameListInfo.Rows.Count > 0)         // 清理列表中空行，避免误判
             {
@@ -2342,9 +2335,9 @@ namespace CAN316
         /// </summary>
         private void btnSet_Click(object sender, EventArgs e)
         {
-            DataView dv1 = new DataView(this.dtFrameListInfo);
+            DataView view = new DataView(this.dtFrameListInfo);
             //指定不重複的欄位
-            this.dtFrameListInfo = dv1.ToTable(true, "Type", "ID");
+            this.dtFrameListInfo = view.ToTable(true, "Type", "ID");
             RefreshDataTable();
             for (int i = 0; i < dtFrameListInfo.Rows.Count; i++)          // 将列表写入配置
             {
@@ -2430,9 +2423,9 @@ namespace CAN316
         {
             try
             {
-                int SJDJ = int.Parse(this.txtBS1.Text);
-                this.txtBS1.Text = SJDJ.ToString();
-                if (SJDJ > 16 || SJDJ < 1)
+                int number = int.Parse(this.txtBS1.Text);
+                this.txtBS1.Text = number.ToString();
+                if (number > 16 || number < 1)
                 {
                     logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~16", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_BS"), "6"), TraceType.Warning);
                     this.txtBS1.Text = 6.ToString();
@@ -2452,9 +2445,9 @@ namespace CAN316
         {
             try
             {
-                int SJDJ = int.Parse(this.txtBS2.Text);
-                this.txtBS2.Text = SJDJ.ToString();
-                if (SJDJ > 8 || SJDJ < 1)
+                int number = int.Parse(this.txtBS2.Text);
+                this.txtBS2.Text = number.ToString();
+                if (number > 8 || number < 1)
                 {
                     logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~8", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_BS"), "1"), TraceType.Warning);
                     this.txtBS2.Text = 1.ToString();
@@ -2474,9 +2467,9 @@ namespace CAN316
         {
             try
             {
-                int SJDJ = int.Parse(this.txtBRP.Text);
-                this.txtBRP.Text = SJDJ.ToString();
-                if (SJDJ > 1024 || SJDJ < 1)
+                int number = int.Parse(this.txtBRP.Text);
+                this.txtBRP.Text = number.ToString();
+                if (number > 1024 || number < 1)
                 {
                     logger.Trace(string.Format(LanguageManager.Instance.getLocaltionStr("MSG_InputRange"), "1~1024", LanguageManager.Instance.getLocaltionStr("INTERFACE_SET_BS"), "75"), TraceType.Warning);
                     this.txtBRP.Text = 75.ToString();
@@ -2535,12 +2528,12 @@ namespace CAN316
         {
             if (!string.IsNullOrEmpty(txtBS1.Text) && !string.IsNullOrEmpty(txtBS2.Text) && !string.IsNullOrEmpty(txtBRP.Text))
             {
-                int sj1 = int.Parse(txtBS1.Text);
-                int sj2 = int.Parse(txtBS2.Text);
-                int bcf = int.Parse(txtBRP.Text);
-                double jby = 60000 / ((sj1 + 2 + sj2 + 1) * (bcf + 1));
-                Math.Floor(jby);
-                this.txtCANBaudcustomize.Text = Math.Floor(jby).ToString();
+                int bs1 = int.Parse(txtBS1.Text);
+                int bs2 = int.Parse(txtBS2.Text);
+                int brp = int.Parse(txtBRP.Text);
+                double rate = 60000 / ((bs1 + 2 + bs2 + 1) * (brp + 1));
+                Math.Floor(rate);
+                this.txtCANBaudcustomize.Text = Math.Floor(rate).ToString();
             }
         }
 
@@ -2579,17 +2572,17 @@ namespace CAN316
         {
             if (!string.IsNullOrEmpty(txtBS1D.Text) && !string.IsNullOrEmpty(txtBS2D.Text) && !string.IsNullOrEmpty(txtBRPD.Text))
             {
-                double sj1d = double.Parse(txtBS1D.Text);
-                double sj2d = double.Parse(txtBS2D.Text);
-                double bcfd = double.Parse(txtBRPD.Text);
-                double jbyd = 60000.0 / ((sj1d + 2 + sj2d + 1) * (bcfd + 1));
-                Math.Floor(jbyd);
-                this.txtRandomData.Text = Math.Floor(jbyd).ToString();
+                double dataBs1 = double.Parse(txtBS1D.Text);
+                double dataBs2 = double.Parse(txtBS2D.Text);
+                double dataBrp = double.Parse(txtBRPD.Text);
+                double dataRate = 60000.0 / ((dataBs1 + 2 + dataBs2 + 1) * (dataBrp + 1));
+                Math.Floor(dataRate);
+                this.txtRandomData.Text = Math.Floor(dataRate).ToString();
 
                 
-                double sjddsd = (sj1d + 2) / (sj1d + 2 + (sj2d + 1)) * 100;
-                Math.Round(sjddsd, 2);
-                this.txtSMPD.Text = Math.Round(sjddsd, 2).ToString() + "%";
+                double dataSamplePoint = (dataBs1 + 2) / (dataBs1 + 2 + (dataBs2 + 1)) * 100;
+                Math.Round(dataSamplePoint, 2);
+                this.txtSMPD.Text = Math.Round(dataSamplePoint, 2).ToString() + "%";
             }
         }
 
@@ -2623,17 +2616,17 @@ namespace CAN316
         {
             if (!string.IsNullOrEmpty(txtBS1Z.Text) && !string.IsNullOrEmpty(txtBS2Z.Text) && !string.IsNullOrEmpty(txtBRPZ.Text))
             {
-                double sj1z = double.Parse(txtBS1Z.Text);
-                double sj2z = double.Parse(txtBS2Z.Text);
-                double bcfz = double.Parse(txtBRPZ.Text);
-                double jbyz = 60000.0 / ((sj1z + 2 + sj2z + 1) * (bcfz + 1));
-                Math.Floor(jbyz);
-                this.txtRadomBaud.Text = Math.Floor(jbyz).ToString();
+                double nominalBs1 = double.Parse(txtBS1Z.Text);
+                double nominalBs2 = double.Parse(txtBS2Z.Text);
+                double nominalBrp = double.Parse(txtBRPZ.Text);
+                double nominalRate = 60000.0 / ((nominalBs1 + 2 + nominalBs2 + 1) * (nominalBrp + 1));
+                Math.Floor(nominalRate);
+                this.txtRadomBaud.Text = Math.Floor(nominalRate).ToString();
 
 
-                double sjdsz = (sj1z + 2) / (sj1z + 2 + (sj2z + 1)) * 100;
-                Math.Round(sjdsz, 2);
-                this.txtSMPZ.Text = Math.Round(sjdsz, 2).ToString() + "%";
+                double nominalSamplePoint = (nominalBs1 + 2) / (nominalBs1 + 2 + (nominalBs2 + 1)) * 100;
+                Math.Round(nominalSamplePoint, 2);
+                this.txtSMPZ.Text = Math.Round(nominalSamplePoint, 2).ToString() + "%";
             }
         }
 
@@ -2644,30 +2637,30 @@ namespace CAN316
                 pnlCANFDRandomBaud.Visible = true;
                 if (ckbRandomZH.Checked && !string.IsNullOrEmpty(txtBS1Z.Text) && !string.IsNullOrEmpty(txtBS2Z.Text) && !string.IsNullOrEmpty(txtBRPZ.Text))
                 {
-                    double sj1z = double.Parse(txtBS1Z.Text);
-                    double sj2z = double.Parse(txtBS2Z.Text);
-                    double bcfz = double.Parse(txtBRPZ.Text);
-                    double jbyz = 60000.0 / ((sj1z + 2 + sj2z + 1) * (bcfz + 1));
-                    Math.Floor(jbyz);
-                    this.txtRadomBaud.Text = Math.Floor(jbyz).ToString();
+                    double nominalBs1 = double.Parse(txtBS1Z.Text);
+                    double nominalBs2 = double.Parse(txtBS2Z.Text);
+                    double nominalBrp = double.Parse(txtBRPZ.Text);
+                    double nominalRate = 60000.0 / ((nominalBs1 + 2 + nominalBs2 + 1) * (nominalBrp + 1));
+                    Math.Floor(nominalRate);
+                    this.txtRadomBaud.Text = Math.Floor(nominalRate).ToString();
 
-                    double sjdsz = (sj1z + 2) / (sj1z + 2 + (sj2z + 1)) * 100;
-                    Math.Round(sjdsz, 2);
-                    this.txtSMPZ.Text = Math.Round(sjdsz, 2).ToString() + "%";
+                    double nominalSamplePoint = (nominalBs1 + 2) / (nominalBs1 + 2 + (nominalBs2 + 1)) * 100;
+                    Math.Round(nominalSamplePoint, 2);
+                    this.txtSMPZ.Text = Math.Round(nominalSamplePoint, 2).ToString() + "%";
                 }
                 if(ckbRandomData.Checked && !string.IsNullOrEmpty(txtBS1D.Text) && !string.IsNullOrEmpty(txtBS2D.Text) && !string.IsNullOrEmpty(txtBRPD.Text))
                 {
-                    double sj1d = double.Parse(txtBS1D.Text);
-                    double sj2d = double.Parse(txtBS2D.Text);
-                    double bcfd = double.Parse(txtBRPD.Text);
-                    double jbyd = 60000.0 / ((sj1d + 2 + sj2d + 1) * (bcfd + 1));
-                    Math.Floor(jbyd);
-                    this.txtRandomData.Text = Math.Floor(jbyd).ToString();
+                    double dataBs1 = double.Parse(txtBS1D.Text);
+                    double dataBs2 = double.Parse(txtBS2D.Text);
+                    double dataBrp = double.Parse(txtBRPD.Text);
+                    double dataRate = 60000.0 / ((dataBs1 + 2 + dataBs2 + 1) * (dataBrp + 1));
+                    Math.Floor(dataRate);
+                    this.txtRandomData.Text = Math.Floor(dataRate).ToString();
 
 
-                    double sjddsd = (sj1d + 2) / (sj1d + 2 + (sj2d + 1)) * 100;
-                    Math.Round(sjddsd, 2);
-                    this.txtSMPD.Text = Math.Round(sjddsd, 2).ToString() + "%";
+                    double dataSamplePoint = (dataBs1 + 2) / (dataBs1 + 2 + (dataBs2 + 1)) * 100;
+                    Math.Round(dataSamplePoint, 2);
+                    this.txtSMPD.Text = Math.Round(dataSamplePoint, 2).ToString() + "%";
                 }
             }
             else
@@ -2680,7 +2673,7 @@ namespace CAN316
         /// The calculator always fills the nominal fields of both the CAN and the CAN-FD panels.
         /// The data-phase fields are filled only in CAN-FD mode.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnCalculator_Click(object sender, EventArgs e)
         {
             using (FrmCanCalculator frmCanCalculator =new FrmCanCalculator(this.rdbtnCANFD.Checked,logger))
             {
