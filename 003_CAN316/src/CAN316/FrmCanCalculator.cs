@@ -82,22 +82,22 @@ namespace CAN316
                 logger.Trace("Bit rate: enter a whole number of kbit/s", TraceType.Warning);
                 return false;
             }
-            int[] z = Find(rate);
-            int[] d = isCanFd ? Find(int.Parse(txtDataRate.Text)) : new int[4];
+            int[] nominal = Find(rate);
+            int[] data = isCanFd ? Find(int.Parse(txtDataRate.Text)) : new int[4];
             canBaud = new CanBaud
             {
-                BS1Z = z[0].ToString(), BS2Z = z[1].ToString(), BRPZ = z[2].ToString(), SJWZ = z[3].ToString(),
-                BS1D = d[0].ToString(), BS2D = d[1].ToString(), BRPD = d[2].ToString(), SJWD = d[3].ToString(),
+                BS1Z = nominal[0].ToString(), BS2Z = nominal[1].ToString(), BRPZ = nominal[2].ToString(), SJWZ = nominal[3].ToString(),
+                BS1D = data[0].ToString(), BS2D = data[1].ToString(), BRPD = data[2].ToString(), SJWD = data[3].ToString(),
             };
-            lblResult.Text = Describe("Nominal", z) + (isCanFd ? "\n" + Describe("Data", d) : "");
+            lblResult.Text = Describe("Nominal", nominal) + (isCanFd ? "\n" + Describe("Data", data) : "");
             return true;
         }
 
-        static string Describe(string phase, int[] t)
+        static string Describe(string phase, int[] timing)
         {
-            int quanta = t[0] + 2 + t[1] + 1;
-            return string.Format("{0}: BS1 {1}, BS2 {2}, BRP {3}, SJW {4} ({5} kbit/s, {6:0.#}%)", phase, t[0], t[1], t[2], t[3],
-                Math.Floor(60000.0 / (quanta * (t[2] + 1))), (t[0] + 2) * 100.0 / quanta);
+            int quanta = timing[0] + 2 + timing[1] + 1;
+            return string.Format("{0}: BS1 {1}, BS2 {2}, BRP {3}, SJW {4} ({5} kbit/s, {6:0.#}%)", phase, timing[0], timing[1], timing[2], timing[3],
+                Math.Floor(60000.0 / (quanta * (timing[2] + 1))), (timing[0] + 2) * 100.0 / quanta);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace CAN316
         internal static int[] Find(int rate)
         {
             int[] best = null;
-            double bestRate = double.MaxValue, bestSample = double.MaxValue;
+            double bestRateError = double.MaxValue, bestSampleError = double.MaxValue;
             for (int brp = 1; brp <= 1024; brp++)
             {
                 for (int bs1 = 1; bs1 <= 16; bs1++)
@@ -117,10 +117,10 @@ namespace CAN316
                         int quanta = bs1 + 2 + bs2 + 1;
                         double rateError = Math.Abs(60000.0 / (quanta * (brp + 1)) - rate);
                         double sampleError = Math.Abs((bs1 + 2.0) / quanta - 0.8);
-                        if (rateError < bestRate - 1e-9 || (Math.Abs(rateError - bestRate) < 1e-9 && sampleError < bestSample))
+                        if (rateError < bestRateError - 1e-9 || (Math.Abs(rateError - bestRateError) < 1e-9 && sampleError < bestSampleError))
                         {
-                            bestRate = rateError;
-                            bestSample = sampleError;
+                            bestRateError = rateError;
+                            bestSampleError = sampleError;
                             best = new[] { bs1, bs2, brp, Math.Min(bs2, 4) };
                         }
                     }
